@@ -1,0 +1,174 @@
+namespace A
+{
+    /// <summary>
+    /// Root element of the loading page. UC builds the whole tree once: the blank background first,
+    /// then the caption, so the caption is added last among the children.
+    /// </summary>
+    public sealed class LoadingScreen
+      : OI
+    {
+        private BlankScreen blankScreenElement;
+
+        private LoadingText loadingTextElement;
+
+        public LoadingScreen()
+        {
+
+        }
+
+        public LoadingScreen(SI w)
+          :
+            base(w)
+        {
+
+        }
+
+        public BlankScreen blankScreen
+        {
+            [System.Runtime.CompilerServices.CompilerGenerated]
+            get
+            {
+                return this.blankScreenElement;
+            }
+            [System.Runtime.CompilerServices.CompilerGenerated]
+            private set
+            {
+                this.blankScreenElement = value;
+            }
+        }
+
+        public LoadingText loadingText
+        {
+            [System.Runtime.CompilerServices.CompilerGenerated]
+            get
+            {
+                return loadingTextElement;
+            }
+            [System.Runtime.CompilerServices.CompilerGenerated]
+            private set
+            {
+                loadingTextElement = value;
+            }
+        }
+
+        /// <summary>
+        /// Configures this element and builds its children, then returns itself so a caller can
+        /// chain. Child ids 2 and 3 sit under this root's id 1.
+        /// </summary>
+        public override OI UC(OK w)
+        {
+            id = 1;
+            name = XOB.A(13349);
+            this.VJ = true;
+            clipChildren = false;
+            color = new NF(1f, 1f, 1f, 1f);
+            elementVisual = YK.A;
+            // The first array is 0,0,1,1 and the second is four zeros, so the element stretches
+            // over its whole parent with no offset.
+            this.VJ = new SK(new float[]
+                {
+                    0f
+                    ,0f
+                    ,1f
+                    ,1f
+                }, new float[4]);
+            this.VJ(new EJ());
+            // Children take this page's interfacePageContent, so they share the content object
+            // that owns the root.
+            blankScreen = new BlankScreen(interfacePageContent);
+            // Each child is built before it is added, so it is already configured when the
+            // container receives it.
+            blankScreen.UC(w);
+            this.VJ().A(blankScreen);
+            loadingText = new LoadingText(interfacePageContent);
+            loadingText.UC(w);
+            this.VJ().A(loadingText);
+            this.FD<JI>(new JI(XOB.A(13358)));
+            return this;
+        }
+    }
+
+    public sealed class BlankScreen
+      :
+        OI
+    {
+        public BlankScreen()
+        {
+
+        }
+
+        public BlankScreen(SI w)
+          :
+            base(w)
+        {
+
+        }
+
+        /// <summary>
+        /// Full-size background layer with an image visual covering its whole area.
+        /// </summary>
+        public override OI UC(OK w)
+        {
+            id = 2;
+            name = XOB.A(13778);
+            this.VJ = true;
+            clipChildren = false;
+            color = new NF(1f, 1f, 1f, 1f);
+            // The region runs from (0,0) to (1,1), so the whole source image is used rather than a
+            // part of it.
+            elementVisual = new
+                BL(CM.HF(), new AG(new F(0f, 0f), new F(
+                    1f, 1f)), XOB.A(10382), new XK(1f, 1f));
+            this.VJ = new SK(new float[]
+                {
+                    0f
+                    ,0f
+                    ,1f
+                    ,1f
+                }, new float[4]);
+            this.FD<JI>(new JI(XOB.A(13358)));
+            return this;
+        }
+    }
+
+    public sealed class LoadingText
+      :
+        OI
+    {
+
+        public LoadingText()
+        {
+
+        }
+
+        public LoadingText(SI w)
+          :
+            base(w)
+        {
+
+        }
+
+        /// <summary>
+        /// Centred caption, 44 in size, with a dark red colour passed to FK.
+        /// </summary>
+        public override OI UC(OK w)
+        {
+            id = 3;
+            name = XOB.A(13801);
+            this.VJ = true;
+            clipChildren = false;
+            // The text colour is opaque yellow, about 255, 227 and 36 out of 255.
+            color = new NF(1f, 0.8901961f, 0.14117648f, 1f);
+            elementVisual = new ZK(XOB.A(13824), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 44, new FK(new NF(0.6f, 0f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
+            this.VJ = new SK(new float[]
+                {
+                    0f
+                    ,0f
+                    ,1f
+                    ,1f
+                }, new float[4]);
+            this.FD<JI>(new JI(XOB.A(13358)));
+            return this;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using commons.locale;
+using commons.ui;
+using commons.ui.layout;
+using commons.ui.scene;
+using commons.ui.layout.bounds;
+using commons.ui.visual;
+using commons.ui.layout.pin;
+using commons.ui.support;
+using commons.experimental.commons.ui.layout;
+using commons.experimental.commons.ui.support;
+using commons.experimental.vector;
+using commons.experimental.commons.ui.visual;
+using commons.ui.animation;
+using commons.ui.management;
+using Author.UI.Scenes;
+using commons.animatics;
+using commons.experimental.commons.ui.animation;
+using commons.ui.data;
+using commons.ui.commands;
+
+namespace A {
+	/// <summary>
+	/// Shows the time bonus coins on a horizontal line at 58% of the panel height.
+	/// </summary>
+	public sealed class AW : OI {//Time to Success Bonus Coins
+		public AW(SI scene)
+			: base(scene) {
+		}
+		public AW() {
+		}
+
+		public override OI UC(OK screenSize) {
+			this.id = 7;
+			this.name = XOB.A(21894);
+			this.active = true;
+			this.clipChildren = false;
+			this.color = new NF(1f, 1f, 1f, 1f);
+			// YK.A is a placeholder until OnCreated installs the IBB text visual.
+			this.elementVisual = YK.A;
+			this.bounds = new SK(new float[]{
+					0,0.58f,//x1,y1
+					1,0.58f//x2,y2
+				}, new float[]{
+					0,0,0,0//t,l,b,r
+				});
+
+			// SetContent casts elementVisual to IBB, so it works only after this handler has run.
+			this.AB<JI>(XOB.A(13358), this.OnCreated);
+			this.FD(new JI(XOB.A(13358)));
+			return this;
+		}
+
+		private TV.SV GetScene() {
+			return (TV.SV)this.interfacePageContent;
+		}
+
+		/// <summary>
+		/// Size 36 and the same packed colour as the level coins, so the two totals look alike.
+		/// </summary>
+		public void OnCreated(object sender, JI generalEvent) {
+			this.elementVisual = new IBB(string.Empty,36,NF.A(4279280383u),null);
+		}
+
+		public void SetContent(string content) {
+			((IBB)this.elementVisual).ZH(content);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Receives a raw byte array.
+	/// </summary>
+	public interface HG
+	{
+		void J(byte[] data);
+	}
+}

@@ -1,0 +1,18 @@
+namespace A
+{
+	/// <summary>
+	/// Same member set as JH; the two interfaces are not related.
+	/// </summary>
+	public interface HH
+	{
+		float H();
+		void I(float value);
+		void A(bool value);
+		void B();
+		void C();
+		void D();
+		void E(bool value);
+		bool F();
+		bool G();
+	}
+}

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Returns the bytes found for the given path string.
+	/// </summary>
+	public interface HL
+	{
+		byte[] A(string path);
+	}
+}

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member GB.
+	/// </summary>
+	public interface IF
+	{
+		void GB();
+	}
+}

@@ -1,0 +1,9 @@
+namespace A
+{
+	public interface MH
+	{
+		void O();
+		void I();
+		void Z();
+	}
+}

@@ -1,0 +1,11 @@
+namespace A
+{
+	/// <summary>
+	/// Internal; two parameterless members.
+	/// </summary>
+	internal interface MX
+	{
+		void Z();
+		void O();
+	}
+}

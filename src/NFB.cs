@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member CI.
+	/// </summary>
+	public interface NFB
+	{
+		void CI();
+	}
+}

@@ -1,0 +1,9 @@
+namespace A
+{
+	public interface OCB : DY
+	{
+		void O();
+		void I();
+		void Z(BI target);
+	}
+}

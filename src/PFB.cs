@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member DI.
+	/// </summary>
+	public interface PFB
+	{
+		void DI();
+	}
+}

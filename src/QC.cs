@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Same signature shape as OC.L, under the name K.
+	/// </summary>
+	public interface QC
+	{
+		void K(NC node, RC context);
+	}
+}

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member CD.
+	/// </summary>
+	public interface TX
+	{
+		void CD();
+	}
+}

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member Q.
+	/// </summary>
+	public interface UDB
+	{
+		void Q();
+	}
+}

@@ -1,0 +1,11 @@
+namespace A
+{
+	/// <summary>
+	/// Two parameterless members.
+	/// </summary>
+	public interface WDB
+	{
+		void FH();
+		void GH();
+	}
+}

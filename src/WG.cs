@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Single parameterless member Z.
+	/// </summary>
+	public interface WG
+	{
+		void Z();
+	}
+}

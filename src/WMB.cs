@@ -1,0 +1,11 @@
+namespace A
+{
+	/// <summary>
+	/// A returns YMB; B returns XMB.
+	/// </summary>
+	public interface WMB
+	{
+		YMB A();
+		XMB B();
+	}
+}

@@ -1,0 +1,43 @@
+namespace A
+{
+	using ZP = commons.ui.page.ZP;
+
+	/// <summary>
+	/// Speed gauge that fills its parent with zero offsets and is registered with the page.
+	/// </summary>
+	public sealed class XQ : OI
+	{
+
+		public XQ(SI parent) : base(parent)
+		{
+		}
+
+		public XQ() : base()
+		{
+		}
+		public ZP.YP A;
+
+		public override OI UC(OK pageElementInfo)
+		{
+			id = 32;
+			name = XOB.A(17195);
+			this.VJ = true;
+			clipChildren = false;
+			color = new NF(1f, 1f, 1f, 1f);
+			elementVisual = YK.A;
+			this.VJ = new SK(new float[]
+			                  {
+				0f,
+				0f,
+				1f,
+				1f
+			}, new float[4]);
+			// The gauge is registered with pageElementInfo after it is bound.
+			A = ZP.VJ(null, pageElementInfo);
+			VJ(new GJ(A, XOB.A(16563)));
+			pageElementInfo.A(A);
+			FD(new JI(XOB.A(13358)));
+			return this;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace A
+{
+	/// <summary>
+	/// Members take 0 through 4 in declaration order.
+	/// </summary>
+	public enum YD
+	{
+		A,
+		B,
+		C,
+		D,
+		E
+	}
+}

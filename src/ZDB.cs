@@ -1,0 +1,11 @@
+namespace A
+{
+	/// <summary>
+	/// Two parameterless members.
+	/// </summary>
+	public interface ZDB
+	{
+		void LH();
+		void MH();
+	}
+}

@@ -1,0 +1,358 @@
+using System;
+using System.Collections.Generic;
+
+namespace com.cosmos.mmpsys {
+	public abstract class MessageArgs : System.EventArgs {
+		private string id;
+		public MessageArgs(string id) {
+			this.id = id;
+		}
+		public string getId() {
+			return id;
+		}
+	}
+
+	public class MessageNetwork {
+		protected readonly ILog defaultLog;
+
+		protected MessageNetwork() {
+			defaultLog = LogFactory.getLogger(GetType());
+		}
+	}
+	
+	/// <summary>
+	/// Keeps event handlers per id; dispatch looks them up by the event's id and casts each back to
+	/// EventHandler of the event type.
+	/// </summary>
+	public class InstanceChainLoader : MessageNetwork, IMessageChainLoader {
+		private MultiMap<string, object> messageChainListeners = new MultiMap<string, object>();
+		
+		public void addMessageChainListener<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : MessageArgs {
+			messageChainListeners.add(id, handler);
+		}
+		
+		public bool hasMessageChainListener (string id) {
+			return messageChainListeners.containsKey(id);
+		}
+
+		public void notifyEvent<MessageArgsType>(MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+			dispatchEvent(this, messageArgsType);
+		}
+		
+		protected void notifyEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+			dispatchEvent(obj, messageArgsType);
+		}
+
+		private void dispatchEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+			List<object> listeners = this.messageChainListeners.getValues(messageArgsType.getId());
+			// An exception in one handler is logged and does not stop the remaining handlers.
+			foreach (object item in listeners) {
+				EventHandler<MessageArgsType> eventHandler = (EventHandler<MessageArgsType>) item;
+				
+				try {
+					eventHandler.Invoke(obj, messageArgsType);
+				} catch (Exception ex) {
+					defaultLog.Error(XOB.A(4246) + messageArgsType + XOB.A(4307) + eventHandler.Target.GetType() + XOB.A(4316) + eventHandler.Method.Name, ex);
+				}
+			}
+		}
+
+		public void removeListeners () {
+			this.messageChainListeners.clear();
+		}
+
+		public void removeMessageChainListener<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : MessageArgs {
+			messageChainListeners.remove(id, handler);
+		}
+
+		/// <summary>
+		/// Copies each listener onto target by rebinding the same method name to target, so
+		/// target's type must declare a method with that name and a compatible signature.
+		/// </summary>
+		protected void addListeners (InstanceChainLoader target) {
+			ICollection<string> keyCollection = this.messageChainListeners.getKeys();
+			foreach (string key in keyCollection) {
+				IList<object> listenerList = this.messageChainListeners.getValues(key);
+				
+				foreach (object listener in listenerList) {
+					Delegate @delegate = (Delegate) listener;
+					Type type = @delegate.GetType();
+					string methodName = @delegate.Method.Name;
+					System.Reflection.MethodInfo method = target.GetType().GetMethod(methodName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+					Delegate @object = Delegate.CreateDelegate(type, target, method);
+					
+					target.messageChainListeners.add(key, @object);
+				}
+			}
+		}
+	}
+
+	public sealed class BinaryReaderDataHandler : IFileDataHandler {
+		private IBinaryLoadable loadable;
+
+		public BinaryReaderDataHandler (IBinaryLoadable loadable) {
+			this.loadable = loadable;
+		}
+
+		public void handleData (byte[] bytes) {
+			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(bytes);
+			this.loadable.readFrom(new System.IO.BinaryReader(memoryStream));
+		}
+	}
+
+	/// <summary>
+	/// Reads binary and data files from a local folder; resources, assets and file references go to
+	/// the fallback loader.
+	/// </summary>
+	public sealed class LocalFolderFileLoader : IMessageFileLoader {
+		private IDataHandlerFactory dataHandlerFactory;
+		private string url;
+		private IMessageFileLoader fallbackLoader;
+
+		public LocalFolderFileLoader (IDataHandlerFactory dataHandlerFactory, string url, IMessageFileLoader fallbackLoader) {
+			this.dataHandlerFactory = dataHandlerFactory;
+			this.url = url;
+			this.fallbackLoader = fallbackLoader;
+		}
+
+		public IMessageControlledFile loadBinaryFile (string shortFileName, IBinaryLoadable loadable) {
+			return new FileLoadMethod(url, shortFileName + XOB.A(3407), new BinaryReaderDataHandler(loadable));
+		}
+
+		public IMessageControlledFile loadDataFile (string shortFileName, IDataLoadable loadable) {
+			return new FileLoadMethod(url, shortFileName + XOB.A(3420), this.dataHandlerFactory.createHandler(loadable));
+		}
+
+		public IMessageControlledFile loadResourceFile (string shortFileName, IResourceLoadable loadable) {
+			return fallbackLoader.loadResourceFile(shortFileName, loadable);
+		}
+
+		public IMessageControlledFile loadAssetFile (string shortFileName, IAssetLoadable loadable) {
+			return fallbackLoader.loadAssetFile(shortFileName, loadable);
+		}
+
+		public IFileReference getFile (string shortFileName) {
+			return fallbackLoader.getFile(shortFileName);
+		}
+	}
+
+	/// <summary>
+	/// Loads a file from disk synchronously inside load() and reports success or failure as an
+	/// event.
+	/// </summary>
+	internal sealed class FileLoadMethod : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+		private const string FILE_LOADER = "fileLoader";
+		
+		private string url;
+		private string shortFileName;
+		private IFileDataHandler dataHandler;
+
+		public FileLoadMethod (string url, string shortFileName, IFileDataHandler dataHandler) {
+			this.url = url;
+			this.shortFileName = shortFileName;
+			this.dataHandler = dataHandler;
+		}
+		
+		public void load() {
+			defaultLog.Debug(XOB.A(3429) + this.shortFileName + XOB.A(3456));
+
+			System.IO.FileInfo file = new System.IO.FileInfo(this.url + XOB.A(3489) + this.shortFileName);
+			if (!file.Exists) {
+				defaultLog.Error(XOB.A(3492) + file);
+				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+				return;
+			}
+			
+			byte[] fileBytes;
+			try {
+				// A single Read call is used, so a short read would leave the tail of fileBytes
+				// zeroed.
+				using (System.IO.FileStream fileStream = new System.IO.FileStream(file.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read)) {
+					fileBytes = new Byte[fileStream.Length];
+					fileStream.Read(fileBytes, 0, fileBytes.Length);
+				}
+				dataHandler.handleData(fileBytes);
+				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+			} catch (Exception ex) {
+				defaultLog.Error(XOB.A(3569) + file, ex);
+				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+			}
+		}
+		
+		public string getFileDescription() {
+			return XOB.A(3610) + this.shortFileName;
+		}
+
+		public float getProgress () {
+			return 1;
+		}
+	}
+	
+	/// <summary>
+	/// Requests files through the server and handles replies in checkIncomingMessages, so
+	/// completion runs on the caller's update thread.
+	/// </summary>
+	internal sealed class FileLoadRegister : MessageNetwork, IMessageListener, IMessageFileLoader, IMessageUpdatable {
+		public const string FILE_LOADER_ANSWER = "fileLoaderAnswer";
+
+		private IDataHandlerFactory dataHandlerFactory;
+		private SessionSantaBeard sessionSantaBeard;
+		private IMessageFileLoader fallbackLoader;
+		private Dictionary<string, MessageNetworkFileLoader> loadersMap = new Dictionary<string, MessageNetworkFileLoader>();
+		private Queue<MessageBytes> receiveMessageBytesQueue = new Queue<MessageBytes>();
+		
+		public FileLoadRegister(IDataHandlerFactory dataHandlerFactory, SessionSantaBeard sessionSantaBeard, IMessageFileLoader fallbackLoader) {
+			this.dataHandlerFactory = dataHandlerFactory;
+			this.sessionSantaBeard = sessionSantaBeard;
+			this.fallbackLoader = fallbackLoader;
+		}
+
+		public IMessageControlledFile loadBinaryFile (string shortFileName, IBinaryLoadable loadable) {
+			IFileDataHandler dataHandler = new BinaryReaderDataHandler(loadable);
+			return loadFileImp(shortFileName + XOB.A(3407), dataHandler);
+		}
+		
+		public IMessageControlledFile loadDataFile (string shortFileName, IDataLoadable loadable) {
+			IFileDataHandler dataHandler = dataHandlerFactory.createHandler(loadable);
+			return loadFileImp(shortFileName + XOB.A(3420), dataHandler);
+		}
+
+		/// <summary>
+		/// A second request with an id still pending returns a loader that reports success at once
+		/// without loading anything.
+		/// </summary>
+		private IMessageControlledFile loadFileImp (string id, IFileDataHandler dataHandler) {
+			MessageNetworkFileLoader loader = new MessageNetworkFileLoader(sessionSantaBeard, id, dataHandler);
+			if (loadersMap.ContainsKey(id)) {
+				defaultLog.Warn(XOB.A(3653) + id + XOB.A(3666));
+				return new FakeFileLoader();
+			}
+			loadersMap.Add(id, loader);
+			return loader;
+		}
+		
+		public IMessageControlledFile loadResourceFile (string shortFileName, IResourceLoadable loadable) {
+			return fallbackLoader.loadResourceFile(shortFileName, loadable);
+		}
+
+		public IMessageControlledFile loadAssetFile (string shortFileName, IAssetLoadable loadable) {
+			return fallbackLoader.loadAssetFile(shortFileName, loadable);
+		}
+
+		public IFileReference getFile (string shortFileName) {
+			return fallbackLoader.getFile(shortFileName);
+		}
+
+		public void onMessage(MessageBytes receiveMessage, IMessageLocalConnector connector) {
+			receiveMessageBytesQueue.Enqueue(receiveMessage);
+		}
+		
+		public void checkIncomingMessages() {
+			while (receiveMessageBytesQueue.Count > 0) {
+				handleMessage(receiveMessageBytesQueue.Dequeue());
+			}
+		}
+		
+		/// <summary>
+		/// Reply layout: loader id, success flag, then either a failure text or an Int32 length and
+		/// the bytes.
+		/// </summary>
+		private void handleMessage(MessageBytes receiveMessage) {
+			System.IO.BinaryReader receiveReader = receiveMessage.copyReader();
+			string loaderId = receiveReader.ReadString();
+			bool isOkay = receiveReader.ReadBoolean();
+			MessageNetworkFileLoader fileLoader;
+			if (!loadersMap.TryGetValue(loaderId, out fileLoader)) {
+				defaultLog.Error(XOB.A(3892) + loaderId);
+				return;
+			}
+
+			string failedDescription;
+			if (!isOkay) {
+				failedDescription = receiveReader.ReadString();
+				fileLoader.whenFailure(failedDescription);
+				// After a failure the loader stays in loadersMap, so a later request with the same
+				// id gets the no-op loader.
+				return;
+			}
+			int bufferLength = receiveReader.ReadInt32();
+			System.IO.Stream receiveStream = receiveReader.BaseStream;
+			if (bufferLength < 0 || (receiveStream.CanSeek && bufferLength > receiveStream.Length - receiveStream.Position)) {
+				fileLoader.whenFailure("Invalid data length: " + bufferLength);
+				return;
+			}
+			byte[] buffer = receiveReader.ReadBytes(bufferLength);
+			fileLoader.whenSuccess(buffer);
+			
+			// Removal happens only after success, so the same file can then be requested again.
+			loadersMap.Remove(loaderId);
+		}
+
+		private sealed class FakeFileLoader : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+			public FakeFileLoader() {
+			}
+
+			public void load() {
+				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+			}
+
+			public string getFileDescription() {
+				return XOB.A(3937);
+			}
+
+			public float getProgress () {
+				return 1;
+			}
+		}
+	}
+
+	internal sealed class MessageNetworkFileLoader : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+		private const string FILE_LOADER = "fileLoader";
+		
+		private SessionSantaBeard sessionSantaBeard;
+		private string id;
+		private IFileDataHandler dataHandler;
+
+		public MessageNetworkFileLoader(SessionSantaBeard sessionSantaBeard, string id, IFileDataHandler dataHandler) {
+			this.sessionSantaBeard = sessionSantaBeard;
+			this.id = id;
+			this.dataHandler = dataHandler;
+		}
+		
+		public void load() {
+			defaultLog.Debug(XOB.A(3429) + this.id + XOB.A(3948));
+			
+			MessageChainHead msg = sessionSantaBeard.messageChainBuilder(XOB.A(3973));
+			msg.putString(this.id);
+			msg.send();
+		}
+
+		public string getFileDescription() {
+			return XOB.A(3994) + this.id;
+		}
+
+		public float getProgress () {
+			return 1;
+		}
+
+		internal void whenSuccess (byte[] bytes) {
+			defaultLog.Debug(XOB.A(4029) + this.id + XOB.A(4040));
+			
+			try {
+				dataHandler.handleData(bytes);
+			} catch (Exception ex) {
+				defaultLog.Error(XOB.A(4105) + this.id, ex);
+				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+				return;
+			}
+			
+			this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+		}
+
+		public void whenFailure (string failedDescription) {
+			defaultLog.Debug(XOB.A(4178) + this.id + XOB.A(4239) + failedDescription);
+
+			this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+		}
+	}
+}
