@@ -1,4 +1,3 @@
-using XO;
 using Toreba.commons.ui.message;
 using A;
 using commons.ui.visual;

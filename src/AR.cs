@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Panel for the gem gauge, spanning the horizontal anchor range 0.5 to 0.75 next to the coin

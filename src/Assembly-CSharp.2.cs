@@ -39,7 +39,7 @@ public sealed class Main : MonoBehaviour
         if (!Application.isWebPlayer)
         {
             string text = Application.persistentDataPath + XOB.A(42758);
-            ME.A(new IE(new FileInfo(text)));
+            ME.A(new FileLogAppender(new FileInfo(text)));
             this.log.A(XOB.A(42799) + text);
         }
     }

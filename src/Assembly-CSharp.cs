@@ -397,7 +397,7 @@ namespace A
         [Obsolete]
         public void SJ(string channel, string[] arguments)
         {
-            List<UMB> list = this.legacyReceivers.cab(channel);
+            List<UMB> list = this.legacyReceivers.getValues(channel);
             using (List<UMB>.Enumerator enumerator = list.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -413,7 +413,7 @@ namespace A
             ONB onb = SMB.DeserializeMessage(message);
             // Receivers are looked up by the payload's runtime type, so only receivers registered
             // for that exact type get it.
-            List<UMB> list = this.receivers.cab(onb.GetType());
+            List<UMB> list = this.receivers.getValues(onb.GetType());
             using (List<UMB>.Enumerator enumerator = list.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -442,23 +442,23 @@ namespace A
         [Obsolete]
         public void OJ(string channel, UMB receiver)
         {
-            this.legacyReceivers.A(channel, receiver);
+            this.legacyReceivers.add(channel, receiver);
         }
         
         public void OJ(Type type, UMB receiver)
         {
-            this.receivers.A(type, receiver);
+            this.receivers.add(type, receiver);
         }
         
         [Obsolete]
         public void PJ(string channel, UMB receiver)
         {
-            this.legacyReceivers.B(channel, receiver);
+            this.legacyReceivers.remove(channel, receiver);
         }
         
         public void PJ(Type type, UMB receiver)
         {
-            this.receivers.B(type, receiver);
+            this.receivers.remove(type, receiver);
         }
         
         public void TJ(string url)
@@ -496,9 +496,9 @@ namespace A
         }
         private YMB sender;
         
-        private XB<string, UMB> legacyReceivers = new XB<string, UMB>();
+        private MultiMap<string, UMB> legacyReceivers = new MultiMap<string, UMB>();
         
-        private XB<Type, UMB> receivers = new XB<Type, UMB>();
+        private MultiMap<Type, UMB> receivers = new MultiMap<Type, UMB>();
     }
     public sealed class VMB : XMB
     {

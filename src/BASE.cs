@@ -580,7 +580,7 @@ namespace A {
       /// <summary>
       /// Maps each HUD group to its buttons. K fills it, and ShowOnlyGroups reads from it.
       /// </summary>
-      private XB<HudButtonGroupId, OI> hudButtonsByGroup = new XB<HudButtonGroupId, OI>();
+      private MultiMap<HudButtonGroupId, OI> hudButtonsByGroup = new MultiMap<HudButtonGroupId, OI>();
       private System.Collections.Generic.Dictionary<TO, PanelEntry> panels = new System.Collections.Generic.Dictionary<TO, PanelEntry>();
 
       private WO(string pageName, long timestamp) : base(pageName, timestamp) {
@@ -640,9 +640,9 @@ namespace A {
 
         foreach (HudButtonGroupId groupId in groupIds) {
           if (visibleGroups.Contains(groupId)) {
-            ShowElements(hudButtonsByGroup.cab(groupId));
+            ShowElements(hudButtonsByGroup.getValues(groupId));
           } else {
-            HideElements(hudButtonsByGroup.cab(groupId));
+            HideElements(hudButtonsByGroup.getValues(groupId));
           }
         }
       }
@@ -786,15 +786,15 @@ namespace A {
       }
 
       public void K() {
-        hudButtonsByGroup.A(HudButtonGroupId.RANKING, (OI) main.hubScreen.playerNameAndRanking);
-        hudButtonsByGroup.A(HudButtonGroupId.RANKING, (OI) main.hubScreen.friendAddingButton);
-        hudButtonsByGroup.A(HudButtonGroupId.CENTER_SHOP_INVENTORY, (OI) main.hubScreen.inventoryButton);
-        hudButtonsByGroup.A(HudButtonGroupId.CENTER_SHOP_INVENTORY, (OI) main.hubScreen.shopButton);
-        hudButtonsByGroup.A(HudButtonGroupId.RIGHT_SHOP_INVENTORY, (OI) main.hubScreen.shopButtonSmall);
-        hudButtonsByGroup.A(HudButtonGroupId.RIGHT_SHOP_INVENTORY, (OI) main.hubScreen.inventoryButtonSmall);
-        hudButtonsByGroup.A(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillEnergyButton);
-        hudButtonsByGroup.A(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillHealthButton);
-        hudButtonsByGroup.A(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillTreasureButton);
+        hudButtonsByGroup.add(HudButtonGroupId.RANKING, (OI) main.hubScreen.playerNameAndRanking);
+        hudButtonsByGroup.add(HudButtonGroupId.RANKING, (OI) main.hubScreen.friendAddingButton);
+        hudButtonsByGroup.add(HudButtonGroupId.CENTER_SHOP_INVENTORY, (OI) main.hubScreen.inventoryButton);
+        hudButtonsByGroup.add(HudButtonGroupId.CENTER_SHOP_INVENTORY, (OI) main.hubScreen.shopButton);
+        hudButtonsByGroup.add(HudButtonGroupId.RIGHT_SHOP_INVENTORY, (OI) main.hubScreen.shopButtonSmall);
+        hudButtonsByGroup.add(HudButtonGroupId.RIGHT_SHOP_INVENTORY, (OI) main.hubScreen.inventoryButtonSmall);
+        hudButtonsByGroup.add(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillEnergyButton);
+        hudButtonsByGroup.add(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillHealthButton);
+        hudButtonsByGroup.add(HudButtonGroupId.DEBUG, (OI) main.hubScreen.refillTreasureButton);
         // Dictionary.Add throws on a duplicate key, so K must run only once per page. Each TO
         // value from A to K is registered exactly once here.
         panels.Add(TO.A, new PanelEntry(main.startScreenInstance, HudButtonGroupId.CENTER_SHOP_INVENTORY, HudButtonGroupId.RANKING));
@@ -831,10 +831,10 @@ namespace A {
           entry.panel.C = false;
         }
 
-        System.Collections.Generic.ICollection<HudButtonGroupId> groupIds = hudButtonsByGroup.A();
+        System.Collections.Generic.ICollection<HudButtonGroupId> groupIds = hudButtonsByGroup.getKeys();
 
         foreach (HudButtonGroupId groupId in groupIds) {
-          System.Collections.Generic.List<OI> buttons = hudButtonsByGroup.cab(groupId);
+          System.Collections.Generic.List<OI> buttons = hudButtonsByGroup.getValues(groupId);
 
           foreach (OI button in buttons) {
             button.VJ = false;

@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Right-hand panel spanning anchors 0.75 to 1, holding the zone gauge, the experience gauge

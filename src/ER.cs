@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Hourly ranking gauge that fills its parent and is registered with the page.

@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Experience gauge placed 41 units above the zone gauge's offset. It slides by -120 over 0.3

@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Zone gauge with 0.3 second show and hide animations offset by -120.

@@ -1,4 +1,3 @@
-using XO;
 
 namespace A
 {

@@ -1,7 +1,6 @@
 namespace A
 {
 	using System;
-	using BL = commons.ui.visual.element.BL;
 
 	/// <summary>
 	/// Mute toggle panel, hidden at first, anchored at 0.55 of the left edge with an 80 by 60 box.

@@ -1,7 +1,5 @@
 namespace A
 {
-	using AG = commons.ui.visual.AG;
-	using BL = commons.ui.visual.element.BL;
 
 	/// <summary>
 	/// Mute icon. Its visual must stay a BL because HR swaps the icon through that cast.

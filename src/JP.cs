@@ -1,4 +1,3 @@
-using XO;
 using commons.ui.visual;
 using commons.ui.button;
 

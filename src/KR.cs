@@ -2,8 +2,8 @@ namespace A
 {
 	using commons.ui.visual.content;
 	using TextFormattingType = commons.ui.visual.TextFormattingType;
-	using HorizontalAlign = commons.ui.visual.content.EK.HorizontalAlign;
-	using VerticalAlign = commons.ui.visual.content.EK.VerticalAlign;
+	using HorizontalAlign = EK.HorizontalAlign;
+	using VerticalAlign = EK.VerticalAlign;
 
 	/// <summary>
 	/// Big notification text, hidden at first, centred horizontally near the bottom between offsets

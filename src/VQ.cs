@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Gauge element that slides by a -120 offset over 0.3 seconds when its show or hide animation

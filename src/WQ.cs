@@ -1,12 +1,8 @@
 namespace A
 {
-	using AG = commons.ui.visual.AG;
-	using BL = commons.ui.visual.element.BL;
-	using EK = commons.ui.visual.content.EK;
-	using FK = commons.ui.visual.content.FK;
 	using TextFormattingType = commons.ui.visual.TextFormattingType;
-	using HorizontalAlign = commons.ui.visual.content.EK.HorizontalAlign;
-	using VerticalAlign = commons.ui.visual.content.EK.VerticalAlign;
+	using HorizontalAlign = EK.HorizontalAlign;
+	using VerticalAlign = EK.VerticalAlign;
 
 	/// <summary>
 	/// Panel that holds the speed gauge and a title label, and slides in or out by a 120 offset.

@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Panel for the coin gauge, spanning the horizontal anchor range 0.25 to 0.5.

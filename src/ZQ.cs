@@ -1,6 +1,5 @@
 namespace A
 {
-	using ZP = commons.ui.page.ZP;
 
 	/// <summary>
 	/// Coin gauge with 0.3 second show and hide animations that slide it by -120.

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 
 namespace com.cosmos.mmpsys {
-	public abstract class MessageArgs : System.EventArgs {
+	public abstract class WD : System.EventArgs {
 		private string id;
-		public MessageArgs(string id) {
+		public WD(string id) {
 			this.id = id;
 		}
 		public string getId() {
@@ -12,11 +12,11 @@ namespace com.cosmos.mmpsys {
 		}
 	}
 
-	public class MessageNetwork {
-		protected readonly ILog defaultLog;
+	public class KE {
+		protected readonly LE gq;
 
-		protected MessageNetwork() {
-			defaultLog = LogFactory.getLogger(GetType());
+		protected KE() {
+			gq = ME.A(GetType());
 		}
 	}
 	
@@ -24,10 +24,10 @@ namespace com.cosmos.mmpsys {
 	/// Keeps event handlers per id; dispatch looks them up by the event's id and casts each back to
 	/// EventHandler of the event type.
 	/// </summary>
-	public class InstanceChainLoader : MessageNetwork, IMessageChainLoader {
+	public class UD : KE, VD {
 		private MultiMap<string, object> messageChainListeners = new MultiMap<string, object>();
 		
-		public void addMessageChainListener<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : MessageArgs {
+		public void AB<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : WD {
 			messageChainListeners.add(id, handler);
 		}
 		
@@ -35,15 +35,15 @@ namespace com.cosmos.mmpsys {
 			return messageChainListeners.containsKey(id);
 		}
 
-		public void notifyEvent<MessageArgsType>(MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+		public void FD<MessageArgsType>(MessageArgsType messageArgsType) where MessageArgsType : WD {
 			dispatchEvent(this, messageArgsType);
 		}
 		
-		protected void notifyEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+		protected void FD<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : WD {
 			dispatchEvent(obj, messageArgsType);
 		}
 
-		private void dispatchEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : MessageArgs {
+		private void dispatchEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : WD {
 			List<object> listeners = this.messageChainListeners.getValues(messageArgsType.getId());
 			// An exception in one handler is logged and does not stop the remaining handlers.
 			foreach (object item in listeners) {
@@ -52,7 +52,7 @@ namespace com.cosmos.mmpsys {
 				try {
 					eventHandler.Invoke(obj, messageArgsType);
 				} catch (Exception ex) {
-					defaultLog.Error(XOB.A(4246) + messageArgsType + XOB.A(4307) + eventHandler.Target.GetType() + XOB.A(4316) + eventHandler.Method.Name, ex);
+					gq.D(XOB.A(4246) + messageArgsType + XOB.A(4307) + eventHandler.Target.GetType() + XOB.A(4316) + eventHandler.Method.Name, ex);
 				}
 			}
 		}
@@ -61,7 +61,7 @@ namespace com.cosmos.mmpsys {
 			this.messageChainListeners.clear();
 		}
 
-		public void removeMessageChainListener<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : MessageArgs {
+		public void BB<MessageArgsType>(string id, EventHandler<MessageArgsType> handler) where MessageArgsType : WD {
 			messageChainListeners.remove(id, handler);
 		}
 
@@ -69,7 +69,7 @@ namespace com.cosmos.mmpsys {
 		/// Copies each listener onto target by rebinding the same method name to target, so
 		/// target's type must declare a method with that name and a compatible signature.
 		/// </summary>
-		protected void addListeners (InstanceChainLoader target) {
+		protected void addListeners (UD target) {
 			ICollection<string> keyCollection = this.messageChainListeners.getKeys();
 			foreach (string key in keyCollection) {
 				IList<object> listenerList = this.messageChainListeners.getValues(key);
@@ -140,7 +140,7 @@ namespace com.cosmos.mmpsys {
 	/// Loads a file from disk synchronously inside load() and reports success or failure as an
 	/// event.
 	/// </summary>
-	internal sealed class FileLoadMethod : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+	internal sealed class FileLoadMethod : UD, VD, IMessageControlledFile {
 		private const string FILE_LOADER = "fileLoader";
 		
 		private string url;
@@ -154,12 +154,12 @@ namespace com.cosmos.mmpsys {
 		}
 		
 		public void load() {
-			defaultLog.Debug(XOB.A(3429) + this.shortFileName + XOB.A(3456));
+			gq.A(XOB.A(3429) + this.shortFileName + XOB.A(3456));
 
 			System.IO.FileInfo file = new System.IO.FileInfo(this.url + XOB.A(3489) + this.shortFileName);
 			if (!file.Exists) {
-				defaultLog.Error(XOB.A(3492) + file);
-				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+				gq.D(XOB.A(3492) + file);
+				this.FD(new FileLoadMethodEvent(XOB.A(3523), this));
 				return;
 			}
 			
@@ -172,10 +172,10 @@ namespace com.cosmos.mmpsys {
 					fileStream.Read(fileBytes, 0, fileBytes.Length);
 				}
 				dataHandler.handleData(fileBytes);
-				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+				this.FD(new FileLoadMethodEvent(XOB.A(3544), this));
 			} catch (Exception ex) {
-				defaultLog.Error(XOB.A(3569) + file, ex);
-				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+				gq.D(XOB.A(3569) + file, ex);
+				this.FD(new FileLoadMethodEvent(XOB.A(3523), this));
 			}
 		}
 		
@@ -192,7 +192,7 @@ namespace com.cosmos.mmpsys {
 	/// Requests files through the server and handles replies in checkIncomingMessages, so
 	/// completion runs on the caller's update thread.
 	/// </summary>
-	internal sealed class FileLoadRegister : MessageNetwork, IMessageListener, IMessageFileLoader, IMessageUpdatable {
+	internal sealed class FileLoadRegister : KE, IMessageListener, IMessageFileLoader, IMessageUpdatable {
 		public const string FILE_LOADER_ANSWER = "fileLoaderAnswer";
 
 		private IDataHandlerFactory dataHandlerFactory;
@@ -224,7 +224,7 @@ namespace com.cosmos.mmpsys {
 		private IMessageControlledFile loadFileImp (string id, IFileDataHandler dataHandler) {
 			MessageNetworkFileLoader loader = new MessageNetworkFileLoader(sessionSantaBeard, id, dataHandler);
 			if (loadersMap.ContainsKey(id)) {
-				defaultLog.Warn(XOB.A(3653) + id + XOB.A(3666));
+				gq.C(XOB.A(3653) + id + XOB.A(3666));
 				return new FakeFileLoader();
 			}
 			loadersMap.Add(id, loader);
@@ -263,7 +263,7 @@ namespace com.cosmos.mmpsys {
 			bool isOkay = receiveReader.ReadBoolean();
 			MessageNetworkFileLoader fileLoader;
 			if (!loadersMap.TryGetValue(loaderId, out fileLoader)) {
-				defaultLog.Error(XOB.A(3892) + loaderId);
+				gq.D(XOB.A(3892) + loaderId);
 				return;
 			}
 
@@ -288,12 +288,12 @@ namespace com.cosmos.mmpsys {
 			loadersMap.Remove(loaderId);
 		}
 
-		private sealed class FakeFileLoader : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+		private sealed class FakeFileLoader : UD, VD, IMessageControlledFile {
 			public FakeFileLoader() {
 			}
 
 			public void load() {
-				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+				this.FD(new FileLoadMethodEvent(XOB.A(3544), this));
 			}
 
 			public string getFileDescription() {
@@ -306,7 +306,7 @@ namespace com.cosmos.mmpsys {
 		}
 	}
 
-	internal sealed class MessageNetworkFileLoader : InstanceChainLoader, IMessageChainLoader, IMessageControlledFile {
+	internal sealed class MessageNetworkFileLoader : UD, VD, IMessageControlledFile {
 		private const string FILE_LOADER = "fileLoader";
 		
 		private SessionSantaBeard sessionSantaBeard;
@@ -320,7 +320,7 @@ namespace com.cosmos.mmpsys {
 		}
 		
 		public void load() {
-			defaultLog.Debug(XOB.A(3429) + this.id + XOB.A(3948));
+			gq.A(XOB.A(3429) + this.id + XOB.A(3948));
 			
 			MessageChainHead msg = sessionSantaBeard.messageChainBuilder(XOB.A(3973));
 			msg.putString(this.id);
@@ -336,23 +336,23 @@ namespace com.cosmos.mmpsys {
 		}
 
 		internal void whenSuccess (byte[] bytes) {
-			defaultLog.Debug(XOB.A(4029) + this.id + XOB.A(4040));
+			gq.A(XOB.A(4029) + this.id + XOB.A(4040));
 			
 			try {
 				dataHandler.handleData(bytes);
 			} catch (Exception ex) {
-				defaultLog.Error(XOB.A(4105) + this.id, ex);
-				this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+				gq.D(XOB.A(4105) + this.id, ex);
+				this.FD(new FileLoadMethodEvent(XOB.A(3523), this));
 				return;
 			}
 			
-			this.notifyEvent(new FileLoadMethodEvent(XOB.A(3544), this));
+			this.FD(new FileLoadMethodEvent(XOB.A(3544), this));
 		}
 
 		public void whenFailure (string failedDescription) {
-			defaultLog.Debug(XOB.A(4178) + this.id + XOB.A(4239) + failedDescription);
+			gq.A(XOB.A(4178) + this.id + XOB.A(4239) + failedDescription);
 
-			this.notifyEvent(new FileLoadMethodEvent(XOB.A(3523), this));
+			this.FD(new FileLoadMethodEvent(XOB.A(3523), this));
 		}
 	}
 }

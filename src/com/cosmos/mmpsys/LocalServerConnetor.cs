@@ -12,14 +12,14 @@ namespace com.cosmos.mmpsys {
 	/// <summary>
 	/// Sends a keepAlive message at most once every 60000 ms of Environment.TickCount.
 	/// </summary>
-	public sealed class SessionSanta : MessageNetwork {
+	public sealed class SessionSanta : KE {
 		private const int keepAliveTime = 60000;
 		private const string keepAliveMsgId = "keepAlive";
 
 		private int lastActiveTime;
 
 		internal SessionSanta () {
-			defaultLog.Debug(XOB.A(3156));
+			gq.A(XOB.A(3156));
 		}
 		
 		internal void checkKeepAlive (IMessageLocalConnector messageConnector) {
@@ -38,7 +38,7 @@ namespace com.cosmos.mmpsys {
 	/// Socket loop that alternates reading incoming frames and sending queued ones on one
 	/// background thread.
 	/// </summary>
-	internal sealed class DataSendThread : MessageNetwork, INetworkStatus {
+	internal sealed class DataSendThread : KE, INetworkStatus {
 		
 		private LocalServerMessageConnector messageConnectorImpl;
 		private System.Net.Sockets.Socket socket;
@@ -97,7 +97,7 @@ namespace com.cosmos.mmpsys {
 			for (i = 0; i < RECEIVE_HEADER.Length; i++) {
 				byte b = binReader.ReadByte();
 				if (b != RECEIVE_HEADER[i]) {
-					defaultLog.Debug(XOB.A(3187) + (char)b);
+					gq.A(XOB.A(3187) + (char)b);
 					return;
 				}
 			}
@@ -106,7 +106,7 @@ namespace com.cosmos.mmpsys {
 			int bytesAmount = binReader.ReadInt32();
 			// A negative length ends this frame without reading the payload.
 			if (bytesAmount < 0) {
-				defaultLog.Debug("Invalid message length: " + bytesAmount);
+				gq.A("Invalid message length: " + bytesAmount);
 				return;
 			}
 			byte[] bytes = readMessageBytes(bytesAmount);
@@ -116,7 +116,7 @@ namespace com.cosmos.mmpsys {
 			try {
 				this.messageConnectorImpl.messageController.onMessageReceive(receiveMessage, messageConnectorImpl);
 			} catch (Exception ex) {
-				defaultLog.Error(XOB.A(3262) + messageId, ex);
+				gq.D(XOB.A(3262) + messageId, ex);
 			}
 		}
 		/// <summary>
@@ -246,7 +246,7 @@ namespace com.cosmos.mmpsys {
 	/// <summary>
 	/// Holds the current network state and the outgoing queue shared with the socket thread.
 	/// </summary>
-	public sealed class LocalServerMessageConnector : MessageNetwork, IMessageLocalConnector {
+	public sealed class LocalServerMessageConnector : KE, IMessageLocalConnector {
 		internal IMessageController messageController;
 		
 		internal string host;
@@ -272,7 +272,7 @@ namespace com.cosmos.mmpsys {
 			// The queue is locked because the socket thread dequeues from it concurrently.
 			lock (sendQueue) {
 				if (sendMessageBytes == null) {
-					defaultLog.Warn(XOB.A(3321));
+					gq.C(XOB.A(3321));
 					return;
 				}
 				sendQueue.Enqueue(sendMessageBytes);
@@ -291,7 +291,7 @@ namespace com.cosmos.mmpsys {
 		/// Every state change activates the new state at once, which may start a thread.
 		/// </summary>
 		internal void switchNetStatus(INetworkStatus targetNetworkStatus) {
-			defaultLog.Debug(XOB.A(3358) + targetNetworkStatus.GetType());
+			gq.A(XOB.A(3358) + targetNetworkStatus.GetType());
 			this.networkStatus = targetNetworkStatus;
 			networkStatus.activate();
 		}

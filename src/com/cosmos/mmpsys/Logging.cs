@@ -5,7 +5,7 @@ using commons.logging;
 
 namespace com.cosmos.mmpsys {
 
-	internal sealed class TypeLogger : ILog {
+	internal sealed class TypeLogger : LE {
 		private Type type;
 		private List<ILogAppender> appenders;
 		private DateTime startTime;
@@ -16,40 +16,40 @@ namespace com.cosmos.mmpsys {
 			this.startTime = startTime;
 		}
 
-		public void Debug (string message) {
+		public void A (string message) {
 			log(LogLevel.DEBUG, message, null);
 		}
 
-		public void Debug (string message, Exception exception) {
+		public void A (string message, Exception exception) {
 			log(LogLevel.DEBUG, message, exception);
 		}
 
-		public void Info (string message) {
+		public void B (string message) {
 			log(LogLevel.INFO, message, null);
 		}
 
-		public void Info (string message, Exception exception) {
+		public void B (string message, Exception exception) {
 			log(LogLevel.INFO, message, exception);
 		}
 
-		public void Warn (string message) {
+		public void C (string message) {
 			log(LogLevel.WARN, message, null);
 		}
 
-		public void Warn (string message, Exception exception) {
+		public void C (string message, Exception exception) {
 			log(LogLevel.WARN, message, exception);
 		}
 
-		public void Error (string message) {
+		public void D (string message) {
 			log(LogLevel.ERROR, message, null);
 		}
 
-		public void Error (string message, Exception exception) {
+		public void D (string message, Exception exception) {
 			log(LogLevel.ERROR, message, exception);
 		}
 
 		/// <summary>
-		/// Time is measured in milliseconds from the LogFactory start time, not as wall-clock time.
+		/// Time is measured in milliseconds from the ME start time, not as wall-clock time.
 		/// </summary>
 		private void log (LogLevel level, string message, Exception exception) {
 			string text = message;
@@ -137,19 +137,19 @@ namespace com.cosmos.mmpsys {
 	/// <summary>
 	/// One logger per type, created on first request; the dictionary is not locked.
 	/// </summary>
-	public static class LogFactory {
+	public static class ME {
 		private static DateTime startTime = DateTime.Now;
-		private static Dictionary<Type, ILog> loggers = new Dictionary<Type, ILog>();
+		private static Dictionary<Type, LE> loggers = new Dictionary<Type, LE>();
 		private static List<ILogAppender> appenders = new List<ILogAppender>();
 
-		public static ILog getLogger (Type type) {
+		public static LE A (Type type) {
 			if (!loggers.ContainsKey(type)) {
 				loggers.Add(type, new TypeLogger(type, appenders, startTime));
 			}
 			return loggers[type];
 		}
 
-		public static void addAppender (ILogAppender appender) {
+		public static void A (ILogAppender appender) {
 			appenders.Add(appender);
 		}
 	}

@@ -9,7 +9,7 @@ namespace com.cosmos.mmpsys {
 	/// registered tags use a dedicated element reader, any other tag is treated as a type key in
 	/// typeClasses.
 	/// </summary>
-	public sealed class MessageManager : MessageNetwork {
+	public sealed class MessageManager : KE {
 		
 		private static Dictionary<string, MessageElementReader> messageElementReaders;
 		private static Dictionary<Type, MessageElementReader> messageElementWriters;
@@ -95,10 +95,10 @@ namespace com.cosmos.mmpsys {
 					// A field of that name takes precedence; a property is tried only when no
 					// instance field matches.
 					if (!setField(obj, fieldName, value) && !setProperty(obj, fieldName, value)) {
-						defaultLog.Warn(XOB.A(2632) + fieldName);
+						gq.C(XOB.A(2632) + fieldName);
 					}
 				} catch (Exception ex) {
-					defaultLog.Error(string.Empty, ex);
+					gq.D(string.Empty, ex);
 				}
 			}
 		}
