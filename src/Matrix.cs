@@ -27,16 +27,16 @@ namespace A {
 		/// Возвращает строковое представление объекта.
 		/// </summary>
 		public override string ToString() {
-			// Formats both values with a separator between them; AF below uses the same format.
+			// Formats both values with a separator between them; GL below uses the same format.
 			return string.Concat(A, XOB.A(4416), B);
 		}
 	}
 
-	public struct AF {
+	public struct GL {
 		public int A;
 		public int B;
 
-		public AF(int first, int second) {
+		public GL(int first, int second) {
 			A = first;
 			B = second;
 		}
