@@ -1573,7 +1573,7 @@ namespace A
         2f, 4f, 8f, 16f, 32f,
     };
 
-        private CI settings;
+        private ZH settings;
 
         private AE fasterButton;
 
@@ -1583,7 +1583,7 @@ namespace A
 
         private int speedIndex;
 
-        public ZAB(CI settings, CE mouseState)
+        public ZAB(ZH settings, CE mouseState)
         {
             this.settings = settings;
             fasterButton = new AE(mouseState, YD.B);
