@@ -370,13 +370,6 @@ namespace A
         AL AD();
     }
     
-    public interface BD
-    {
-        void A(object value, BinaryWriter writer);
-        
-        object B(BinaryReader reader);
-    }
-    
     public enum BE
     {
         A,

@@ -1,0 +1,34 @@
+using System;
+namespace A
+{
+	/// <summary>
+	/// A catalog item, a costume of the bird. A is its key: the costume key with a digit that picks
+	/// the texture (GAB); B the camera offset; C the fuel consumption delay in milliseconds; D the
+	/// damage per hit; E the acceleration; F the collision radius in file units.
+	/// </summary>
+	public sealed class DGB : T
+	{
+		[R(1)]
+		public string A;
+
+		[R(2)]
+		public float B;
+
+		[R(3)]
+		public int C;
+
+		[R(4)]
+		public int D;
+
+		[R(5)]
+		public int E;
+
+		[R(6)]
+		public float F;
+
+		Type[][] T.A()
+		{
+			return new Type[7][];
+		}
+	}
+}
