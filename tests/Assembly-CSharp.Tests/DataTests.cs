@@ -169,7 +169,7 @@ namespace Tests
 		private static T Load<T>(JX file)
 		{
 			Assert.Equal(typeof(T), file.apk);
-			return Read<T>(File.ReadAllBytes(Path.Combine(DataFolder(), file.B + ".bin")));
+			return Read<T>(File.ReadAllBytes(Path.Combine(DataFolder(), "server", file.B)));
 		}
 
 		[Fact]
