@@ -333,8 +333,8 @@ public sealed class Main : MonoBehaviour
     private VMB systemMessageReceiver;
     private JJB serverClient;
     private LE log;
-    private GKB debugTools;
-    private JL debugUpdater;
+    private GKB debugTools = new GKB();
+    private JL debugUpdater = new JL();
     private bool halted;
     private YHB appLifecycle;
 }

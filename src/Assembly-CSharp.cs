@@ -876,11 +876,11 @@ namespace A
             gq.B(XOB.A(42467) + message);
         }
         
-        public void K(NC message, RC sender)
+        public void K(MessageBytes message, RC sender)
         {
             // The wire format is a length-prefixed channel string, then an Int32 count, then that
             // many length-prefixed strings.
-            BinaryReader binaryReader = message.cag();
+            BinaryReader binaryReader = message.copyReader();
             string channel = binaryReader.ReadString();
             int num = binaryReader.ReadInt32();
             string[] array = new string[num];

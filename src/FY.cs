@@ -50,6 +50,7 @@ namespace A
             // The notifier is given the speed controller so it can call XX.ND.
             this.notifier.VJ(this.speed);
             this.fade = new LY(fadeTarget);
+            ZB.B(this);
         }
 
         public void VJ(DY listener)

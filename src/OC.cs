@@ -5,6 +5,6 @@ namespace A
 	/// </summary>
 	public interface OC
 	{
-		void L(NC node, RC context);
+		void L(MessageBytes node, RC context);
 	}
 }

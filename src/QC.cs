@@ -5,6 +5,6 @@ namespace A
 	/// </summary>
 	public interface QC
 	{
-		void K(NC node, RC context);
+		void K(MessageBytes node, RC context);
 	}
 }

@@ -52,6 +52,13 @@ namespace A {
 		public static bool H = false;
 		
 		/// <summary>
+		/// Address and port of the debug server that YB connects to in debug builds.
+		/// </summary>
+		public static string DebugServerHost = "127.0.0.1";
+		
+		public static int DebugServerPort = 7777;
+		
+		/// <summary>
 		/// ami is replaced on each set rather than changed in place, so readers holding the old GL
 		/// keep the old size.
 		/// </summary>

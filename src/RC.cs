@@ -1,11 +1,11 @@
 namespace A
 {
 	/// <summary>
-	/// N takes a node; M looks up a TC by name.
+	/// N takes a node; M looks up a MessageChainHead by name.
 	/// </summary>
 	public interface RC
 	{
-		void N(NC node);
-		TC M(string name);
+		void N(MessageBytes node);
+		MessageChainHead M(string name);
 	}
 }

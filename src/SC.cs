@@ -5,6 +5,6 @@ namespace A
 	/// </summary>
 	public interface SC
 	{
-		TC M(string name);
+		MessageChainHead M(string name);
 	}
 }

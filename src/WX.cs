@@ -18,13 +18,13 @@ namespace A
         /// Handles an incoming message: the first string in the payload is its type, and only a
         /// bird position on the expected channel is acted on.
         /// </summary>
-        public void K(NC message, RC context)
+        public void K(MessageBytes message, RC context)
         {
-            BinaryReader reader = message.cag();
+            BinaryReader reader = message.copyReader();
             string type = reader.ReadString();
             
             // Both checks must pass; any other channel or type is ignored without reading further.
-            bool privateMessage = message.A().Equals(XOB.A(23503));
+            bool privateMessage = message.getId().Equals(XOB.A(23503));
             bool validType = XOB.A(23518).Equals(type);
 
             if (privateMessage && validType)
@@ -47,8 +47,9 @@ namespace A
             // context instead.
             if (storedGame == null)
             {
-                TC tc = context.M(XOB.A(23543));
-                tc.A(XOB.A(23554));
+                MessageChainHead tc = context.M(XOB.A(23543));
+                tc.putString(XOB.A(23554));
+                tc.send();
             }
             else
             {

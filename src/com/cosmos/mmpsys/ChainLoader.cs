@@ -87,16 +87,16 @@ namespace com.cosmos.mmpsys {
 		}
 	}
 
-	public sealed class BinaryReaderDataHandler : IFileDataHandler {
-		private IBinaryLoadable loadable;
+	public sealed class BinaryReaderDataHandler : HG {
+		private EG loadable;
 
-		public BinaryReaderDataHandler (IBinaryLoadable loadable) {
+		public BinaryReaderDataHandler (EG loadable) {
 			this.loadable = loadable;
 		}
 
-		public void handleData (byte[] bytes) {
+		public void J (byte[] bytes) {
 			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(bytes);
-			this.loadable.readFrom(new System.IO.BinaryReader(memoryStream));
+			this.loadable.DC(new System.IO.BinaryReader(memoryStream));
 		}
 	}
 
@@ -104,56 +104,56 @@ namespace com.cosmos.mmpsys {
 	/// Reads binary and data files from a local folder; resources, assets and file references go to
 	/// the fallback loader.
 	/// </summary>
-	public sealed class LocalFolderFileLoader : IMessageFileLoader {
-		private IDataHandlerFactory dataHandlerFactory;
+	public sealed class LocalFolderFileLoader : DG {
+		private IG dataHandlerFactory;
 		private string url;
-		private IMessageFileLoader fallbackLoader;
+		private DG fallbackLoader;
 
-		public LocalFolderFileLoader (IDataHandlerFactory dataHandlerFactory, string url, IMessageFileLoader fallbackLoader) {
+		public LocalFolderFileLoader (IG dataHandlerFactory, string url, DG fallbackLoader) {
 			this.dataHandlerFactory = dataHandlerFactory;
 			this.url = url;
 			this.fallbackLoader = fallbackLoader;
 		}
 
-		public IMessageControlledFile loadBinaryFile (string shortFileName, IBinaryLoadable loadable) {
+		public QH R (string shortFileName, EG loadable) {
 			return new FileLoadMethod(url, shortFileName + XOB.A(3407), new BinaryReaderDataHandler(loadable));
 		}
 
-		public IMessageControlledFile loadDataFile (string shortFileName, IDataLoadable loadable) {
-			return new FileLoadMethod(url, shortFileName + XOB.A(3420), this.dataHandlerFactory.createHandler(loadable));
+		public QH S (string shortFileName, SF loadable) {
+			return new FileLoadMethod(url, shortFileName + XOB.A(3420), this.dataHandlerFactory.A(loadable));
 		}
 
-		public IMessageControlledFile loadResourceFile (string shortFileName, IResourceLoadable loadable) {
-			return fallbackLoader.loadResourceFile(shortFileName, loadable);
+		public QH T (string shortFileName, HH loadable) {
+			return fallbackLoader.T(shortFileName, loadable);
 		}
 
-		public IMessageControlledFile loadAssetFile (string shortFileName, IAssetLoadable loadable) {
-			return fallbackLoader.loadAssetFile(shortFileName, loadable);
+		public QH U (string shortFileName, JH loadable) {
+			return fallbackLoader.U(shortFileName, loadable);
 		}
 
-		public IFileReference getFile (string shortFileName) {
-			return fallbackLoader.getFile(shortFileName);
+		public PF V (string shortFileName) {
+			return fallbackLoader.V(shortFileName);
 		}
 	}
 
 	/// <summary>
-	/// Loads a file from disk synchronously inside load() and reports success or failure as an
+	/// Loads a file from disk synchronously inside W() and reports success or failure as an
 	/// event.
 	/// </summary>
-	internal sealed class FileLoadMethod : UD, VD, IMessageControlledFile {
+	internal sealed class FileLoadMethod : UD, VD, QH {
 		private const string FILE_LOADER = "fileLoader";
 		
 		private string url;
 		private string shortFileName;
-		private IFileDataHandler dataHandler;
+		private HG dataHandler;
 
-		public FileLoadMethod (string url, string shortFileName, IFileDataHandler dataHandler) {
+		public FileLoadMethod (string url, string shortFileName, HG dataHandler) {
 			this.url = url;
 			this.shortFileName = shortFileName;
 			this.dataHandler = dataHandler;
 		}
 		
-		public void load() {
+		public void W() {
 			gq.A(XOB.A(3429) + this.shortFileName + XOB.A(3456));
 
 			System.IO.FileInfo file = new System.IO.FileInfo(this.url + XOB.A(3489) + this.shortFileName);
@@ -171,7 +171,7 @@ namespace com.cosmos.mmpsys {
 					fileBytes = new Byte[fileStream.Length];
 					fileStream.Read(fileBytes, 0, fileBytes.Length);
 				}
-				dataHandler.handleData(fileBytes);
+				dataHandler.J(fileBytes);
 				this.FD(new FileLoadMethodEvent(XOB.A(3544), this));
 			} catch (Exception ex) {
 				gq.D(XOB.A(3569) + file, ex);
@@ -179,41 +179,41 @@ namespace com.cosmos.mmpsys {
 			}
 		}
 		
-		public string getFileDescription() {
+		public string X() {
 			return XOB.A(3610) + this.shortFileName;
 		}
 
-		public float getProgress () {
+		public float Y () {
 			return 1;
 		}
 	}
 	
 	/// <summary>
-	/// Requests files through the server and handles replies in checkIncomingMessages, so
+	/// Requests files through the server and handles replies in Z, so
 	/// completion runs on the caller's update thread.
 	/// </summary>
-	internal sealed class FileLoadRegister : KE, IMessageListener, IMessageFileLoader, IMessageUpdatable {
+	internal sealed class FileLoadRegister : KE, QC, DG, WG {
 		public const string FILE_LOADER_ANSWER = "fileLoaderAnswer";
 
-		private IDataHandlerFactory dataHandlerFactory;
-		private SessionSantaBeard sessionSantaBeard;
-		private IMessageFileLoader fallbackLoader;
+		private IG dataHandlerFactory;
+		private SC sessionSantaBeard;
+		private DG fallbackLoader;
 		private Dictionary<string, MessageNetworkFileLoader> loadersMap = new Dictionary<string, MessageNetworkFileLoader>();
 		private Queue<MessageBytes> receiveMessageBytesQueue = new Queue<MessageBytes>();
 		
-		public FileLoadRegister(IDataHandlerFactory dataHandlerFactory, SessionSantaBeard sessionSantaBeard, IMessageFileLoader fallbackLoader) {
+		public FileLoadRegister(IG dataHandlerFactory, SC sessionSantaBeard, DG fallbackLoader) {
 			this.dataHandlerFactory = dataHandlerFactory;
 			this.sessionSantaBeard = sessionSantaBeard;
 			this.fallbackLoader = fallbackLoader;
 		}
 
-		public IMessageControlledFile loadBinaryFile (string shortFileName, IBinaryLoadable loadable) {
-			IFileDataHandler dataHandler = new BinaryReaderDataHandler(loadable);
+		public QH R (string shortFileName, EG loadable) {
+			HG dataHandler = new BinaryReaderDataHandler(loadable);
 			return loadFileImp(shortFileName + XOB.A(3407), dataHandler);
 		}
 		
-		public IMessageControlledFile loadDataFile (string shortFileName, IDataLoadable loadable) {
-			IFileDataHandler dataHandler = dataHandlerFactory.createHandler(loadable);
+		public QH S (string shortFileName, SF loadable) {
+			HG dataHandler = dataHandlerFactory.A(loadable);
 			return loadFileImp(shortFileName + XOB.A(3420), dataHandler);
 		}
 
@@ -221,7 +221,7 @@ namespace com.cosmos.mmpsys {
 		/// A second request with an id still pending returns a loader that reports success at once
 		/// without loading anything.
 		/// </summary>
-		private IMessageControlledFile loadFileImp (string id, IFileDataHandler dataHandler) {
+		private QH loadFileImp (string id, HG dataHandler) {
 			MessageNetworkFileLoader loader = new MessageNetworkFileLoader(sessionSantaBeard, id, dataHandler);
 			if (loadersMap.ContainsKey(id)) {
 				gq.C(XOB.A(3653) + id + XOB.A(3666));
@@ -231,23 +231,23 @@ namespace com.cosmos.mmpsys {
 			return loader;
 		}
 		
-		public IMessageControlledFile loadResourceFile (string shortFileName, IResourceLoadable loadable) {
-			return fallbackLoader.loadResourceFile(shortFileName, loadable);
+		public QH T (string shortFileName, HH loadable) {
+			return fallbackLoader.T(shortFileName, loadable);
 		}
 
-		public IMessageControlledFile loadAssetFile (string shortFileName, IAssetLoadable loadable) {
-			return fallbackLoader.loadAssetFile(shortFileName, loadable);
+		public QH U (string shortFileName, JH loadable) {
+			return fallbackLoader.U(shortFileName, loadable);
 		}
 
-		public IFileReference getFile (string shortFileName) {
-			return fallbackLoader.getFile(shortFileName);
+		public PF V (string shortFileName) {
+			return fallbackLoader.V(shortFileName);
 		}
 
-		public void onMessage(MessageBytes receiveMessage, IMessageLocalConnector connector) {
+		public void K(MessageBytes receiveMessage, RC connector) {
 			receiveMessageBytesQueue.Enqueue(receiveMessage);
 		}
 		
-		public void checkIncomingMessages() {
+		public void Z() {
 			while (receiveMessageBytesQueue.Count > 0) {
 				handleMessage(receiveMessageBytesQueue.Dequeue());
 			}
@@ -288,50 +288,50 @@ namespace com.cosmos.mmpsys {
 			loadersMap.Remove(loaderId);
 		}
 
-		private sealed class FakeFileLoader : UD, VD, IMessageControlledFile {
+		private sealed class FakeFileLoader : UD, VD, QH {
 			public FakeFileLoader() {
 			}
 
-			public void load() {
+			public void W() {
 				this.FD(new FileLoadMethodEvent(XOB.A(3544), this));
 			}
 
-			public string getFileDescription() {
+			public string X() {
 				return XOB.A(3937);
 			}
 
-			public float getProgress () {
+			public float Y () {
 				return 1;
 			}
 		}
 	}
 
-	internal sealed class MessageNetworkFileLoader : UD, VD, IMessageControlledFile {
+	internal sealed class MessageNetworkFileLoader : UD, VD, QH {
 		private const string FILE_LOADER = "fileLoader";
 		
-		private SessionSantaBeard sessionSantaBeard;
+		private SC sessionSantaBeard;
 		private string id;
-		private IFileDataHandler dataHandler;
+		private HG dataHandler;
 
-		public MessageNetworkFileLoader(SessionSantaBeard sessionSantaBeard, string id, IFileDataHandler dataHandler) {
+		public MessageNetworkFileLoader(SC sessionSantaBeard, string id, HG dataHandler) {
 			this.sessionSantaBeard = sessionSantaBeard;
 			this.id = id;
 			this.dataHandler = dataHandler;
 		}
 		
-		public void load() {
+		public void W() {
 			gq.A(XOB.A(3429) + this.id + XOB.A(3948));
 			
-			MessageChainHead msg = sessionSantaBeard.messageChainBuilder(XOB.A(3973));
+			MessageChainHead msg = sessionSantaBeard.M(XOB.A(3973));
 			msg.putString(this.id);
 			msg.send();
 		}
 
-		public string getFileDescription() {
+		public string X() {
 			return XOB.A(3994) + this.id;
 		}
 
-		public float getProgress () {
+		public float Y () {
 			return 1;
 		}
 
@@ -339,7 +339,7 @@ namespace com.cosmos.mmpsys {
 			gq.A(XOB.A(4029) + this.id + XOB.A(4040));
 			
 			try {
-				dataHandler.handleData(bytes);
+				dataHandler.J(bytes);
 			} catch (Exception ex) {
 				gq.D(XOB.A(4105) + this.id, ex);
 				this.FD(new FileLoadMethodEvent(XOB.A(3523), this));

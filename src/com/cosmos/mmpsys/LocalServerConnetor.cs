@@ -22,12 +22,12 @@ namespace com.cosmos.mmpsys {
 			gq.A(XOB.A(3156));
 		}
 		
-		internal void checkKeepAlive (IMessageLocalConnector messageConnector) {
+		internal void checkKeepAlive (RC messageConnector) {
 			int time = Environment.TickCount;
 			// Subtraction keeps working across TickCount wrap-around; lastActiveTime starts at
 			// zero, so the first check usually sends at once.
 			if (time - lastActiveTime > keepAliveTime) {
-				MessageChainHead keepAliveMsg = messageConnector.messageChainBuilder(XOB.A(3137));
+				MessageChainHead keepAliveMsg = messageConnector.M(XOB.A(3137));
 				keepAliveMsg.send();
 				lastActiveTime = time;
 			}
@@ -59,6 +59,12 @@ namespace com.cosmos.mmpsys {
 		public void activate () {
 			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(loop));
 			thread.Start();
+		}
+
+		/// <summary>
+		/// Already connected, so there is nothing to start.
+		/// </summary>
+		public void start () {
 		}
 		
 		/// <summary>
@@ -114,7 +120,7 @@ namespace com.cosmos.mmpsys {
 			MessageBytes receiveMessage = new MessageBytes(messageId, bytes);
 
 			try {
-				this.messageConnectorImpl.messageController.onMessageReceive(receiveMessage, messageConnectorImpl);
+				this.messageConnectorImpl.messageController.L(receiveMessage, messageConnectorImpl);
 			} catch (Exception ex) {
 				gq.D(XOB.A(3262) + messageId, ex);
 			}
@@ -149,7 +155,7 @@ namespace com.cosmos.mmpsys {
 			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 			System.IO.BinaryWriter binaryWriter = new System.IO.BinaryWriter(memoryStream);
 			binaryWriter.Write(RECEIVE_HEADER);
-			binaryWriter.Write(sendMessageBytes.getBytes());
+			binaryWriter.Write(sendMessageBytes.getId());
 			binaryWriter.Write(sendMessageBytes.getBytes().Length);
 			binaryWriter.Flush();
 			
@@ -192,6 +198,12 @@ namespace com.cosmos.mmpsys {
 		public void activate() {
 			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(startConnection));
 			thread.Start();
+		}
+
+		/// <summary>
+		/// A connection attempt is already under way, so there is nothing to start.
+		/// </summary>
+		public void start () {
 		}
 
 		public void stopConnection() {
@@ -246,8 +258,8 @@ namespace com.cosmos.mmpsys {
 	/// <summary>
 	/// Holds the current network state and the outgoing queue shared with the socket thread.
 	/// </summary>
-	public sealed class LocalServerMessageConnector : KE, IMessageLocalConnector {
-		internal IMessageController messageController;
+	public sealed class LocalServerMessageConnector : KE, RC, SC {
+		internal OC messageController;
 		
 		internal string host;
 		internal int port;
@@ -256,7 +268,7 @@ namespace com.cosmos.mmpsys {
 		
 		internal Queue<MessageBytes> sendQueue = new Queue<MessageBytes>();
 			
-		public LocalServerMessageConnector (string host, int port, IMessageController messageController) {
+		public LocalServerMessageConnector (string host, int port, OC messageController) {
 			this.messageController = messageController;
 			this.host = host;
 			this.port = port;
@@ -268,7 +280,7 @@ namespace com.cosmos.mmpsys {
 			networkStatus.start();
 		}
 
-		public void send (MessageBytes sendMessageBytes) {
+		public void N (MessageBytes sendMessageBytes) {
 			// The queue is locked because the socket thread dequeues from it concurrently.
 			lock (sendQueue) {
 				if (sendMessageBytes == null) {
@@ -279,7 +291,7 @@ namespace com.cosmos.mmpsys {
 			}
 		}
 
-		public MessageChainHead messageChainBuilder (string messageId) {
+		public MessageChainHead M (string messageId) {
 			return new MessageChainHead(this, messageId);
 		}
 

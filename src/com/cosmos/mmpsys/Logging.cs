@@ -157,9 +157,9 @@ namespace com.cosmos.mmpsys {
 	public sealed class NetworkLogAppender : ILogAppender {
 		private const string LOG_MESSAGE_ID = "log";
 
-		private SessionSantaBeard sessionSantaBeard;
+		private SC sessionSantaBeard;
 
-		public NetworkLogAppender (SessionSantaBeard sessionSantaBeard) {
+		public NetworkLogAppender (SC sessionSantaBeard) {
 			this.sessionSantaBeard = sessionSantaBeard;
 		}
 
@@ -167,7 +167,7 @@ namespace com.cosmos.mmpsys {
 		/// Each entry is sent as its own message in the order time, level, logger name, text.
 		/// </summary>
 		public void append (LogEntry entry) {
-			MessageChainHead msg = sessionSantaBeard.messageChainBuilder(XOB.A(4389));
+			MessageChainHead msg = sessionSantaBeard.M(XOB.A(4389));
 			msg.putLong(entry.time);
 			msg.putString(entry.level.ToString());
 			msg.putString(entry.loggerName);
