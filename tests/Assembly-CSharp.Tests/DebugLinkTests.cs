@@ -191,6 +191,30 @@ namespace Tests
 			Assert.Equal(new[] { "failed" }, missingEvents);
 		}
 
+		private sealed class Source : IStateSource, IStateTarget
+		{
+			public ObservedState state;
+
+			public ObservedState getState(IStateTarget target)
+			{
+				return state;
+			}
+		}
+
+		[Fact]
+		public void StateChangeWatcherReportsEachChangeOnce()
+		{
+			Source source = new Source();
+			StateChangeWatcher watcher = new StateChangeWatcher(source, source);
+
+			Assert.Equal(StateChangeWatcher.Change.Unchanged, watcher.check());
+			source.state = ObservedState.Active;
+			Assert.Equal(StateChangeWatcher.Change.Activated, watcher.check());
+			Assert.Equal(StateChangeWatcher.Change.Unchanged, watcher.check());
+			source.state = ObservedState.Inactive;
+			Assert.Equal(StateChangeWatcher.Change.Changed, watcher.check());
+		}
+
 		[Fact]
 		public void NetworkLogAppenderSendsEachEntry()
 		{
