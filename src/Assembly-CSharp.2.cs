@@ -359,13 +359,6 @@ namespace A
         void C();
     }
     
-    public interface BD
-    {
-        void A(object value, BinaryWriter writer);
-        
-        object B(BinaryReader reader);
-    }
-    
     public enum BE
     {
         A,
