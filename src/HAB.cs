@@ -1519,7 +1519,7 @@ namespace A
             if (rootNode.elementVisual is BL)
             {
                 BL backgroundElement = (BL)rootNode.elementVisual;
-                backgroundElement.VJ = text;
+                backgroundElement.atlasName = text;
             }
 
             int j = rootNode.VJ().D();

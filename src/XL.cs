@@ -72,8 +72,8 @@ namespace A
 		public static void A(NG w)
 		{
 			// ToLower follows the current culture. The lowered name is passed to every profile's
-			// EF.
-			string name = w.A.ToString().ToLower();
+			// EF; HD passes XOB.A(10491), the mode ZL.EF compares with.
+			string name = (w.A == NG.UIResolution.HD) ? XOB.A(10491) : w.A.ToString().ToLower();
 
 			// Each EF call must run before its INSTANCE is read, because that read stores the
 			// result of the preceding EF.

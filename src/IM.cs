@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+
+namespace A
+{
+	/// <summary>
+	/// The atlas profile under the XL key XOB.A(10323), on ZL's pattern: EF(mode) sets INSTANCE, A() is the
+	/// key and B(name) finds a region by name. The atlas's regions are not in the sources, so every
+	/// region is a blank placeholder (1×1 pixel, the whole texture, as ZL.KF), the same for both UI
+	/// resolutions.
+	/// Each static accessor returns its own placeholder, named after the accessor.
+	/// </summary>
+	public sealed class IM : II
+	{
+		private static IM instance;
+		public static IM INSTANCE
+		{
+			get
+			{
+				return instance;
+			}
+			private set
+			{
+				instance = value;
+			}
+		}
+
+		private static readonly global::A.WI regionJF = Blank("IM.JF");
+
+		private Dictionary<string, global::A.WI> regionsByName = new Dictionary<string, global::A.WI>();
+
+		private IM()
+		{
+			regionsByName.Add(regionJF.A, regionJF);
+		}
+
+		/// <summary>
+		/// Every mode gets the same placeholders.
+		/// </summary>
+		public static void EF(string mode)
+		{
+			INSTANCE = new IM();
+		}
+
+		public static global::A.WI JF()
+		{
+			return regionJF;
+		}
+
+		private static global::A.WI Blank(string name)
+		{
+			return new global::A.WI(name, new global::A.AG(), 1, 1, false);
+		}
+
+		public string A()
+		{
+			return XOB.A(10323);
+		}
+
+		/// <summary>
+		/// As in AM: for a path only the part after the last separator is the key, and a missing
+		/// name is logged and gives default(WI).
+		/// </summary>
+		public global::A.WI B(string name)
+		{
+			if (name.Contains(XOB.A(3489)))
+			{
+				name = name.Substring(name.LastIndexOf(XOB.A(3489)) + 1);
+			}
+			global::A.WI result;
+			if (!regionsByName.TryGetValue(name, out result))
+			{
+				ME.A(typeof(IM)).D(XOB.A(10511) + name);
+				return default(global::A.WI);
+			}
+			return result;
+		}
+	}
+}
