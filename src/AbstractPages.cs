@@ -27,7 +27,7 @@ namespace A {
 
             VJ = true;
             clipChildren = false;
-            color = new NF(1, 1, 1, 1);
+            color = new NF(1f, 1f, 1f, 1f);
             elementVisual = new BL (CM.MF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
             VJ = new QK (elementVisual, new RK (1, 0f, 0f, 0f), new RK (.5f, .5f, 10f, -10f));
 

@@ -113,7 +113,7 @@ namespace A {
       base.VJ = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 0.0f);
-      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       pushScreen = new KO(interfacePageContent);
@@ -158,7 +158,7 @@ namespace A {
       base.VJ = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.VJ = new YDB();
       VJ(new EJ());
       skipButton = new LO(interfacePageContent);
@@ -197,7 +197,7 @@ namespace A {
       base.VJ = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       // The skip button is anchored to the right edge (x = 1) with a 7, -7 offset.
       base.VJ = new QK(elementVisual, new RK(1f, 0, 0, 0), new RK(0.5f, 0.5f, 7f, -7f));
       // elements initialization code:
@@ -400,7 +400,7 @@ namespace A {
       base.VJ = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.VJ = new QK(elementVisual, new RK(0.5f, 0.92f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateLabel(context));
@@ -449,7 +449,7 @@ namespace A {
       VJ = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(2, 2));
+      elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(2, 2));
       VJ = new QK(elementVisual, new RK(0.5f, 0.45f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateTitle(context));
@@ -498,7 +498,7 @@ namespace A {
       image.VJ = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
-      image.elementVisual = new BL(CM.EF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.EF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       // The ship sits at x 0.5, between the two planets, and at the same height of 0.65.
       image.VJ = new QK(image.elementVisual, new RK(0.5f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
@@ -511,7 +511,7 @@ namespace A {
       image.VJ = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
-      image.elementVisual = new BL(CM.FF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.FF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       image.VJ = new QK(image.elementVisual, new RK(0.22f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
@@ -526,7 +526,7 @@ namespace A {
       // Same sprite as the left planet, with the AG coordinates swapped on the horizontal axis, so
       // it is drawn mirrored. Its x of 0.78 mirrors the left planet's 0.22 around the centre,
       // since 1 - 0.22 = 0.78.
-      image.elementVisual = new BL(CM.FF(), new AG(new F(1f, 0f), new F(0f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.FF(), new AG(new F(1f, 0f), new F(0f, 1f)), XOB.A(10382), new XK(1, 1));
       image.VJ = new QK(image.elementVisual, new RK(0.78f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }

@@ -29,7 +29,7 @@ namespace A {
 			name = XOB.A(13349);
 			VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = YK.A;
 				// Fills the parent with 0,0,1,1 fractions and all offsets at 0.
 				VJ = new SK(  new float[] {0,0,1,1 },  new float[4]);

@@ -19,7 +19,7 @@ namespace A {
 			name = XOB.A(14820);
 			base.VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = new BL(CM.JF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The first RK anchors it at 1,1 with a -10,-10 offset.
 				base.VJ = new QK(elementVisual,new RK(1f,1f,-10f,-10f),new RK(1f,1f,0f,0f));

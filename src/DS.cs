@@ -36,7 +36,7 @@ namespace A {
 			name = XOB.A(16135);
 			base.VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = YK.A;
 				// Both vertical fractions are 0.56, so the height comes only from the offsets: -86
 				// to 86 gives 172.
@@ -69,7 +69,7 @@ namespace A {
 			bonus.name = "";
 			bonus.VJ = true;
 			bonus.clipChildren = false;
-			bonus.color = new NF(1,1,1,1);
+			bonus.color = new NF(1f,1f,1f,1f);
 			bonus.elementVisual = new BL(CM.EI(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(2,2));
 				// Fills the parent, with a single offset of 1 in the first slot.
 				bonus.VJ = new SK(  new float[] {0f,0f,1f,1f },  new float[] {1,0,0,0});
@@ -87,7 +87,7 @@ namespace A {
 			itemContainers.name = "";
 			itemContainers.VJ = true;
 			itemContainers.clipChildren = false;
-			itemContainers.color = new NF(1,1,1,1);
+			itemContainers.color = new NF(1f,1f,1f,1f);
 			itemContainers.elementVisual = new BL(CM.PJ(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				itemContainers.VJ = new QK(itemContainers.elementVisual
 								,new RK(.5f,1f,0,0)
@@ -103,7 +103,7 @@ namespace A {
 			itemContainer03.name = "";
 			itemContainer03.VJ = true;
 			itemContainer03.clipChildren = false;
-			itemContainer03.color = new NF(1,0,1,1);
+			itemContainer03.color = new NF(1f,0f,1f,1f);
 			itemContainer03.elementVisual = YK.A;
 				// Inset by 10 and 5, with the matching negatives on the far sides.
 				itemContainer03.VJ = new SK(  new float[] {0f,0f,1f,1f },  new float[] {10,5,-10,-5});
@@ -136,7 +136,7 @@ namespace A {
 			tab03Right.name = "";
 			tab03Right.VJ = true;
 			tab03Right.clipChildren = false;
-			tab03Right.color = new NF(0,0,1,1);
+			tab03Right.color = new NF(0f,0f,1f,1f);
 			tab03Right.elementVisual = YK.A;
 				// Middle column, from .33 to .7, which is 37% of the width.
 				tab03Right.VJ = new SK(  new float[] {.33f,0f,.7f,1f },  new float[4]);
@@ -153,7 +153,7 @@ namespace A {
 			tab03Icon.name = "";
 			tab03Icon.VJ = true;
 			tab03Icon.clipChildren = false;
-			tab03Icon.color = new NF(1,1,1,1);
+			tab03Icon.color = new NF(1f,1f,1f,1f);
 			// Icons use XK(.8f,.8f) and anchor to the right-middle at 1,.5.
 			tab03Icon.elementVisual = new BL(CM.GI(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(.8f,.8f));
 				tab03Icon.VJ = new QK(tab03Icon.elementVisual
@@ -181,7 +181,7 @@ namespace A {
 			tab0Right03.name = "";
 			tab0Right03.VJ = true;
 			tab0Right03.clipChildren = false;
-			tab0Right03.color = new NF(1,0,0,1);
+			tab0Right03.color = new NF(1f,0f,0f,1f);
 			tab0Right03.elementVisual = YK.A;
 				// Last column, from .7 to 1, which is 30% of the width.
 				tab0Right03.VJ = new SK(  new float[] {.7f,0f,1f,1f },  new float[4]);
@@ -197,7 +197,7 @@ namespace A {
 			tab0Icon03.name = "";
 			tab0Icon03.VJ = true;
 			tab0Icon03.clipChildren = false;
-			tab0Icon03.color = new NF(1,1,1,1);
+			tab0Icon03.color = new NF(1f,1f,1f,1f);
 			tab0Icon03.elementVisual = new BL(CM.QI(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(.8f,.8f));
 				tab0Icon03.VJ = new QK(tab0Icon03.elementVisual
 								,new RK(1f,.5f,0,0)

@@ -39,7 +39,7 @@ namespace A {
 			itemClose.name = "";
 			itemClose.VJ = true;
 			itemClose.clipChildren = false;
-			itemClose.color = new NF(1,1,1,1);
+			itemClose.color = new NF(1f,1f,1f,1f);
 			itemClose.elementVisual = new BL(CM.CI(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The icon is centered and shifted -5 on x.
 				itemClose.VJ = new QK(itemClose.elementVisual

@@ -22,7 +22,7 @@ namespace A {
 			this.VJ = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
-			this.elementVisual = new BL(CM.RF(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
+			this.elementVisual = new BL(CM.RF(), new AG(new F(0F, 0F), new F(1F, 1F)), XOB.A(10382), new XK(1F, 1F));
 			// The QK layout is built from the visual itself, so the element takes the image's own
 			// size. JQ.VJ(string, ...) can swap that image later.
 			this.VJ = new QK(this.elementVisual, new RK(0F, 0F, 0F, 0F), new RK(0F, 0F, 0F, 0F));

@@ -28,7 +28,7 @@ namespace A {
 			// The alpha is 0, so the zone is fully transparent but stays visible and keeps
 			// receiving touches.
 			this.color = new NF(1F, 0F, 1F, 0F);
-			this.elementVisual = new BL(CM.HF(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
+			this.elementVisual = new BL(CM.HF(), new AG(new F(0F, 0F), new F(1F, 1F)), XOB.A(10382), new XK(1F, 1F));
 			// The top anchor of 0.15 leaves the top band of the screen, where the gauges sit,
 			// outside the zone.
 			base.VJ = new SK(new float[] {0F, 0.15F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});

@@ -40,7 +40,7 @@ namespace A {
 			name = XOB.A(18054);
 			VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = YK.A;
 				// The first array repeats .5 and the second repeats 0, so the two ends differ only
 				// in the values .47/.5 and 85/130.

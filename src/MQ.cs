@@ -108,7 +108,7 @@ namespace A {
 			background.VJ = true;
 			background.clipChildren = false;
 			background.color = new NF(1F, 1F, 1F, 1F);
-			background.elementVisual = new BL(CM.NJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
+			background.elementVisual = new BL(CM.NJ(), new AG(new F(0F, 0F), new F(1F, 1F)), XOB.A(10382), new XK(1F, 1F));
 			// Sized by its own image and centred on both axes.
 			background.VJ = new QK(background.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
 			return background;

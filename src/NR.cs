@@ -20,7 +20,7 @@ namespace A {
 			name = XOB.A(18225);
 			VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = new BL(CM.IF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The first RK places this element at x -2.5; keep it in step with OR when moving
 				// the pair.

@@ -19,7 +19,7 @@ namespace A {
 			name = XOB.A(18254);
 			VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = new BL(CM.IF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The second RK uses 0 where NR and PR use 1.1.
 				VJ = new QK(elementVisual,new RK(5f,0.5f,0f,0f),new RK(0f,0.65f,0f,0f));

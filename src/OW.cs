@@ -114,7 +114,7 @@ namespace A {
 			panel.active = true;
 			panel.clipChildren = false;
 			panel.color = new NF(0.4862745f,0.101960786f,0f,1f);
-			panel.elementVisual = new ZK(XOB.A(22169) ,new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER),XOB.A(14381),16,new commons.ui.visual.text.GK(new commons.experimental.color.NF(1,1,1,1)) ,commons.ui.visual.TextFormattingType.NONE);
+			panel.elementVisual = new ZK(XOB.A(22169) ,new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER),XOB.A(14381),16,new commons.ui.visual.text.GK(new NF(1f,1f,1f,1f)) ,commons.ui.visual.TextFormattingType.NONE);
 			panel.bounds = new SK(new float[]{
 					0,0f,//x1,y1
 					1,0.25f//x2,y2

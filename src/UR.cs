@@ -30,7 +30,7 @@ namespace A {
 			name = XOB.A(11136);
 			VJ = false;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = YK.A;
 				// All four fractions are 1, so placement comes entirely from the -120 and -130
 				// offsets.

@@ -18,7 +18,7 @@ namespace A {
 			name = XOB.A(11136);
 			VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = new BL(CM.XF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The first RK places it at 1,1 pushed by -35 and -75; YR mirrors this with 0,1
 				// and 35.

@@ -25,7 +25,7 @@ namespace A {
 			name = XOB.A(18661);
 			base.VJ = true;
 			clipChildren = false;
-			color = new NF(1,1,1,1);
+			color = new NF(1f,1f,1f,1f);
 			elementVisual = YK.A;
 				// The 0,1,0,1 fractions and the offsets 0, -110, 80, 0 define this area.
 				base.VJ = new SK(  new float[] {0,1,0,1 },  new float[] {0,-110,80,0});
