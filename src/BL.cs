@@ -57,11 +57,11 @@ namespace A
 		}
 
 		/// <summary>
-		/// Takes the material of the atlas from the resources.
+		/// Takes the material of the atlas from the resources (none without resources).
 		/// </summary>
 		public void YC(NI item)
 		{
-			material = item.B(XL.A(atlasName));
+			material = (item != null) ? item.B(XL.A(atlasName)) : null;
 		}
 
 		public FL ZC(NI item)
