@@ -844,9 +844,9 @@ namespace A
                     continue;
                 }
 
-                // node.B() is used both as the sector index and as the s coordinate, so it must be
-                // within the range of sectors.
-                QZ terrainSector = sectors[node.B()];
+                // The models are built slot for slot with the item types, so the type index picks
+                // the model.
+                QZ terrainSector = sectors[node.typeIndex];
                 float dif_s, dif_t;
                 projection.A(new F(node.B(), node.C()), out dif_s, out dif_t);
                 G localPosition = projection.A(dif_s, dif_t, 0);
@@ -854,8 +854,8 @@ namespace A
                 B frustumTransform = BuildTransform(node, localPosition, dif_s, dif_t);
 
                 CF sphere;
-                CF boundingSphere = terrainSector.get_boundingSphere();
-                sphere = new CF(G.A(boundingSphere.iz, frustumTransform), node.E() * terrainSector.get_boundingSphere().A());
+                CF boundingSphere = terrainSector.boundingSphere;
+                sphere = new CF(G.A(boundingSphere.iz, frustumTransform), node.E() * terrainSector.boundingSphere.A());
 
                 // Nodes whose bounding sphere is classified as B against the frustum planes are
                 // skipped.
@@ -1067,7 +1067,7 @@ namespace A
             transformation = B.M(transformation, B.ag(dif_t));
             transformation = B.M(transformation, B.C(dif_s));
             transformation = B.M(transformation, B.bzf(ayf.iz));
-            groundMesh.set_transformation(transformation);
+            groundMesh.transformation = transformation;
         }
 
         private void UpdateTexCoords()

@@ -28,7 +28,7 @@ namespace A
 			bool flag = this.animation != null;
 			if (flag) {
 				B transformation = this.animation.A (this.time);
-				this.mesh.set_transformation (transformation);
+				this.mesh.transformation = transformation;
 			}
 		}
 		public void A ()

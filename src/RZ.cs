@@ -55,7 +55,7 @@ namespace A
 		}
 		private void ShowFrame (SZ w)
 		{
-			this.mesh.set_transformation (this.GetMeshTransform (w));
+			this.mesh.transformation = this.GetMeshTransform (w);
 			this.mesh.A ().UB (this.GetTextureTransform (w));
 		}
 		private B GetMeshTransform (SZ w)
