@@ -22,6 +22,8 @@ namespace UnityEngine
 		public static bool isWebPlayer;
 		public static bool runInBackground;
 		public static string persistentDataPath = ".";
+		/// <summary>The folder of the game's bundled data files (the repository's data/ folder).</summary>
+		public static string dataPath = "data";
 		/// <summary>Set by Quit; the host ends its frame loop when it sees it.</summary>
 		public static bool quitRequested;
 		public static string lastOpenedURL;

@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Receives a value once it has been read (BAB hands over the level it parsed).
+	/// </summary>
+	public interface EL<T>
+	{
+		void C(T value);
+	}
+}

@@ -1,0 +1,19 @@
+using System.IO;
+namespace A
+{
+	/// <summary>
+	/// Reads a texture file into its texture.
+	/// </summary>
+	public sealed class MK : EG
+	{
+		private XJ texture;
+		public MK(XJ texture)
+		{
+			this.texture = texture;
+		}
+		public void DC(BinaryReader reader)
+		{
+			texture.A(reader.ReadBytes((int) reader.BaseStream.Length));
+		}
+	}
+}
