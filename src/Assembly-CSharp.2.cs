@@ -354,11 +354,6 @@ namespace A
 
         private WJB userDataStore;
     }
-    public interface AI : BI
-    {
-        void C();
-    }
-    
     public interface AL
     {
         void VC(YI source, MI model, NF settings, KI options);
@@ -375,19 +370,6 @@ namespace A
         void A(object value, BinaryWriter writer);
         
         object B(BinaryReader reader);
-    }
-    
-    public enum BE
-    {
-        A,
-        B
-    }
-    
-    public interface BI
-    {
-        float D();
-        
-        float E();
     }
     
     public delegate void BOB(MH oldState, MH newState);
@@ -415,11 +397,6 @@ namespace A
         void NE();
     }
     
-    public interface CE
-    {
-        BE A(YD input);
-    }
-    
     public interface CGB
     {
         void EI();
@@ -436,11 +413,6 @@ namespace A
     
     public delegate void COB(HGB persistentData);
     
-    public interface DAB
-    {
-        void A(string key, BinaryReader reader);
-    }
-    
     public interface DBB : VD, NH, OH<CBB>
     {
         YW DD();
@@ -448,15 +420,6 @@ namespace A
         void ED();
         
         void FD<TItem>(TItem item) where TItem : WD;
-    }
-    
-    public interface DE
-    {
-        ZE A();
-        
-        ZE B();
-        
-        bool C();
     }
     
     public interface DEB

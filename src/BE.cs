@@ -1,0 +1,8 @@
+namespace A
+{
+	public enum BE
+	{
+		A,
+		B
+	}
+}

@@ -1,0 +1,7 @@
+namespace A
+{
+	public interface CE
+	{
+		BE A(YD input);
+	}
+}

@@ -1,0 +1,11 @@
+namespace A
+{
+	public interface DE
+	{
+		ZE A();
+
+		ZE B();
+
+		bool C();
+	}
+}
