@@ -354,24 +354,6 @@ namespace A
 
         private WJB userDataStore;
     }
-    public interface AL
-    {
-        void VC(YI source, MI model, NF settings, KI options);
-        
-        void YC(NI item);
-        
-        FL ZC(NI item);
-        
-        AL AD();
-    }
-    
-    public interface BD
-    {
-        void A(object value, BinaryWriter writer);
-        
-        object B(BinaryReader reader);
-    }
-    
     public delegate void BOB(MH oldState, MH newState);
     
     public interface BY
