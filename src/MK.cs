@@ -13,7 +13,7 @@ namespace A
 		}
 		public void DC(BinaryReader reader)
 		{
-			texture.A(reader.ReadBytes((int) reader.BaseStream.Length));
+			texture.B(reader.ReadBytes((int) reader.BaseStream.Length));
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace A
 		public void J(byte[] data)
 		{
 			XJ texture = new XJ(material.XB());
-			texture.A(data);
+			texture.B(data);
 			material.A(texture);
 		}
 	}

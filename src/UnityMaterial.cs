@@ -23,7 +23,7 @@ namespace A
 		{
 			if (texture != null)
 			{
-				material.mainTexture = texture.B();
+				material.mainTexture = texture.C();
 			}
 			return material;
 		}
@@ -52,11 +52,11 @@ namespace A
 		/// </summary>
 		public int VB()
 		{
-			return (texture != null) ? texture.B().width : 0;
+			return (texture != null) ? texture.C().width : 0;
 		}
 		public int WB()
 		{
-			return (texture != null) ? texture.B().height : 0;
+			return (texture != null) ? texture.C().height : 0;
 		}
 		public string XB()
 		{

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using A;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class AssetTests
+	{
+		/// <summary>The host context, as far as the asset readers use it: the renderer.</summary>
+		private sealed class Host : TJB
+		{
+			private readonly ZF graphics = new UnityGraphics();
+			public AI A() { return null; }
+			public MG B() { return null; }
+			public J C() { return null; }
+			public ZF D() { return graphics; }
+			public DE E() { return null; }
+			public CE F() { return null; }
+			public XD G() { return null; }
+			public NK H() { return null; }
+			public void I() { }
+			public UJB GJ() { return null; }
+		}
+
+		/// <summary>Keeps the collisions reported, by shape name, and the parsed level.</summary>
+		private sealed class Recorder : SY, EL<AAB>
+		{
+			public readonly List<string> shapes = new List<string>();
+			public AAB level;
+			public void AE(JY source, string typeName, string shapeName) { shapes.Add(shapeName); }
+			public void C(AAB value) { level = value; }
+		}
+
+		private static string DataFolder()
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
+			{
+				dir = dir.Parent;
+			}
+			return Path.Combine(dir.FullName, "data");
+		}
+
+		/// <summary>Runs the body over the real pipeline (GameResources' BG) reading the given folder.</summary>
+		private static void WithPipeline(string folder, Action<UJB, Host, VH> body)
+		{
+			Application.dataPath = folder;
+			VH runner = new VH();
+			UG.A<VH>(runner);
+			try
+			{
+				Host host = new Host();
+				BG loader = new GameResources("1", new NG(NG.UIResolution.LD, false)).GC();
+				body(new UJB(loader, host, new WJB()), host, runner);
+			}
+			finally
+			{
+				UG.B<VH>(runner);
+			}
+		}
+
+		[Fact]
+		public void ShippedLevelLoadsIntoTheWorldWithItsItems()
+		{
+			WithPipeline(DataFolder(), (resources, host, runner) =>
+			{
+				Recorder recorder = new Recorder();
+				resources.A(resources.bsm.LevelFile(XOB.A(8673)), new BAB(resources, host, recorder, NF.B, XOB.A(7932), RW.anh));
+				runner.Z();
+				HY world = recorder.level.A;
+				Assert.Equal(10, world.ars.aru);
+				Assert.Equal(60, world.ars.arv);
+				Assert.Equal(0, recorder.level.avi);
+				// The bird's lane (x = 5) from the start to the last row meets each kind of item.
+				world.A(new AY(world.ars, 5f, 0f), new AY(world.ars, 5f, 59f), 0.2f, recorder);
+				Assert.Equal(new string[] { XOB.A(24091), XOB.A(24091), "rock", XOB.A(24110), XOB.A(23938), XOB.A(24091), XOB.A(24091) }, recorder.shapes);
+				// A model's node is one mesh drawn through the renderer; the atlas names the tiles' regions.
+				VJB coin = resources.A(XOB.A(24370), NF.B);
+				XZ atlas = new XZ(resources, NF.B, XOB.A(7932));
+				TZ tile = atlas.IE("tile1" + XOB.A(3420));
+				atlas.JE();
+				runner.Z();
+				int drawn = Graphics.drawCount;
+				coin.bsn.E(host.D(), global::A.B.A());
+				Assert.Equal(drawn + 1, Graphics.drawCount);
+				Assert.Equal(0.5f, tile.A().jx.at);
+			});
+		}
+
+		[Fact]
+		public void WrongMagicOrVersionFailsTheLoad()
+		{
+			MemoryStream wrongVersion = new MemoryStream();
+			BinaryWriter writer = new BinaryWriter(wrongVersion);
+			writer.Write(0x5041434B);
+			writer.Write(0x20000);
+			wrongVersion.Position = 0;
+			Assert.Throws<InvalidDataException>(() => new EAB(null).VJ("pack", new BinaryReader(wrongVersion)));
+
+			string folder = Path.Combine(Path.GetTempPath(), "asset-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(folder, "#3489model"));
+			File.WriteAllBytes(Path.Combine(folder, "#3489model", "bad#3407"), new byte[] { 1, 2, 3, 4, 0, 0, 2, 0 });
+			WithPipeline(folder, (resources, host, runner) =>
+			{
+				List<string> heard = new List<string>();
+				UD loads = resources.chb().VJ();
+				loads.AB<FileLoadMethodEvent>(XOB.A(3523), (sender, e) => heard.Add(e.getId()));
+				resources.A("bad", NF.B);
+				runner.Z();
+				Assert.Equal(new string[] { XOB.A(3523) }, heard);
+			});
+			Directory.Delete(folder, true);
+		}
+	}
+}
