@@ -354,24 +354,6 @@ namespace A
 
         private WJB userDataStore;
     }
-    public interface AI : BI
-    {
-        void C();
-    }
-    
-    public enum BE
-    {
-        A,
-        B
-    }
-    
-    public interface BI
-    {
-        float D();
-        
-        float E();
-    }
-    
     public delegate void BOB(MH oldState, MH newState);
     
     public interface BY
@@ -397,11 +379,6 @@ namespace A
         void NE();
     }
     
-    public interface CE
-    {
-        BE A(YD input);
-    }
-    
     public interface CGB
     {
         void EI();
@@ -418,11 +395,6 @@ namespace A
     
     public delegate void COB(HGB persistentData);
     
-    public interface DAB
-    {
-        void A(string key, BinaryReader reader);
-    }
-    
     public interface DBB : VD, NH, OH<CBB>
     {
         YW DD();
@@ -430,15 +402,6 @@ namespace A
         void ED();
         
         void FD<TItem>(TItem item) where TItem : WD;
-    }
-    
-    public interface DE
-    {
-        ZE A();
-        
-        ZE B();
-        
-        bool C();
     }
     
     public interface DEB
