@@ -354,22 +354,10 @@ namespace A
 
         private WJB userDataStore;
     }
-    public interface AI : BI
-    {
-        void C();
-    }
-    
     public enum BE
     {
         A,
         B
-    }
-    
-    public interface BI
-    {
-        float D();
-        
-        float E();
     }
     
     public delegate void BOB(MH oldState, MH newState);

@@ -513,16 +513,16 @@ namespace A
         
         public void RJ(string message)
         {
-            // A message containing the marker string is split on '|'. The first field becomes the
-            // channel and the rest become arguments, so "x|1|2" gives channel "x" and arguments
-            // ["1","2"]. An argument cannot itself contain '|'. Any other message is treated as a
-            // serialized base64 envelope.
+            // A message containing the marker string is split on that marker. The first field
+            // becomes the channel and the rest become arguments, so "x", marker, "1", marker, "2"
+            // gives channel "x" and arguments ["1","2"]. An argument cannot itself contain the marker. Any other message
+            // is treated as a serialized base64 envelope.
             if (message.Contains(XOB.A(42279)))
             {
-                string[] array = message.Split(new char[]
+                string[] array = message.Split(new string[]
                 {
-                    '|'
-                });
+                    XOB.A(42279)
+                }, StringSplitOptions.None);
                 string channel = array[0];
                 string[] arguments = new string[array.Length - 1];
                 for (int i = 0; i < arguments.Length; i++)

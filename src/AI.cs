@@ -1,0 +1,7 @@
+namespace A
+{
+    public interface AI : BI
+    {
+        void C();
+    }
+}

@@ -1,0 +1,9 @@
+namespace A
+{
+    public interface BI
+    {
+        float D();
+        
+        float E();
+    }
+}

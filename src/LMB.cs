@@ -1,0 +1,12 @@
+namespace A
+{
+	/// <summary>
+	/// The store in the editor: no billing there either, so it answers as KMB does.
+	/// </summary>
+	public sealed class LMB : KMB
+	{
+		public LMB()
+		{
+		}
+	}
+}
