@@ -2,21 +2,16 @@ using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
-	/// The billing service over the platform store: KI starts the store with the server address
-	/// and the client's id, LI buys, and every store callback goes on to the KIB listeners
-	/// (NI as XH with an XHB, OI as WH, YH and ZH as they are). A purchase counts only when the
-	/// store reports YH, which the stores do only after the server confirmed it (OMB).
+	/// The billing service over the platform store: KI starts the store with the server address,
+	/// the products and the client's id, LI buys, and every store callback goes on to the KIB
+	/// listeners (NI as XH with an XHB, OI as WH, YH and ZH as they are). A purchase counts only
+	/// when the store reports YH, which the stores do only after the server confirmed it (OMB).
 	/// </summary>
 	public sealed class HIB : JIB, NMB
 	{
 		private MMB store;
 
 		private List<KIB> listeners = new List<KIB>();
-
-		/// <summary>
-		/// The products offered; nothing in the code hands any over yet, so the list stays empty.
-		/// </summary>
-		private List<YGB> products = new List<YGB>();
 
 		public HIB(MMB store)
 		{
@@ -25,11 +20,12 @@ namespace A
 		}
 
 		/// <summary>
-		/// Runs on every data load (DX); each run starts the store again.
+		/// Runs on every data load (DX), after the content (OJB) is registered; each run starts the
+		/// store again with the store products of the content.
 		/// </summary>
 		public void KI()
 		{
-			this.store.RE(QW.C, this.products, UG.A<LJB>().AJ(), string.Empty);
+			this.store.RE(QW.C, UG.A<OJB>().BJ().bpv, UG.A<LJB>().AJ(), string.Empty);
 		}
 
 		public void LI(string productId)
