@@ -1,7 +1,7 @@
 namespace A
 {
-	public interface AI : BI
-	{
-		void C();
-	}
+    public interface AI : BI
+    {
+        void C();
+    }
 }
