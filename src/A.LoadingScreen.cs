@@ -59,13 +59,13 @@ namespace A
         {
             id = 1;
             name = XOB.A(13349);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             elementVisual = YK.A;
             // The first array is 0,0,1,1 and the second is four zeros, so the element stretches
             // over its whole parent with no offset.
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -111,7 +111,7 @@ namespace A
         {
             id = 2;
             name = XOB.A(13778);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             // The region runs from (0,0) to (1,1), so the whole source image is used rather than a
@@ -119,7 +119,7 @@ namespace A
             elementVisual = new
                 BL(CM.HF(), new AG(new F(0f, 0f), new F(
                     1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -155,12 +155,12 @@ namespace A
         {
             id = 3;
             name = XOB.A(13801);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             // The text colour is opaque yellow, about 255, 227 and 36 out of 255.
             color = new NF(1f, 0.8901961f, 0.14117648f, 1f);
             elementVisual = new ZK(XOB.A(13824), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 44, new FK(new NF(0.6f, 0f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f

@@ -168,11 +168,11 @@ namespace A
         {
             id = 1;
             name = XOB.A(13349);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             elementVisual = YK.A;
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -227,11 +227,11 @@ namespace A
         {
             id = 2;
             name = XOB.A(13878);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             elementVisual = YK.A;
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -370,7 +370,7 @@ namespace A
         {
             id = 3;
             name = XOB.A(13414);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             elementVisual = new
@@ -379,7 +379,7 @@ namespace A
             // The panel is sized from its image visual. The first RK sets the anchor 0.5 across
             // and 0.55 down, and the second sets the pivot 0.5, 0.5, so the panel sits centred a
             // little off the vertical middle.
-            this.VJ = new QK(elementVisual,
+            this.bounds = new QK(elementVisual,
                 new RK(0.5f, 0.55f, 0f, 0f)
                 , new RK(0.5f, 0.5f, 0f, 0f));
             this.VJ(new EJ());

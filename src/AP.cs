@@ -60,18 +60,18 @@ namespace A
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
+			bounds = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
 			// The element is registered with w right after it is wrapped, in the same order as the
 			// other panels.
 			A = IN.VJ(null, w);
-			AddExtensionMethod(new GJ(A, ((XOB.A(13857)))));
+			VJ(new GJ(A, ((XOB.A(13857)))));
 			w.A(A);
 			// A 0.3 second slide, with 1 for entry and -1 for exit.
 			appearance = new UK(0.3F, true, new TK(1F, 0F, 0F, 0F));
-			transform.reactions.Add(((XOB.A(15257))), appearance);
+			VJ(((XOB.A(15257))), appearance);
 			disappearance = new UK(0.3F, false, new TK(-1F, 0F, 0F, 0F));
-			transform.reactions.Add(((XOB.A(15230))), disappearance);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			VJ(((XOB.A(15230))), disappearance);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

@@ -32,7 +32,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 7;
 			this.name = XOB.A(21894);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// YK.A is a placeholder until OnCreated installs the IBB text visual.

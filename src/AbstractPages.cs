@@ -25,11 +25,11 @@ namespace A {
             id = 7;
             name = XOB.A(13911);
 
-            VJ = true;
+            enabled = true;
             clipChildren = false;
             color = new NF(1, 1, 1, 1);
             elementVisual = new BL (CM.MF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
-            VJ = new QK (elementVisual, new RK (1, 0f, 0f, 0f), new RK (.5f, .5f, 10f, -10f));
+            bounds = new QK (elementVisual, new RK (1, 0f, 0f, 0f), new RK (.5f, .5f, 10f, -10f));
 
             VJ (new EJ ());
 
@@ -52,7 +52,7 @@ namespace A {
 			id = 8;
 			name = XOB.A (13934);
 
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF (240f / 255f, 15f / 255f, 255f / 255f, .0f);
 			elementVisual = new BL (CM.HF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));			
@@ -60,7 +60,7 @@ namespace A {
 			// The anchors run from -1 to 2 on both axes. That makes the hit zone three times the
 			// button's size, reaching one full button width and height past each edge. Alpha is 0,
 			// so the enlarged area takes taps without being drawn.
-			base.VJ = new SK (new float[] { .0f - 1f, .0f - 1f, 1f + 1f, 1f + 1f }, new float[] { .0f, .0f, .0f, .0f });
+			base.bounds = new SK (new float[] { .0f - 1f, .0f - 1f, 1f + 1f, 1f + 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			this.AB<LK> (XOB.A (7383), VJ);
 
@@ -95,14 +95,14 @@ namespace A {
 			id = 6;
 			name = XOB.A(13965);
 			
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 
 			color = new NF (118f / 255f, 21f / 255f, .0f, 1f);
 
 			elementVisual = new ZK (XOB.A (13988), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 16, null, TextFormattingType.NONE);
 
-			VJ = new SK (new float[] { .0f, .35f, 1f, .8f }, new float[] { .0f, .0f, .0f, .0f });
+			bounds = new SK (new float[] { .0f, .35f, 1f, .8f }, new float[] { .0f, .0f, .0f, .0f });
 
 			FD (new JI (XOB.A (13358)));
 			return this;
@@ -119,12 +119,12 @@ namespace A {
 			id = 5;
 			name = XOB.A(14039);
 
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.UF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-			VJ = new QK (elementVisual, new RK (.5f, .37f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+			bounds = new QK (elementVisual, new RK (.5f, .37f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			FD (new JI (XOB.A (13358)));
 			return this;
@@ -152,12 +152,12 @@ namespace A {
 			id = 9;
 			name = XOB.A(14048);
 
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.JF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-			base.VJ = new QK (elementVisual, new RK (.5f, .79f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+			base.bounds = new QK (elementVisual, new RK (.5f, .79f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			VJ (new EJ ());
 
@@ -183,12 +183,12 @@ namespace A {
 			label.id = 10;
 			label.name = String.Empty;
 
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
 			label.elementVisual = new ZK (XOB.A (14113), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.NONE);
 
-			label.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+			label.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			return label;
 		}
@@ -223,14 +223,14 @@ namespace A {
 			id = 4;
 			name = XOB.A(14140);
 			
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF (255f / 255f, .0f, .0f, 1f);
 			elementVisual = new ZK (XOB.A (14151), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), XOB.A (13474), 24, null, TextFormattingType.NONE);
 
 			// Top-aligned text with a 17-unit offset in the second slot, placed in the upper 30%
 			// of its parent.
-			VJ = new SK (new float[] { .0f, .0f, 1f, .30f }, new float[] { .0f, 17f, .0f, .0f });
+			bounds = new SK (new float[] { .0f, .0f, 1f, .30f }, new float[] { .0f, 17f, .0f, .0f });
 
 			FD (new JI (XOB.A (13358)));
 			return this;
@@ -328,7 +328,7 @@ namespace A {
 			/// Shows or hides the full-screen overlay that stops input to the panel underneath.
 			/// </summary>
 			public void A (bool enabled) {
-				((OI)this._main.blockingElement).VJ = enabled;
+				((OI)this._main.blockingElement).enabled = enabled;
 			}
 
 			/// <summary>
@@ -338,7 +338,7 @@ namespace A {
 			public void A (string message) {
 				nk.A (XOB.A (14215), (object)message);
 				this.A (true);
-				this._main.friendAddingResultPopup.VJ = true;
+				this._main.friendAddingResultPopup.enabled = true;
 			}
 
 			/// <summary>
@@ -347,7 +347,7 @@ namespace A {
 			/// way.
 			/// </summary>
 			public void A () {
-				this._main.friendAddingResultPopup.VJ = false;
+				this._main.friendAddingResultPopup.enabled = false;
 				this.A (false);
 			}
 		}
@@ -373,12 +373,12 @@ namespace A {
             id = 1;
             name = XOB.A (13349);
 
-            VJ = true;
+            enabled = true;
             clipChildren = false;
             color = new NF (1f, 1f, 1f, 1f);
             elementVisual = YK.A;
 
-            VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+            bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
             VJ (new EJ ());
 
@@ -416,12 +416,12 @@ namespace A {
             this.id = 2;
             this.name = XOB.A (14522);
 
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF (1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
 
-            base.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+            base.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
             VJ (new EJ ());
 
@@ -471,12 +471,12 @@ namespace A {
             id = 3;
             name = XOB.A (13414);
 
-            base.VJ = true;
+            base.enabled = true;
             clipChildren = false;
             color = new NF (1f, 1f, 1f, 1f);
             elementVisual = new BL (CM.QJ (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1.4f, 1.4f));
 
-            base.VJ = new QK (elementVisual, new RK (.5f, .5f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+            base.bounds = new QK (elementVisual, new RK (.5f, .5f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
             VJ (new EJ ());
 
@@ -507,7 +507,7 @@ namespace A {
 
             label.id = 4;
 
-            label.VJ = true;
+            label.enabled = true;
             label.clipChildren = false;
             label.color = new NF (1f, .0f, .0f, 1f);
             label.elementVisual = new ZK (XOB.A (14559), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 32, null, TextFormattingType.NONE);
@@ -515,7 +515,7 @@ namespace A {
             // The label offsets are all zero, so placement comes entirely from anchors. Some
             // ranges overlap, for example the subtitle at 0.20 to 0.30 and the highlight at 0.26
             // to 0.36.
-            label.VJ = new SK (new float[] { .0f, .07f, 1f, .2f }, new float[] { .0f, .0f, .0f, .0f });
+            label.bounds = new SK (new float[] { .0f, .07f, 1f, .2f }, new float[] { .0f, .0f, .0f, .0f });
 
             return label;
         }
@@ -525,12 +525,12 @@ namespace A {
 
             label.id = 5;
 
-            label.VJ = true;
+            label.enabled = true;
             label.clipChildren = false;
             label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
             label.elementVisual = new ZK (XOB.A (14590), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.NONE);
 
-            label.VJ = new SK (new float[] { .0f, .20f, 1f, .30f }, new float[] { .0f, .0f, .0f, .0f });
+            label.bounds = new SK (new float[] { .0f, .20f, 1f, .30f }, new float[] { .0f, .0f, .0f, .0f });
 
             return label;
         }
@@ -540,12 +540,12 @@ namespace A {
 
             label.id = 6;
 
-            label.VJ = true;
+            label.enabled = true;
             label.clipChildren = false;
             label.color = new NF (16f / 255f, 162f / 255f, 255f / 255f, 1f);
             label.elementVisual = new ZK (XOB.A (14633), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (14381), 32, null, TextFormattingType.NONE);
 
-            label.VJ = new SK (new float[] { .0f, .26f, 1f, .36f }, new float[] { .0f, .0f, .0f, .0f });
+            label.bounds = new SK (new float[] { .0f, .26f, 1f, .36f }, new float[] { .0f, .0f, .0f, .0f });
 
             return label;
         }
@@ -555,14 +555,14 @@ namespace A {
 
             label.id = 7;
 
-            label.VJ = true;
+            label.enabled = true;
             label.clipChildren = false;
             label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
             // BREAK_LINES wraps this text inside the 0.15 to 0.85 width band. The other labels use
             // NONE and stay on one line.
             label.elementVisual = new ZK (XOB.A (14666), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), XOB.A (13474), 20, null, TextFormattingType.BREAK_LINES);
 
-            label.VJ = new SK (new float[] { .15f, .64f, .85f, .78f }, new float[] { .0f, .0f, .0f, .0f });
+            label.bounds = new SK (new float[] { .15f, .64f, .85f, .78f }, new float[] { .0f, .0f, .0f, .0f });
 
             return label;
         }
@@ -572,12 +572,12 @@ namespace A {
 
             label.id = 8;
 
-            label.VJ = true;
+            label.enabled = true;
             label.clipChildren = false;
             label.color = new NF (16f / 255f, 162f / 255f, 255f / 255f, 1f);
             label.elementVisual = new ZK (XOB.A (14711), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (14381), 32, null, TextFormattingType.NONE);
             
-            label.VJ = new SK (new float[] { .0f, .68f, 1f, .78f }, new float[] { .0f, .0f, .0f, .0f });
+            label.bounds = new SK (new float[] { .0f, .68f, 1f, .78f }, new float[] { .0f, .0f, .0f, .0f });
 
             return label;
         }
@@ -596,12 +596,12 @@ namespace A {
 			id = 10;
 			name = XOB.A (14744);
 
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.JF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-			base.VJ = new QK (elementVisual, new RK (.5f, .55f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+			base.bounds = new QK (elementVisual, new RK (.5f, .55f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			VJ (new EJ ());
 
@@ -620,12 +620,12 @@ namespace A {
             label.id = 11;
             label.name = String.Empty;
 
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
 			label.elementVisual = new ZK (XOB.A (14783), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.NONE);
 
-			label.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+			label.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			return label;
 		}
@@ -654,12 +654,12 @@ namespace A {
             id = 12;
             name = XOB.A (14820);
 
-            base.VJ = true;
+            base.enabled = true;
             clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.JF(), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-            base.VJ = new QK (elementVisual, new RK (.5f, .88f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+            base.bounds = new QK (elementVisual, new RK (.5f, .88f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			VJ (new EJ ());
 
@@ -678,12 +678,12 @@ namespace A {
 			label.id = 13;
             label.name = String.Empty;
 
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
 			label.elementVisual = new ZK (XOB.A (14841), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.NONE);
 
-			label.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+			label.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			return label;
 		}
@@ -722,14 +722,14 @@ namespace A {
             id = 9;
 			name = XOB.A (14868);
 
-            VJ = true;
+            enabled = true;
             clipChildren = false;
             color = new NF (1f, 1f, 1f, 1f);
             elementVisual = YK.A;
 
             // The top and bottom anchors are both 0.45, so the element's own area has zero height.
             // The visible field comes from the GJ built on A.
-            VJ = new SK (new float[] { .0f, .45f, 1f, .45f }, new float[] { .0f, .0f, .0f, .0f });
+            bounds = new SK (new float[] { .0f, .45f, 1f, .45f }, new float[] { .0f, .0f, .0f, .0f });
 
 			// The field is created with a null first argument, then registered with the context.
 			// That registration is what ties the field to this page.
@@ -768,14 +768,14 @@ namespace A {
 			name = XOB.A (14272);
 
 			//blocker
-			base.VJ = false;
+			base.enabled = false;
 			// Clipping is on, so the message text cannot draw outside the overlay.
 			clipChildren = true;
 			// Black at 192/255 alpha, about 75% opacity, so the panel below stays faintly visible.
 			this.color = new NF (.0f, .0f, .0f, 192f / 255f);
 			this.elementVisual = new BL (CM.HF (), new AG (new F (.0f, .0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-            base.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+            base.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
             VJ (new EJ ());
 
@@ -820,12 +820,12 @@ namespace A {
 			id = 15;
 			name = XOB.A (14303);
 
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new ZK (XOB.A (14328), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (14381), 22, null, TextFormattingType.NONE);
 
-			VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+			bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			FD (new JI (XOB.A (13358)));
 			return this;
@@ -856,12 +856,12 @@ namespace A {
 			id = 16;
 			name = XOB.A (14392);
 
-			base.VJ = false;
+			base.enabled = false;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.KF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-			base.VJ = new QK (elementVisual, new RK (.5f, .55f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+			base.bounds = new QK (elementVisual, new RK (.5f, .55f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			VJ (new EJ ());
 
@@ -885,14 +885,14 @@ namespace A {
 			label.id = 17;
 			label.name = String.Empty;
 
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF (16f / 255f, 162f / 255f, 255f / 255f, 1f);
 			label.elementVisual = new ZK (XOB.A (14439), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.BREAK_LINES);
 
 			// The result text wraps within 10% to 90% of the popup width and 20% to 60% of its
 			// height.
-			label.VJ = new SK (new float[] { .1f, .2f, .9f, .6f }, new float[] { .0f, .0f, .0f, .0f });
+			label.bounds = new SK (new float[] { .1f, .2f, .9f, .6f }, new float[] { .0f, .0f, .0f, .0f });
 
 			return label;
 		}
@@ -918,11 +918,11 @@ namespace A {
 			id = 18;
 			name = XOB.A (13911);
 
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.MF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
-			VJ = new QK (elementVisual, new RK (1f, 0f, 0f, 0f), new RK (.5f, .5f, 10f, -10f));
+			bounds = new QK (elementVisual, new RK (1f, 0f, 0f, 0f), new RK (.5f, .5f, 10f, -10f));
 
 			VJ (new EJ ());
 
@@ -946,13 +946,13 @@ namespace A {
 			id = 19;
 			name = XOB.A (13934);
 
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF (240f / 255f, 15f / 255f, 255f / 255f, .0f);
 			elementVisual = new BL (CM.HF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
 			// The same enlarged zone as NN, three times the button's size, fully transparent.
-			base.VJ = new SK (new float[] { .0f - 1f, .0f - 1f, 1f + 1f, 1f + 1f }, new float[] { .0f, .0f, .0f, .0f });
+			base.bounds = new SK (new float[] { .0f - 1f, .0f - 1f, 1f + 1f, 1f + 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			this.AB<LK> (XOB.A (7383), VJ);
 
@@ -985,12 +985,12 @@ namespace A {
 			id = 20;
 			name = XOB.A (14500);
 
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF (1f, 1f, 1f, 1f);
 			elementVisual = new BL (CM.JF (), new AG (new F (0f, 0f), new F (1f, 1f)), XOB.A (10382), new XK (1f, 1f));
 
-			base.VJ = new QK (elementVisual, new RK (.5f, .8f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
+			base.bounds = new QK (elementVisual, new RK (.5f, .8f, .0f, .0f), new RK (.5f, .5f, .0f, .0f));
 
 			VJ (new EJ ());
 
@@ -1009,12 +1009,12 @@ namespace A {
 			label.id = 21;
 			label.name = String.Empty;
 
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF (117f / 255f, 25f / 255f, .0f, 1f);
 			label.elementVisual = new ZK (XOB.A (14517), new EK (EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A (13474), 20, null, TextFormattingType.NONE);
 
-			label.VJ = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
+			label.bounds = new SK (new float[] { .0f, .0f, 1f, 1f }, new float[] { .0f, .0f, .0f, .0f });
 
 			return label;
 		}

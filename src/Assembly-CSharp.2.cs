@@ -359,17 +359,6 @@ namespace A
         void C();
     }
     
-    public interface AL
-    {
-        void VC(YI source, MI model, NF settings, KI options);
-        
-        void YC(NI item);
-        
-        FL ZC(NI item);
-        
-        AL AD();
-    }
-    
     public interface BD
     {
         void A(object value, BinaryWriter writer);

@@ -75,11 +75,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 1;
       name = "helpScreen";
-      VJ = true;
+      enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = YK.A;
-      VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
+      bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       bg = new JO(interfacePageContent);
       bg.UC(context);
@@ -110,11 +110,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 2;
       name = "helpScreenBackground";
-      base.VJ = true;
+      base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 0.0f);
       elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
-      base.VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
+      base.bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       pushScreen = new KO(interfacePageContent);
       pushScreen.UC(context);
@@ -155,11 +155,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 3;
       name = "pushScreenView";
-      base.VJ = true;
+      base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
-      base.VJ = new YDB();
+      base.bounds = new YDB();
       VJ(new EJ());
       skipButton = new LO(interfacePageContent);
       skipButton.UC(context);
@@ -194,12 +194,12 @@ namespace A {
     override public OI UC(OK context) {
       id = 4;
       name = "pushScreenSkip";
-      base.VJ = true;
+      base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
       // The skip button is anchored to the right edge (x = 1) with a 7, -7 offset.
-      base.VJ = new QK(elementVisual, new RK(1f, 0, 0, 0), new RK(0.5f, 0.5f, 7f, -7f));
+      base.bounds = new QK(elementVisual, new RK(1f, 0, 0, 0), new RK(0.5f, 0.5f, 7f, -7f));
       // elements initialization code:
       {
         AB<LK>(Button.onClickEventId, VJ);
@@ -288,11 +288,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 1;
       name = "helpScreen";
-      VJ = true;
+      enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = YK.A;
-      VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
+      bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       helpScreen = new PO(interfacePageContent);
       helpScreen.UC(context);
@@ -341,11 +341,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 2;
       name = "panel";
-      base.VJ = true;
+      base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = YK.A;
-      base.VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
+      base.bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       helpPanel = new RO(interfacePageContent);
       helpPanel.UC(context);
@@ -397,11 +397,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 9;
       name = "exitButton";
-      base.VJ = true;
+      base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
-      base.VJ = new QK(elementVisual, new RK(0.5f, 0.92f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
+      base.bounds = new QK(elementVisual, new RK(0.5f, 0.92f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateLabel(context));
       // elements initialization code:
@@ -417,11 +417,11 @@ namespace A {
       OI label = new OI(interfacePageContent);
       label.id = 10;
       label.name = System.String.Empty;
-      label.VJ = true;
+      label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(0.4627451f, 0.08235294f, 0f, 1f);
       label.elementVisual = new ZK("Wróć do gry", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), "vag_rundschrift_d", 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
-      label.VJ = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
+      label.bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       return label;
     }
 
@@ -446,11 +446,11 @@ namespace A {
     override public OI UC(OK context) {
       id = 3;
       name = "helpPanel";
-      VJ = true;
+      enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
       elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(2, 2));
-      VJ = new QK(elementVisual, new RK(0.5f, 0.45f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
+      bounds = new QK(elementVisual, new RK(0.5f, 0.45f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateTitle(context));
       VJ().A(CreateDescription(context));
@@ -469,13 +469,13 @@ namespace A {
       OI label = new OI(interfacePageContent);
       label.id = 4;
       label.name = System.String.Empty;
-      label.VJ = true;
+      label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(1f, 0, 0, 1f);
       label.elementVisual = new ZK("Statek i planety", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), "vag_rundschrift_d", 30, default(FK), commons.ui.visual.TextFormattingType.NONE);
       // The title band spans from 0.1 to 0.1 of the panel's height, with the text aligned to the
       // top.
-      label.VJ = new SK(new float[] { 0, 0.1f, 1, 0.1f }, new float[] { 0, 0, 0, 0 });
+      label.bounds = new SK(new float[] { 0, 0.1f, 1, 0.1f }, new float[] { 0, 0, 0, 0 });
       return label;
     }
 
@@ -483,11 +483,11 @@ namespace A {
       OI label = new OI(interfacePageContent);
       label.id = 5;
       label.name = System.String.Empty;
-      label.VJ = true;
+      label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(0.4627451f, 0.08235294f, 0f, 1f);
       label.elementVisual = new ZK("Steruj statkiem czytając książki", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), "vag_rundschrift_d", 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
-      label.VJ = new SK(new float[] { 0, 0.25f, 1, 0.3f }, new float[] { 0, 0, 0, 0 });
+      label.bounds = new SK(new float[] { 0, 0.25f, 1, 0.3f }, new float[] { 0, 0, 0, 0 });
       return label;
     }
 
@@ -495,12 +495,12 @@ namespace A {
       OI image = new OI(interfacePageContent);
       image.id = 6;
       image.name = System.String.Empty;
-      image.VJ = true;
+      image.enabled = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
       image.elementVisual = new BL(CM.EF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
       // The ship sits at x 0.5, between the two planets, and at the same height of 0.65.
-      image.VJ = new QK(image.elementVisual, new RK(0.5f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
+      image.bounds = new QK(image.elementVisual, new RK(0.5f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
 
@@ -508,11 +508,11 @@ namespace A {
       OI image = new OI(interfacePageContent);
       image.id = 7;
       image.name = System.String.Empty;
-      image.VJ = true;
+      image.enabled = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
       image.elementVisual = new BL(CM.FF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
-      image.VJ = new QK(image.elementVisual, new RK(0.22f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
+      image.bounds = new QK(image.elementVisual, new RK(0.22f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
 
@@ -520,14 +520,14 @@ namespace A {
       OI image = new OI(interfacePageContent);
       image.id = 8;
       image.name = System.String.Empty;
-      image.VJ = true;
+      image.enabled = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
       // Same sprite as the left planet, with the AG coordinates swapped on the horizontal axis, so
       // it is drawn mirrored. Its x of 0.78 mirrors the left planet's 0.22 around the centre,
       // since 1 - 0.22 = 0.78.
       image.elementVisual = new BL(CM.FF(), new AG(new F(1f, 0f), new F(0f, 1f)), "", new XK(1, 1));
-      image.VJ = new QK(image.elementVisual, new RK(0.78f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
+      image.bounds = new QK(image.elementVisual, new RK(0.78f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
   }
@@ -659,7 +659,7 @@ namespace A {
         foreach (OI element in elements) {
           // Elements already in the target state are skipped, so repeated calls do not restart an
           // animation on a button that is already shown or hidden.
-          if (element.VJ == visible) {
+          if (element.enabled == visible) {
             continue;
           }
 
@@ -683,7 +683,7 @@ namespace A {
           System.Action onFinished = null;
 
           if (visible) {
-            element.VJ = visible;
+            element.enabled = visible;
           } else {
             onFinished = Hide;
           }
@@ -698,7 +698,7 @@ namespace A {
         }
 
         public void Hide() {
-          element.VJ = false;
+          element.enabled = false;
         }
       }
 
@@ -710,7 +710,7 @@ namespace A {
         PanelEntry entry = panels[panelId];
         // Visibility and C are both set before the appear animation starts. The matching HUD
         // groups are switched only after the animation has been started, not after it finishes.
-        entry.panel.VJ = true;
+        entry.panel.enabled = true;
         entry.panel.C = true;
         UK animation = entry.panel.cbx("appear");
 
@@ -751,7 +751,7 @@ namespace A {
         } else {
           // Without a disappear animation the panel is hidden on the spot, and onHidden is still
           // invoked, so callers always get their callback.
-          panels[panelId].panel.VJ = false;
+          panels[panelId].panel.enabled = false;
 
           if (onHidden != null) {
             onHidden();
@@ -760,7 +760,7 @@ namespace A {
       }
 
       private static void HidePanel(OI panel) {
-        panel.VJ = false;
+        panel.enabled = false;
       }
 
       private void AutoResumeGame() {
@@ -827,7 +827,7 @@ namespace A {
         // Every registered panel and every grouped HUD button starts hidden. Later calls to A then
         // show them through their animations.
         foreach (PanelEntry entry in panels.Values) {
-          entry.panel.VJ = false;
+          entry.panel.enabled = false;
           entry.panel.C = false;
         }
 
@@ -837,7 +837,7 @@ namespace A {
           System.Collections.Generic.List<OI> buttons = hudButtonsByGroup.getValues(groupId);
 
           foreach (OI button in buttons) {
-            button.VJ = false;
+            button.enabled = false;
           }
         }
       }

@@ -65,13 +65,13 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 2;
 			this.name = "NameGauge";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// The anchors cover the whole parent (0,0 to 1,1) with zero offsets, so the gauge
 			// fills whatever slot its parent gives it.
-			base.VJ = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
+			base.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
 			base.VJ(new EJ());
 			this.gaugeBG = new DQ(this.interfacePageContent);
 			this.gaugeBG.UC(layout);
@@ -124,7 +124,7 @@ namespace A {
 		}
 		
 		public void VJ(bool visible) {
-			this.gaugeBG.gaugeLevel.VJ = visible;
+			this.gaugeBG.gaugeLevel.enabled = visible;
 		}
 	}
 }

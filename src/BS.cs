@@ -27,12 +27,12 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 1;
 			name = XOB.A(13349);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = YK.A;
 				// Fills the parent with 0,0,1,1 fractions and all offsets at 0.
-				VJ = new SK(  new float[] {0,0,1,1 },  new float[4]);
+				bounds = new SK(  new float[] {0,0,1,1 },  new float[4]);
 			this.VJ( new EJ() );
 			inventoryPanel = new DS(interfacePageContent);
 			inventoryPanel.UC(w);

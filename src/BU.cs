@@ -35,11 +35,11 @@ namespace A
         {
             this.id = 53;
             this.name = XOB.A(14272);
-            base.VJ = false;
+            base.enabled = false;
             this.clipChildren = true;
             this.color = new NF(0f, 0f, 0f, 0.7529412f);
             this.elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
+            base.bounds = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
             this.VJ((FJ) new EJ());
             this.inAppMessage = new CU(this.interfacePageContent);
             this.inAppMessage.UC(context);

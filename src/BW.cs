@@ -33,7 +33,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 8;
 			this.name = XOB.A(21951);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// YK.A is a placeholder until OnCreated installs the IBB text visual.

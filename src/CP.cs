@@ -163,39 +163,39 @@ namespace A
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
-			AddExtensionMethod(new EJ());
+			bounds = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
+			VJ(new EJ());
 			refillEnergyButton = new JP(interfacePageContent);
 			refillEnergyButton.UC(w);
-			transform.AddChild(refillEnergyButton);
+			VJ().A(refillEnergyButton);
 			refillHealthButton = new KP(interfacePageContent);
 			refillHealthButton.UC(w);
-			transform.AddChild(refillHealthButton);
+			VJ().A(refillHealthButton);
 			refillTreasureButton = new LP(interfacePageContent);
 			refillTreasureButton.UC(w);
-			transform.AddChild(refillTreasureButton);
+			VJ().A(refillTreasureButton);
 			playerNameAndRanking = new GP(interfacePageContent);
 			playerNameAndRanking.UC(w);
-			transform.AddChild(playerNameAndRanking);
+			VJ().A(playerNameAndRanking);
 			friendAddingButton = new DP(interfacePageContent);
 			friendAddingButton.UC(w);
-			transform.AddChild(friendAddingButton);
+			VJ().A(friendAddingButton);
 			shopButton = new MP(interfacePageContent);
 			shopButton.UC(w);
-			transform.AddChild(shopButton);
+			VJ().A(shopButton);
 			inventoryButton = new EP(interfacePageContent);
 			inventoryButton.UC(w);
-			transform.AddChild(inventoryButton);
+			VJ().A(inventoryButton);
 			// Both the large and the small inventory and shop buttons are always built. Their own
 			// enabled flags decide which one shows at first.
 			inventoryButtonSmall = new FP(interfacePageContent);
 			inventoryButtonSmall.UC(w);
-			transform.AddChild(inventoryButtonSmall);
+			VJ().A(inventoryButtonSmall);
 			shopButtonSmall = new NP(interfacePageContent);
 			shopButtonSmall.UC(w);
-			transform.AddChild(shopButtonSmall);
+			VJ().A(shopButtonSmall);
 			// Attached after the children, as in the other containers.
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

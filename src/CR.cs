@@ -61,11 +61,11 @@ namespace A
 		{
 			id = 38;
 			name = XOB.A(17364);
-			this.VJ = true;
+			this.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			this.VJ = new SK(new float[]
+			this.bounds = new SK(new float[]
 			                  {
 				0.75f,
 				0f,

@@ -25,11 +25,11 @@ namespace A
         {
             this.id = 54;
             this.name = XOB.A(14303);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new ZK(XOB.A(20962), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(14381), 22, (FK) null, commons.ui.visual.TextFormattingType.NONE);
-            base.VJ = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
+            base.bounds = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
             this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
             this.FD<JI>(new JI(XOB.A(13358)));
             return (OI) this;

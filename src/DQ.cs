@@ -42,13 +42,13 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 3;
 			this.name = "Level Bar";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(0.41568628F, 0F, 0.06666667F, 1F);
 			this.elementVisual = new BL(CM.HF(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
 			// All four anchors are zero, so the bar is placed only by fixed offsets: 25,10 to
 			// 116,30 from the parent's top-left. JQ.VJ(string, ...) overwrites these offsets.
-			this.VJ = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {25F, 10F, 116F, 30F});
+			this.bounds = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {25F, 10F, 116F, 30F});
 			this.VJ(new EJ());
 			this.gaugeLevel = new FQ(this.interfacePageContent);
 			this.gaugeLevel.UC(layout);

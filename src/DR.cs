@@ -69,12 +69,12 @@ namespace A
 		{
 			id = 41;
 			name = XOB.A(17385);
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
 			// Both vertical anchors are 1, unlike the speed panel whose anchors run from 1 to 0.
-			base.VJ = new SK(new float[]
+			base.bounds = new SK(new float[]
 			                  {
 				0.5f,
 				1f,
@@ -105,12 +105,12 @@ namespace A
 		{
 			OI oi = new OI(interfacePageContent);
 			oi.id = 43;
-			oi.VJ = true;
+			oi.enabled = true;
 			oi.clipChildren = false;
 			oi.color = new NF(0.41568628f, 0f, 0.06666667f, 1f);
 			// Font size 18, smaller than the speed title's 20.
 			oi.elementVisual = new ZK(XOB.A(17422), new EK(HorizontalAlign.LEFT, VerticalAlign.TOP), XOB.A(14381), 18, new FK(new NF(1f, 1f, 1f, 1f)), TextFormattingType.NONE);
-			oi.VJ = new SK(new float[]
+			oi.bounds = new SK(new float[]
 			               {
 				0f,
 				0f,
@@ -144,9 +144,9 @@ namespace A
 		/// </summary>
 		public void VJ()
 		{
-			if (!base.VJ && canBeShown)
+			if (!base.enabled && canBeShown)
 			{
-				base.VJ = true;
+				base.enabled = true;
 				base.VJ (show);
 			}
 		}
@@ -157,7 +157,7 @@ namespace A
 		/// </summary>
 		public void WJ()
 		{
-			if (base.VJ && !hide.ccn())
+			if (base.enabled && !hide.ccn())
 			{
 				WJ(hide, OnHideFinished);
 			}
@@ -177,7 +177,7 @@ namespace A
 		/// </summary>
 		private void OnHideFinished()
 		{
-			base.VJ = false;
+			base.enabled = false;
 		}
 	}
 }

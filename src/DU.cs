@@ -80,11 +80,11 @@ namespace A
         {
             this.id = 55;
             this.name = XOB.A(21036);
-            base.VJ = false;
+            base.enabled = false;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.KF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI) new QK(this.elementVisual, new RK(0.5f, 0.55f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+            base.bounds = (ZI) new QK(this.elementVisual, new RK(0.5f, 0.55f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
             this.VJ((FJ) new EJ());
             this.title = new IU(this.interfacePageContent);
             this.title.UC(context);

@@ -19,13 +19,13 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 19;
 			name = XOB.A(13911);
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,.5f);
 			elementVisual = YK.A;
 				// Both fractions are .025,.5, so the size comes from the offsets: -13 to 25 gives
 				// 38 wide, and -24 to 24 gives 48 tall.
-				base.VJ = new SK(  new float[] {.025f,.5f,.025f,.5f },  new float[] {-13,-24,25,24});
+				base.bounds = new SK(  new float[] {.025f,.5f,.025f,.5f },  new float[] {-13,-24,25,24});
 			this.VJ( new EJ() );
 			VJ().A(this.CreateItemClose( w ));
 			this.AB<LK>( XOB.A(7383) ,new EventHandler<LK> ( this.VJ ) );
@@ -37,12 +37,12 @@ namespace A {
 			OI itemClose = new OI(interfacePageContent);
 			itemClose.id = 20;
 			itemClose.name = "";
-			itemClose.VJ = true;
+			itemClose.enabled = true;
 			itemClose.clipChildren = false;
 			itemClose.color = new NF(1,1,1,1);
 			itemClose.elementVisual = new BL(CM.CI(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The icon is centered and shifted -5 on x.
-				itemClose.VJ = new QK(itemClose.elementVisual
+				itemClose.bounds = new QK(itemClose.elementVisual
 								,new RK(.5f,.5f,-5,0)
 								,new RK(.5f,.5f,0,0));
 			return itemClose;

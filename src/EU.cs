@@ -35,11 +35,11 @@ namespace A
         {
             this.id = 58;
             this.name = XOB.A(13911);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI) new QK(this.elementVisual, new RK(1f, 0f, 0f, 0f), new RK(0.5f, 0.5f, 10f, - 10f));
+            base.bounds = (ZI) new QK(this.elementVisual, new RK(1f, 0f, 0f, 0f), new RK(0.5f, 0.5f, 10f, - 10f));
             this.VJ((FJ) new EJ());
             this.closeButtonZone = new FU(this.interfacePageContent);
             this.closeButtonZone.UC(context);

@@ -121,7 +121,7 @@ namespace A {
 				HW content = this.main.textFieldBG.content;
 				IW caret = content.carret;
 				if(visible) {
-					caret.active = true;
+					caret.enabled = true;
 					ZK textVisual = (ZK)content.text.elementVisual;
 					string fontId = textVisual.DI;
 					XJ measurer = commons.ui.visual.text.TextMeasurementFactory.VJ().A(fontId);
@@ -130,7 +130,7 @@ namespace A {
 					// measured width and height of the text.
 					caret.bounds = new QK(caret.elementVisual,((QK)caret.bounds).sa,new RK(0,0,-size.at,-size.au));
 				}else {
-					caret.active = false;
+					caret.enabled = false;
 				}
 			}
 

@@ -19,5 +19,9 @@ namespace A
 		/// M accepts a visitor of type RI.
 		/// </summary>
 		void M(RI visitor);
+		/// <summary>
+		/// Binds the value to the key for the elements below.
+		/// </summary>
+		void A(string key, object value);
 	}
 }

@@ -56,17 +56,17 @@ namespace A
 			elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), ((XOB.A(10382))), new XK(1f, 1f));
 			// Anchored at the top-right, offset -3 and -124, 34 units below the friend button's
 			// -90.
-			transform = new QK(elementVisual, new RK(1f, 1f, -3f, -124f), new RK(1f, 1f, 0f, 0f));
-			AddExtensionMethod(new EJ());
-			transform.AddChild(CreateLabel(w));
+			bounds = new QK(elementVisual, new RK(1f, 1f, -3f, -124f), new RK(1f, 1f, 0f, 0f));
+			VJ(new EJ());
+			VJ().A(CreateLabel(w));
 			// A 0.3 second shift of 120 for both entering and leaving.
 			appearance = new UK(0.3F, true, new TK(0f, 0f, 0f, 120f));
-			transform.reactions.Add(((XOB.A(15257))), appearance);
+			VJ(((XOB.A(15257))), appearance);
 			disappearance = new UK(0.3F, false, new TK(0f, 0f, 0f, 120f));
-			transform.reactions.Add(((XOB.A(15230))), disappearance);
+			VJ(((XOB.A(15230))), disappearance);
 			// A click calls GetPage().C().
-			AddReaction<LK>(((XOB.A(7383))), VJ);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			AB<LK>(((XOB.A(7383))), VJ);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 
@@ -80,7 +80,7 @@ namespace A
 			result.color = new NF(0.45882353F, 0.09803922F, 0F, 1F);
 			// Same text as the EP label, at size 20 for the smaller button.
 			result.elementVisual = new ZK(((XOB.A(15559))), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), ((XOB.A(13474))), 20, null, commons.ui.visual.TextFormattingType.NONE);
-			result.transform = new SK(new float[] {0F, 0F, 1F, 1F}, new float[4]);
+			result.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[4]);
 			return result;
 		}
 

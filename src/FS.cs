@@ -23,7 +23,7 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 5;
 			name = XOB.A(18862);
-			VJ = true;
+			enabled = true;
 			// This is the only element here with clipChildren set to true; the scrolling items
 			// rely on it.
 			clipChildren = true;
@@ -31,7 +31,7 @@ namespace A {
 			elementVisual = new BL(CM.HF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// Inset by 40 on the left and -20 on the right, with 10 and -10 on the other two
 				// edges.
-				VJ = new SK(  new float[] {0,0,1,1 },  new float[] {40,10,-20,-10});
+				bounds = new SK(  new float[] {0,0,1,1 },  new float[] {40,10,-20,-10});
 			this.VJ( new EJ() );
 			itemsBg = new GS(interfacePageContent);
 			itemsBg.UC(w);

@@ -45,7 +45,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 1;
 			this.name = XOB.A(13349);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
@@ -55,12 +55,12 @@ namespace A {
 				}, new float[]{
 					0,0,0,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			// The child is built against interfacePageContent, which GW later casts to EW.DW.
 			this.textFieldBG = new GW(this.interfacePageContent);
 			this.textFieldBG.UC(screenSize);
-			this.IH().A(this.textFieldBG);
+			this.VJ().A(this.textFieldBG);
 			// Raised only after the field background has been built and attached.
 			this.FD(new JI(XOB.A(13358)));
 			return this;

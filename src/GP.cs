@@ -84,22 +84,22 @@ namespace A
 			elementVisual = YK.A;
 			// Anchors 0,1,1,1 give a full-width strip on the top edge. The -60 offset gives it a
 			// height of 60.
-			transform = new SK(new float[] {0.0F, 1.0F, 1.0F, 1.0F}, new float[] {0.0F, -60.0F, 0.0F, 0.0F});
-			AddExtensionMethod(new EJ());
+			bounds = new SK(new float[] {0.0F, 1.0F, 1.0F, 1.0F}, new float[] {0.0F, -60.0F, 0.0F, 0.0F});
+			VJ(new EJ());
 			// The name field is attached before the ranking button, so the button comes after it
 			// in the child list.
 			playerNameTextFieldInstance = new HP(interfacePageContent);
 			playerNameTextFieldInstance.UC(w);
-			transform.AddChild(playerNameTextFieldInstance);
+			VJ().A(playerNameTextFieldInstance);
 			rankingButton = new IP(interfacePageContent);
 			rankingButton.UC(w);
-			transform.AddChild(rankingButton);
+			VJ().A(rankingButton);
 			// Both reactions use the same 120 shift over 0.3 seconds.
 			appearance = new UK(0.3F, true, new TK(0f, 0f, 0f, 120f));
-			transform.reactions.Add(((XOB.A(15257))), appearance);
+			VJ(((XOB.A(15257))), appearance);
 			disappearance = new UK(0.3F, false, new TK(0f, 0f, 0f, 120f));
-			transform.reactions.Add(((XOB.A(15230))), disappearance);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			VJ(((XOB.A(15230))), disappearance);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

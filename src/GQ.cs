@@ -18,13 +18,13 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 7;
 			this.name = "generalValue";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(0.41568628F, 0F, 0.06666667F, 1F);
 			this.elementVisual = new ZK("COLLECTING GOLDS", new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.BOTTOM), "Nunito-Black SDF", 20, new FK(new NF(1F, 1F, 1F, 1F)), TextFormattingType.NONE);
 			// Fixed box from 0,0 to 116,50. JQ.VJ(string, ...) overwrites the right offset and
 			// sets the bottom to the given bottom plus 20.
-			this.VJ = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {0F, 0F, 116F, 50F});
+			this.bounds = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {0F, 0F, 116F, 50F});
 			this.FD(new JI("click"));
 			return this;
 		}

@@ -52,11 +52,11 @@ namespace A
         {
             this.id = 6;
             this.name = XOB.A(18899);
-            ((OI)this).VJ = true;
+            ((OI)this).enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            ((OI)this).VJ = new HFB();
+            ((OI)this).bounds = new HFB();
             this.VJ((FJ)new EJ());
             // The container is created with this page's content. It is built with the same node
             // before it is added as a child.
@@ -83,7 +83,7 @@ namespace A
         {
             this.elementVisual = new XEB(CM.YI());
             this.scroller = new HFB();
-            ((OI)this).VJ = (ZI)this.scroller;
+            ((OI)this).bounds = (ZI)this.scroller;
         }
 
         public void VJ(object sender, LK e)

@@ -43,18 +43,18 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 2;
 			this.name = XOB.A(22015);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// The image sets the field's size through the QK bounds below.
 			this.elementVisual = new BL(CM.SF(), new AG(new F(0, 0),new F(1,1)),XOB.A(10382),new XK(1,1));
 			// Both anchors are set to 0.5,0.5, so the field is centred on its parent.
 			this.bounds = new QK(this.elementVisual, new RK(0.5f,0.5f, 0,0) ,new RK(0.5f,0.5f, 0,0));
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.content = new HW(this.interfacePageContent);
 			this.content.UC(screenSize);
-			this.IH().A(this.content);
+			this.VJ().A(this.content);
 			this.AB<LK>(XOB.A(7383), this.OnClick);
 			this.FD(new JI(XOB.A(13358)));
 			return this;

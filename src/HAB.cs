@@ -1450,6 +1450,11 @@ namespace A
         {
             visual = (BL)graphics;
         }
+
+        public ZI D()
+        {
+            return new WAB(cloud);
+        }
     }
 
     internal sealed class XAB : ZI
@@ -1484,6 +1489,11 @@ namespace A
         public void C(AL graphics)
         {
             visual = graphics;
+        }
+
+        public ZI D()
+        {
+            return new XAB(boundaryOffset);
         }
     }
 
@@ -1541,7 +1551,7 @@ namespace A
                 OI node = cloudSource.VJ(environment);
                 node.name = XOB.A(24660) + cloudIndex++;
                 ((BL)node.elementVisual).VJ(resources.B(XOB.A(24622) + cloud.A));
-                node.VJ = new WAB(cloud);
+                node.bounds = new WAB(cloud);
                 ((OI)cloudList).VJ().A(node);
             }
             ((OI)cloudList).VJ().B(cloudSource);
@@ -1550,7 +1560,7 @@ namespace A
         private void SetupBackground(UAB name, GV backgroundNode, string backgroundFile)
         {
             ((BL)backgroundNode.background.elementVisual).VJ(resources.B(backgroundFile + XOB.A(24671)));
-            backgroundNode.background.VJ = new XAB(name.azc);
+            backgroundNode.background.bounds = new XAB(name.azc);
         }
 
         public void Z(BI gameTime)

@@ -60,13 +60,13 @@ namespace A
 		{
 			this.id = 10;
 			this.name = "myPage";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 0f);
 			this.elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
 			// The bar spans the full width and the vertical range from 0.5 to 0.95 of the parent,
 			// shifted up by 12 along the lower edge.
-			this.VJ = new SK(new float[] { 0f, 0.5f, 1f, 0.95f }, new float[] { 0f, -12f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0f, 0.5f, 1f, 0.95f }, new float[] { 0f, -12f, 0f, 0f });
 			this.VJ(new EJ());
 			this.energyUpgradeButton = new BT(this.interfacePageContent);
 			this.energyUpgradeButton.UC(context);
@@ -100,13 +100,13 @@ namespace A
 		{
 			this.id = 11;
 			this.name = "myPageEnergyUpgradeButton";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
 			// A zero-width anchor at x = 0.33. The speed button uses 0.68, so the two sit side by
 			// side at fixed fractions.
-			this.VJ = new SK(new float[] { 0.33f, 0f, 0.33f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0.33f, 0f, 0.33f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.A = LW.VJ(null, context);
 			this.VJ(new GJ(this.A, "rectangle_upgrade_button_skin1_HC.webp"));
 			// The skin resource created on line 110 is registered with the context after the
@@ -138,11 +138,11 @@ namespace A
 		{
 			this.id = 12;
 			this.name = "myPageSpeedUpgradeButton";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			this.VJ = new SK(new float[] { 0.68f, 0f, 0.68f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0.68f, 0f, 0.68f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.A = LW.VJ(null, context);
 			this.VJ(new GJ(this.A, "rectangle_upgrade_button_skin1_HC.webp"));
 			context.A(this.A);
@@ -300,11 +300,11 @@ namespace A
 		{
 			this.id = 1;
 			this.name = "Main";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			this.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.VJ(new EJ());
 			this.messagePanel = new GT(this.interfacePageContent);
 			this.messagePanel.UC(context);
@@ -349,11 +349,11 @@ namespace A
 		{
 			this.id = 2;
 			this.name = "main";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			this.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.VJ(new EJ());
 			this.panel = new HT(this.interfacePageContent);
 			this.panel.UC(context);
@@ -413,11 +413,11 @@ namespace A
 		{
 			this.id = 3;
 			this.name = "panel";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.QJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1.12f));
-			this.VJ = new QK(this.elementVisual, new RK(0.5f, 0.55f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+			this.bounds = new QK(this.elementVisual, new RK(0.5f, 0.55f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
 			this.VJ(new EJ());
 			this.VJ().A(this.CreateUpgradeLabel(context));
 			this.VJ().A(this.CreateAssignmentLabel(context));
@@ -436,13 +436,13 @@ namespace A
 		{
 			OI label = new OI(this.interfacePageContent);
 			label.id = 4;
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF(0.06274510f, 0.63529410f, 1f, 1f);
 			label.elementVisual = new ZK("UPGRADE", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 26, null, TextFormattingType.AUTO_RESIZE);
 			// Both headings fill the panel with a 25 inset at the sides. They differ only in the
 			// bottom offset, -95 against -61, which sets their vertical spacing.
-			label.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 25f, 25f, -25f, -95f });
+			label.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 25f, 25f, -25f, -95f });
 			return label;
 		}
 
@@ -451,11 +451,11 @@ namespace A
 		{
 			OI label = new OI(this.interfacePageContent);
 			label.id = 5;
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF(0.06274510f, 0.63529410f, 1f, 1f);
 			label.elementVisual = new ZK("ASSIGNMENT", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 26, null, TextFormattingType.AUTO_RESIZE);
-			label.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 25f, 25f, -25f, -61f });
+			label.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 25f, 25f, -25f, -61f });
 			return label;
 		}
 	}
@@ -479,13 +479,13 @@ namespace A
 		{
 			this.id = 6;
 			this.name = "attachmentBox";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.SF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
 			// Top and bottom anchors are both 1, so the box is a fixed 31-high strip (from -92 to
 			// -61) measured from the panel's bottom edge.
-			this.VJ = new SK(new float[] { 0f, 1f, 1f, 1f }, new float[] { 25f, -92f, -25f, -61f });
+			this.bounds = new SK(new float[] { 0f, 1f, 1f, 1f }, new float[] { 25f, -92f, -25f, -61f });
 			this.VJ(new EJ());
 			this.VJ().A(this.CreateLabel(context));
 			this.FD<JI>(new JI(XOB.A(13358)));
@@ -498,11 +498,11 @@ namespace A
 			OI label = new OI(this.interfacePageContent);
 			label.id = 7;
 			label.name = string.Empty;
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF(1f, 1f, 1f, 1f);
 			label.elementVisual = new ZK("none", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(14381), 25, null, TextFormattingType.NONE);
-			label.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			label.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			return label;
 		}
 	}
@@ -526,11 +526,11 @@ namespace A
 		{
 			this.id = 8;
 			this.name = "okButton";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-			base.VJ = new SK(new float[] { 0f, 1f, 1f, 1f }, new float[] { 20f, -58f, -20f, -30f });
+			base.bounds = new SK(new float[] { 0f, 1f, 1f, 1f }, new float[] { 20f, -58f, -20f, -30f });
 			base.VJ(new EJ());
 			((OI)this).VJ().A(this.CreateLabel(context));
 			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
@@ -543,11 +543,11 @@ namespace A
 		{
 			OI label = new OI(this.interfacePageContent);
 			label.id = 9;
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF(0.45882353f, 0.09803922f, 0f, 1f);
 			label.elementVisual = new ZK("OK", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 20, null, TextFormattingType.NONE);
-			label.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			label.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			return label;
 		}
 
@@ -700,11 +700,11 @@ namespace A
 		{
 			this.id = 1;
 			this.name = "Main";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			this.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.VJ(new EJ());
 			this.rankingScreen = new NT(this.interfacePageContent);
 			this.rankingScreen.UC(context);
@@ -764,11 +764,11 @@ namespace A
 		{
 			this.id = 2;
 			this.name = "Screen";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			this.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.VJ(new EJ());
 			this.sheet = new PT(this.interfacePageContent);
 			this.sheet.UC(context);
@@ -800,11 +800,11 @@ namespace A
 		{
 			this.id = 11;
 			this.name = "BttonBack";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-			base.VJ = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+			base.bounds = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
 			base.VJ(new EJ());
 			((OI)this).VJ().A(this.CreateLabel(context));
 			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
@@ -819,11 +819,11 @@ namespace A
 			OI label = new OI(this.interfacePageContent);
 			label.id = 12;
 			label.name = string.Empty;
-			label.VJ = true;
+			label.enabled = true;
 			label.clipChildren = false;
 			label.color = new NF(0.45882353f, 0.09803922f, 0f, 1f);
 			label.elementVisual = new ZK("BACK", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 20, null, TextFormattingType.NONE);
-			label.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			label.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			return label;
 		}
 
@@ -912,11 +912,11 @@ namespace A
 		{
 			this.id = 3;
 			this.name = "ScoreSheetClipper";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(2f, 2f));
-			this.VJ = new QK(this.elementVisual, new RK(0.5f, 0.43f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+			this.bounds = new QK(this.elementVisual, new RK(0.5f, 0.43f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
 			this.VJ(new EJ());
 			this.topArrow = new WT(this.interfacePageContent);
 			this.topArrow.UC(context);
@@ -951,11 +951,11 @@ namespace A
 		{
 			this.id = 5;
 			this.name = "BottomArrow";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.ZF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-			base.VJ = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0f, 0f, 0f));
+			base.bounds = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0f, 0f, 0f));
 			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
@@ -1013,7 +1013,7 @@ namespace A
 		{
 			this.id = 6;
 			this.name = "ScoreListClipper";
-			this.VJ = true;
+			this.enabled = true;
 			// This is the only node in the ranking tree that clips its children, so the scrolled
 			// list is cut off at this rectangle.
 			this.clipChildren = true;
@@ -1021,7 +1021,7 @@ namespace A
 			this.elementVisual = YK.A;
 			// The vertical anchors 0.1 and 0.9 set here are read back by ST to compute the visible
 			// height. Changing this layout type or its anchors changes that calculation.
-			this.VJ = new SK(new float[] { 0.1f, 0.1f, 0.9f, 0.9f }, new float[] { 0f, 0f, 0f, 0f });
+			this.bounds = new SK(new float[] { 0.1f, 0.1f, 0.9f, 0.9f }, new float[] { 0f, 0f, 0f, 0f });
 			this.VJ(new EJ());
 			this.scoreListScroller = new ST(this.interfacePageContent);
 			this.scoreListScroller.UC(context);
@@ -1085,11 +1085,11 @@ namespace A
 		{
 			this.id = 7;
 			this.name = "ScoreListScroller";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
-			base.VJ = new NEB();
+			base.bounds = new NEB();
 			base.VJ(new EJ());
 			this.playerInfoText = new TT(this.interfacePageContent);
 			this.playerInfoText.UC(context);
@@ -1117,7 +1117,7 @@ namespace A
 			VJ(object sender, JI e)
 		{
 			this._scroller = new NEB();
-			base.VJ = this._scroller;
+			base.bounds = this._scroller;
 
 			return;
 		}
@@ -1161,7 +1161,7 @@ namespace A
 			// This cast assumes the scroller sits two levels below a PT sheet, with an RT clipper
 			// in between; moving it elsewhere in the tree breaks the cast.
 			float sheetHeight = ((PT)view.parent.parent).ZC().B;
-			SK clipperLayout = (SK)((OI)view.parent).VJ;
+			SK clipperLayout = (SK)((OI)view.parent).bounds;
 			// Visible height of the clipper is the sheet height times the clipper's vertical
 			// anchor span plus its two vertical offsets. With anchors 0.1 and 0.9 and zero
 			// offsets, a 500-high sheet gives 500 * 0.8 = 400.
@@ -1242,13 +1242,13 @@ namespace A
 		{
 			this.id = 8;
 			this.name = "clubAndNationalInfomation";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(0.90588236f, 0.16862746f, 0f, 1f);
 			this.elementVisual = new ZK(string.Empty, new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), XOB.A(13474), 20, null, TextFormattingType.NONE);
 			// The vertical offsets 92 and 276 are starting values only. VJ(float) rewrites the top
 			// offset and adds to the bottom one.
-			base.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 92f, 0f, 276f });
+			base.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 92f, 0f, 276f });
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
 		}
@@ -1260,7 +1260,7 @@ namespace A
 		public void
 			VJ(float offset)
 		{
-			SK layout = (SK)((OI)this).VJ;
+			SK layout = (SK)((OI)this).bounds;
 
 			layout.sf[1] = offset;
 			layout.sf[3] = layout.sf[3] + offset;
@@ -1304,13 +1304,13 @@ namespace A
 		{
 			this.id = 9;
 			this.name = "scoreContainer";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
 			// The vertical offsets 112 and 616 are starting values only. VJ(float) rewrites the
 			// top offset and adds to the bottom one.
-			base.VJ = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 112f, 0f, 616f });
+			base.bounds = new SK(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 112f, 0f, 616f });
 			// A single VT instance acts as the row template for the "entries" list. Its size is
 			// read later in the height calculation.
 			CJ listLayout = new CJ(new VT(this.interfacePageContent).UC(context), "entries", DJ.E, 0);
@@ -1331,7 +1331,7 @@ namespace A
 		public void
 			VJ(float offset)
 		{
-			SK layout = (SK)((OI)this).VJ;
+			SK layout = (SK)((OI)this).bounds;
 
 			layout.sf[1] = offset;
 			layout.sf[3] = layout.sf[3] + offset;
@@ -1394,11 +1394,11 @@ namespace A
 		{
 			this.id = 10;
 			this.name = "scoreLine";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(0.45882353f, 0.09803922f, 0f, 1f);
 			this.elementVisual = YK.A;
-			base.VJ = new SK(new float[] { 0f, 0.3f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
+			base.bounds = new SK(new float[] { 0f, 0.3f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.AB<JI>(XOB.A(13358), new System.EventHandler<JI>(this.VJ));
 			this.AB<JI>("dataUpdate", new System.EventHandler<JI>(this.WJ));
 			this.FD<JI>(new JI(XOB.A(13358)));

@@ -24,12 +24,12 @@ namespace A
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
+			bounds = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
 			// Created, wrapped by GJ, then registered with w, in the same order as the panels.
 			A = EW.VJ(null, w);
-			AddExtensionMethod(new GJ(A, ((XOB.A(14923)))));
+			VJ(new GJ(A, ((XOB.A(14923)))));
 			w.A(A);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

@@ -19,13 +19,13 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 6;
 			this.name = "Image";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = new BL(CM.RF(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
 			// The QK layout is built from the visual itself, so the element takes the image's own
 			// size. JQ.VJ(string, ...) can swap that image later.
-			this.VJ = new QK(this.elementVisual, new RK(0F, 0F, 0F, 0F), new RK(0F, 0F, 0F, 0F));
+			this.bounds = new QK(this.elementVisual, new RK(0F, 0F, 0F, 0F), new RK(0F, 0F, 0F, 0F));
 			this.FD(new JI("click"));
 			return this;
 		}

@@ -39,11 +39,11 @@ namespace A
 		{
 			id = 6;
 			name = XOB.A(17594);
-			base.VJ = false;
+			base.enabled = false;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			base.VJ = new SK(new float[]
+			base.bounds = new SK(new float[]
 			                  {
 				0f,
 				0.55f,

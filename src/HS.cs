@@ -39,11 +39,11 @@ namespace A
         {
             this.id = 7;
             this.name = XOB.A(18914);
-            ((OI)this).VJ = true;
+            ((OI)this).enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            ((OI)this).VJ = new SK(new float[4]
+            ((OI)this).bounds = new SK(new float[4]
             {
                 0f,
                 0f,

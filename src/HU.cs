@@ -27,11 +27,11 @@ namespace A
         {
             this.id = 60;
             this.name = XOB.A(14048);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI) new QK(this.elementVisual, new RK(0.5f, 0.8f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+            base.bounds = (ZI) new QK(this.elementVisual, new RK(0.5f, 0.8f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
             base.VJ((FJ) new EJ());
             this.VJ().A(this.CreateLabel(context));
             this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
@@ -44,11 +44,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 61;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(0.45882353f, 0.09803922f, 0f, 1f);
             element.elementVisual = new ZK(XOB.A(14113), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 20, (FK) null, commons.ui.visual.TextFormattingType.NONE);
-            element.VJ = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
+            element.bounds = (ZI) new SK(new float[]{0f, 0f, 1f, 1f}, new float[4]);
             return element;
         }
 

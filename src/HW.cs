@@ -49,7 +49,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 3;
 			this.name = XOB.A(22038);
-			this.active = true;
+			this.enabled = true;
 			// Clipping is turned on so long text and the caret stay inside the field.
 			this.clipChildren = true;
 			// Half alpha.
@@ -61,16 +61,16 @@ namespace A {
 				}, new float[]{
 					5,0,-7,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.text = new JW(this.interfacePageContent);
 			this.text.UC(screenSize);
-			this.IH().A(this.text);
+			this.VJ().A(this.text);
 
 			// The caret is added after the text so that it is drawn on top of it.
 			this.carret = new IW(this.interfacePageContent);
 			this.carret.UC(screenSize);
-			this.IH().A(this.carret);
+			this.VJ().A(this.carret);
 			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}

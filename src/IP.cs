@@ -25,12 +25,12 @@ namespace A
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), ((XOB.A(10382))), new XK(1f, 1f));
 			// Anchored at the middle of the right edge, offset -3 and -40.
-			transform = new QK(elementVisual, new RK(1f, 0.5f, -3f, -40f), new RK(1f, 0.5f, 0f, 0f));
-			AddExtensionMethod(new EJ());
-			transform.AddChild(CreateLabel(w));
+			bounds = new QK(elementVisual, new RK(1f, 0.5f, -3f, -40f), new RK(1f, 0.5f, 0f, 0f));
+			VJ(new EJ());
+			VJ().A(CreateLabel(w));
 			// A click calls GetPage().A().
-			AddReaction<LK>(((XOB.A(7383))), VJ);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			AB<LK>(((XOB.A(7383))), VJ);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 
@@ -43,7 +43,7 @@ namespace A
 			result.clipChildren = false;
 			result.color = new NF(0.45882353F, 0.09803922F, 0F, 1F);
 			result.elementVisual = new ZK(((XOB.A(15760))), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), ((XOB.A(13474))), 20, null, commons.ui.visual.TextFormattingType.NONE);
-			result.transform = new SK(new float[] {0F, 0F, 1F, 1F}, new float[4]);
+			result.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[4]);
 			return result;
 		}
 

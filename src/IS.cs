@@ -120,12 +120,12 @@ namespace A
         {
             this.id = 8;
             this.name = XOB.A(18974);
-            ((OI)this).VJ = true;
+            ((OI)this).enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // Card background, centered on both axes by the QK below.
             this.elementVisual = new BL(CM.VI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            ((OI)this).VJ = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+            ((OI)this).bounds = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
             this.VJ((FJ)new EJ());
             this.itemPicture = new PS(this.interfacePageContent);
             this.itemPicture.UC(node);

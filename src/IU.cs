@@ -19,11 +19,11 @@ namespace A
         {
             this.id = 56;
             this.name = XOB.A(14140);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(0.0627451f, 0.63529414f, 1f, 1f);
             this.elementVisual = new ZK(XOB.A(21065), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 22, (FK) null, commons.ui.visual.TextFormattingType.BREAK_LINES);
-            base.VJ = (ZI) new SK(new float[]{0.1f, 0.12f, 0.9f, 0.45f}, new float[4]);
+            base.bounds = (ZI) new SK(new float[]{0.1f, 0.12f, 0.9f, 0.45f}, new float[4]);
             this.FD<JI>(new JI(XOB.A(13358)));
             return (OI) this;
         }

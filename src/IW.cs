@@ -31,7 +31,7 @@ namespace A {
 			this.id = 5;
 			this.name = XOB.A(10915);
 			// It stays hidden until editing starts.
-			this.active = false;
+			this.enabled = false;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 0f);
 			this.elementVisual = new BL(CM.LF(), new AG(new F(0, 0),new F(1,1)),XOB.A(10382),new XK(1,1));
@@ -48,7 +48,7 @@ namespace A {
 			// The modulo keeps elapsed in the range [0, 0.6), so the value never grows without
 			// limit.
 			this.elapsed = (this.elapsed + frameRate)%this.blinkPeriod;
-			this.active = (this.elapsed <= this.blinkPeriod/2)? true : false;
+			this.enabled = (this.elapsed <= this.blinkPeriod/2)? true : false;
 		}
 	}
 }

@@ -56,15 +56,15 @@ namespace A
 			elementVisual = new BL(CM.CG(), new AG(new F(0f, 0f), new F(1f, 1f)), ((XOB.A(10382))), new XK(1f, 1f));
 			// The first RK appears to set a fractional size of 0.28 by 0.08. The second anchors it
 			// at the vertical center on the right.
-			transform = new QK(elementVisual, new RK(0.28f, 0.08f, 0f, 0f), new RK(1f, 0.5f, 0f, 0f));
+			bounds = new QK(elementVisual, new RK(0.28f, 0.08f, 0f, 0f), new RK(1f, 0.5f, 0f, 0f));
 			// Uses -120, the opposite sign to the other hub buttons, so it slides from the other
 			// side.
 			appearance = new UK(0.3F, true, new TK(0f, 0f, 0f, -120f));
-			transform.reactions.Add(((XOB.A(15257))), appearance);
+			VJ(((XOB.A(15257))), appearance);
 			disappearance = new UK(0.3F, false, new TK(0f, 0f, 0f, -120f));
-			transform.reactions.Add(((XOB.A(15230))), disappearance);
-			AddReaction<LK>(((XOB.A(7383))), VJ);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			VJ(((XOB.A(15230))), disappearance);
+			AB<LK>(((XOB.A(7383))), VJ);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 

@@ -103,11 +103,11 @@ namespace A
 		{
 			id = 10;
 			name = XOB.A(17679);
-			base.VJ = false;
+			base.enabled = false;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			base.VJ = new SK(new float[]
+			base.bounds = new SK(new float[]
 			                  {
 				0f,
 				0f,
@@ -146,11 +146,11 @@ namespace A
 		{
 			if (text == string.Empty)
 			{
-				notificationText.VJ = false;
+				notificationText.enabled = false;
 			}
 			else
 			{
-				notificationText.VJ = true;
+				notificationText.enabled = true;
 				VJ().A(XOB.A(17706), text);
 			}
 		}
@@ -162,12 +162,12 @@ namespace A
 		{
 			if (text == string.Empty)
 			{
-				bigNotificationText.VJ = false;
+				bigNotificationText.enabled = false;
 			}
 			else
 			{
-				bonusFactorNotification.VJ = false;
-				bigNotificationText.VJ = true;
+				bonusFactorNotification.enabled = false;
+				bigNotificationText.enabled = true;
 				VJ().A(XOB.A(17741), text);
 			}
 		}
@@ -176,19 +176,19 @@ namespace A
 		{
 			if (text == string.Empty)
 			{
-				feverModeNotificationText.VJ = false;
+				feverModeNotificationText.enabled = false;
 			}
 			else
 			{
-				feverModeNotificationText.VJ = true;
+				feverModeNotificationText.enabled = true;
 				VJ().A(XOB.A(17782), text);
 			}
 		}
 
 		public void VJ(bool w)
 		{
-			bonusFactorNotification.bonusFeverRight.VJ = w;
-			bonusFactorNotification.bonusFeverLeft.VJ = w;
+			bonusFactorNotification.bonusFeverRight.enabled = w;
+			bonusFactorNotification.bonusFeverLeft.enabled = w;
 		}
 
 		/// <summary>
@@ -198,13 +198,13 @@ namespace A
 		/// </summary>
 		public void VJ(int speedBonusFactor)
 		{
-			if (speedBonusFactor == 0 || ((OI)bigNotificationText).VJ)
+			if (speedBonusFactor == 0 || ((OI)bigNotificationText).enabled)
 			{
-				bonusFactorNotification.VJ = false;
+				bonusFactorNotification.enabled = false;
 			}
 			else
 			{
-				bonusFactorNotification.VJ = true;
+				bonusFactorNotification.enabled = true;
 				VJ().A(XOB.A(17843), XOB.A(17908) + speedBonusFactor);
 			}
 		}
@@ -213,11 +213,11 @@ namespace A
 		{
 			if (text == string.Empty)
 			{
-				storingNotificationText.VJ = false;
+				storingNotificationText.enabled = false;
 			}
 			else
 			{
-				storingNotificationText.VJ = true;
+				storingNotificationText.enabled = true;
 				VJ().A(XOB.A(17913), text);
 			}
 		}
@@ -228,7 +228,7 @@ namespace A
 		/// </summary>
 		public void VJ(float w, float h)
 		{
-			SK sK = (SK)((OI)storingNotificationText).VJ;
+			SK sK = (SK)((OI)storingNotificationText).bounds;
 			sK.sf[0] = w;
 			sK.sf[1] = h;
 			sK.sf[2] = w;
@@ -248,12 +248,12 @@ namespace A
 		{
 			if (hp > 0)
 			{
-				((OI)megaCollectibleNotification).VJ = true;
+				((OI)megaCollectibleNotification).enabled = true;
 				megaCollectibleNotification.VJ(hp);
 			}
 			else
 			{
-				((OI)megaCollectibleNotification).VJ = false;
+				((OI)megaCollectibleNotification).enabled = false;
 			}
 		}
 	}

@@ -28,7 +28,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 4;
 			this.name = XOB.A(21530);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// UpdateCaret casts this visual to ZK, so the text element must stay a ZK.

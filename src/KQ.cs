@@ -91,13 +91,13 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 1;
 			this.name = "Gauge";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// Fills the whole screen with zero offsets, so each child places itself against the
 			// full screen.
-			this.VJ = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
+			this.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
 			this.VJ(new EJ());
 			// The accelerometer help zone is created first and so sits lowest, leaving the later
 			// buttons to draw on top of it.

@@ -24,13 +24,13 @@ namespace A
 		{
 			id = 19;
 			name = XOB.A(17970);
-			this.VJ = false;
+			this.enabled = false;
 			clipChildren = false;
 			// Yellow text colour. FK gives the dark red colour used by the text content.
 			color = new NF(0.99607843f, 0.9372549f, 0.27450982f, 1f);
 			// Font size 40, the largest text on this overlay.
 			elementVisual = new ZK(XOB.A(18009), new EK(HorizontalAlign.HCENTER, VerticalAlign.VCENTER), XOB.A(13474), 40, new FK(new NF(0.6862745f, 0f, 0.03529412f, 1f)), TextFormattingType.NONE);
-			this.VJ = new SK(new float[]
+			this.bounds = new SK(new float[]
 			                  {
 				0.5f,
 				0f,

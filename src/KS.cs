@@ -26,13 +26,13 @@ namespace A
         {
             this.id = 17;
             this.name = XOB.A(19396);
-            this.VJ = false;
+            this.enabled = false;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // Uses the same font, size and outline color as the other stat labels, so they look
             // alike.
             this.elementVisual = new ZK(XOB.A(19427), new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.TOP), XOB.A(14381), 18, new FK(new NF(0.4862745f, 0.101960786f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.0f,

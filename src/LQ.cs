@@ -23,7 +23,7 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 2;
 			this.name = "AccelerometerHelpZone";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			// The alpha is 0, so the zone is fully transparent but stays visible and keeps
 			// receiving touches.
@@ -31,7 +31,7 @@ namespace A {
 			this.elementVisual = new BL(CM.HF(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
 			// The top anchor of 0.15 leaves the top band of the screen, where the gauges sit,
 			// outside the zone.
-			base.VJ = new SK(new float[] {0F, 0.15F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
+			base.bounds = new SK(new float[] {0F, 0.15F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
 			this.AB("touchstart", new global::System.EventHandler<LK>(this.VJ));
 			this.FD(new JI("click"));
 			return this;

@@ -38,13 +38,13 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 14;
 			name = XOB.A(18054);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = YK.A;
 				// The first array repeats .5 and the second repeats 0, so the two ends differ only
 				// in the values .47/.5 and 85/130.
-				VJ = new SK(  new float[] {.47f,0f,.5f,0f },  new float[] {0,85,0,130});
+				bounds = new SK(  new float[] {.47f,0f,.5f,0f },  new float[] {0,85,0,130});
 			this.VJ( new EJ() );
 			// Each child must run UC before it is added, so the container only ever receives fully
 			// configured elements.

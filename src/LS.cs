@@ -25,12 +25,12 @@ namespace A
         {
             this.id = 15;
             this.name = XOB.A(19486);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // Uses the same font, outline and right/top alignment as the other stat labels.
             this.elementVisual = new ZK(XOB.A(19511), new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.TOP), XOB.A(14381), 18, new FK(new NF(0.4862745f, 0.101960786f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.0f,

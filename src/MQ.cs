@@ -76,13 +76,13 @@ namespace A {
 			this.id = 21;
 			this.name = "countDownGroup";
 			// Hidden until the countdown is shown.
-			base.VJ = false;
+			base.enabled = false;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// The left and right anchors are both 0.5, so the group has zero width and centres its
 			// children horizontally.
-			base.VJ = new SK(new float[] {0.5F, CountDownTopAnchor, 0.5F, 1F}, new float[] {0F, 0F, 0F, 0F});
+			base.bounds = new SK(new float[] {0.5F, CountDownTopAnchor, 0.5F, 1F}, new float[] {0F, 0F, 0F, 0F});
 			base.VJ(new EJ());
 			// The background is added first so the digits draw over it.
 			base.VJ().A(this.CreateCountDownBackground(layout));
@@ -105,12 +105,12 @@ namespace A {
 		private OI CreateCountDownBackground(OK layout) {
 			OI background = new OI(this.interfacePageContent);
 			background.id = 22;
-			background.VJ = true;
+			background.enabled = true;
 			background.clipChildren = false;
 			background.color = new NF(1F, 1F, 1F, 1F);
 			background.elementVisual = new BL(CM.NJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
 			// Sized by its own image and centred on both axes.
-			background.VJ = new QK(background.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
+			background.bounds = new QK(background.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
 			return background;
 		}
 		
@@ -126,7 +126,7 @@ namespace A {
 		/// twice without VJ in between overwrites the saved value with 0.18.
 		/// </summary>
 		public void WJ() {
-			SK layoutRect = (SK)base.VJ;
+			SK layoutRect = (SK)base.bounds;
 			this.savedTopAnchor = layoutRect.se[1];
 			this.SetTopAnchor(CountDownTopAnchor);
 		}
@@ -136,7 +136,7 @@ namespace A {
 		/// Changes the layout array in place; the anchor is index 1 of se.
 		/// </summary>
 		private void SetTopAnchor(float top) {
-			SK layoutRect = (SK)base.VJ;
+			SK layoutRect = (SK)base.bounds;
 			layoutRect.se[1] = top;
 		}
 	}

@@ -18,12 +18,12 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 15;
 			name = XOB.A(18101);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(0.99607843f, 0.9372549f, 0.27450982f, 1);
 			elementVisual = new ZK(XOB.A(18156),new EK(EK.HorizontalAlign.LEFT,EK.VerticalAlign.VCENTER),XOB.A(13474),40,new FK(new NF(0.6862745f, 0,0.03529412f,1)),commons.ui.visual.TextFormattingType.NONE);
 				// The second array pulls one edge in by 16 while the others stay at 0.
-				VJ = new SK(  new float[] {.5f,0f,1f,1f },  new float[] {0,-16f,0,0f});
+				bounds = new SK(  new float[] {.5f,0f,1f,1f },  new float[] {0,-16f,0,0f});
 			this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}

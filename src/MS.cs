@@ -25,12 +25,12 @@ namespace A
         {
             this.id = 10;
             this.name = XOB.A(13965);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             // This magenta tint is replaced per item by IS.VJ, which sets description.color.
             this.color = new NF(1f, 0.0f, 1f, 1f);
             this.elementVisual = new ZK(XOB.A(19564), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(14381), 20, new FK(new NF(1f, 1f, 1f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.0f,

@@ -53,7 +53,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 1;
 			this.name = XOB.A(13349);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
@@ -63,16 +63,16 @@ namespace A {
 				}, new float[]{
 					0,0,0,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.upgradeButton = new OW(this.interfacePageContent);
 			this.upgradeButton.UC(screenSize);
-			this.IH().A(this.upgradeButton);
+			this.VJ().A(this.upgradeButton);
 
 			// Added last, so the name text is drawn over the button.
 			this.caracName = new NW(this.interfacePageContent);
 			this.caracName.UC(screenSize);
-			this.IH().A(this.caracName);
+			this.VJ().A(this.caracName);
 
 			this.FD(new JI(XOB.A(13358)));
 			return this;

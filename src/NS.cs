@@ -25,12 +25,12 @@ namespace A
         {
             this.id = 14;
             this.name = XOB.A(19601);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // Same style as the other stat labels; only the offset differs.
             this.elementVisual = new ZK(XOB.A(19642), new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.TOP), XOB.A(14381), 18, new FK(new NF(0.4862745f, 0.101960786f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.0f,

@@ -28,7 +28,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 7;
 			this.name = XOB.A(22084);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// The text is top-aligned at size 18, using the font at XOB.A(14381).

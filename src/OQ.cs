@@ -18,12 +18,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 24;
 			this.name = "countDown2";
-			this.VJ = false;
+			this.enabled = false;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			// Only the image source differs from the other countdown steps.
 			this.elementVisual = new BL(CM.LJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
-			this.VJ = new QK(this.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
+			this.bounds = new QK(this.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
 			this.FD(new JI("click"));
 			return this;
 		}

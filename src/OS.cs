@@ -28,13 +28,13 @@ namespace A
         {
             this.id = 11;
             this.name = XOB.A(19711);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // Uses the same image setup as the card background, so the frame can overlay it
             // exactly.
             this.elementVisual = new BL(CM.VI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            this.VJ = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+            this.bounds = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
             this.VJ((FJ)new EJ());
             ((OI)this).VJ().A(this.CreateTopLabel(node));
             ((OI)this).VJ().A(this.CreateBottomLabel(node));
@@ -49,11 +49,11 @@ namespace A
         {
             OI oi = new OI(this.interfacePageContent);
             oi.id = 12;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(1f, 1f, 1f, 1f);
             oi.elementVisual = new ZK(XOB.A(19730), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), XOB.A(14381), 18, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            oi.VJ = (ZI)new SK(new float[4]
+            oi.bounds = (ZI)new SK(new float[4]
       {
         0.0f,
         0.0f,
@@ -71,11 +71,11 @@ namespace A
             OI oi = new OI(this.interfacePageContent);
             oi.id = 13;
             oi.name = System.String.Empty;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(0.4862745f, 0.101960786f, 0f, 1f);
             oi.elementVisual = new ZK(XOB.A(19755), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.BOTTOM), XOB.A(13474), 18, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            oi.VJ = (ZI)new SK(new float[4]
+            oi.bounds = (ZI)new SK(new float[4]
       {
         0.0f,
         0.0f,

@@ -42,7 +42,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 2;
 			this.name = XOB.A(22142);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
@@ -52,14 +52,14 @@ namespace A {
 				}, new float[]{
 					0,0,0,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.icon = new PW(this.interfacePageContent);
 			this.icon.UC(screenSize);
-			this.IH().A(this.icon);
+			this.VJ().A(this.icon);
 
 			// The info panel is added after the icon, so it is drawn over it.
-			this.IH().A(this.CreateInfoPanel(screenSize));
+			this.VJ().A(this.CreateInfoPanel(screenSize));
 			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
@@ -71,15 +71,15 @@ namespace A {
 			OI panel = new OI(this.interfacePageContent);
 			panel.id = 4;
 			panel.name = string.Empty;
-			panel.active = true;
+			panel.enabled = true;
 			panel.clipChildren = false;
 			panel.color = new NF(1f,1f,1f,1f);
 			panel.elementVisual = new BL(CM.VI(), new AG(new F(0, 0),new F(1,1)),XOB.A(10382),new XK(1,1));
 			panel.bounds = new QK(panel.elementVisual, new RK(0.5f,0.5f, 0,0) ,new RK(0.5f,0.5f, 0,0));
-			panel.layout = new EJ(); //left right top bottom layout
+			panel.VJ(new EJ()); //left right top bottom layout
 
-			panel.IH().A(this.CreateInfoValue(screenSize));
-			panel.IH().A(this.CreateInfoCaption(screenSize));
+			panel.VJ().A(this.CreateInfoValue(screenSize));
+			panel.VJ().A(this.CreateInfoCaption(screenSize));
 			return panel;
 		}
 
@@ -91,7 +91,7 @@ namespace A {
 			OI panel = new OI(this.interfacePageContent);
 			panel.id = 5;
 			panel.name = string.Empty;
-			panel.active = true;
+			panel.enabled = true;
 			panel.clipChildren = false;
 			panel.color = new NF(0.4862745f,0.101960786f,0f,1f);
 			panel.elementVisual = new ZK(XOB.A(14517) ,new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER),XOB.A(13474),18,null,commons.ui.visual.TextFormattingType.NONE);
@@ -111,7 +111,7 @@ namespace A {
 			OI panel = new OI(this.interfacePageContent);
 			panel.id = 6;
 			panel.name = string.Empty;
-			panel.active = true;
+			panel.enabled = true;
 			panel.clipChildren = false;
 			panel.color = new NF(0.4862745f,0.101960786f,0f,1f);
 			panel.elementVisual = new ZK(XOB.A(22169) ,new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER),XOB.A(14381),16,new commons.ui.visual.text.GK(new commons.experimental.color.NF(1,1,1,1)) ,commons.ui.visual.TextFormattingType.NONE);

@@ -18,11 +18,11 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 18;
 			name = XOB.A(10724);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = new BL(CM.NF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
-				VJ = new QK(elementVisual,new RK(.5f,0.5f,0f,0f),new RK(1.1f,0.65f,0f,0f));
+				bounds = new QK(elementVisual,new RK(.5f,0.5f,0f,0f),new RK(1.1f,0.65f,0f,0f));
 			this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}

@@ -24,12 +24,12 @@ namespace A
         {
             this.id = 9;
             this.name = XOB.A(19792);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // IS.VJ replaces this image with the item's C value.
             this.elementVisual = new BL(CM.SI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            this.VJ = (ZI)new QK(this.elementVisual, new RK(0.5f, 0.14f, 0f, 0f), new RK(0.5f, 0f, 0f, 0f));
+            this.bounds = (ZI)new QK(this.elementVisual, new RK(0.5f, 0.14f, 0f, 0f), new RK(0.5f, 0f, 0f, 0f));
             this.FD<JI>(new JI(XOB.A(13358)));
             return (OI)this;
         }

@@ -30,7 +30,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 3;
 			this.name = XOB.A(22208);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.LI(), new AG(new F(0, 0),new F(1,1)),XOB.A(10382),new XK(1,1));

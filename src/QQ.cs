@@ -16,12 +16,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 26;
 			this.name = "countDownGO";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			// Only the image source differs from the digit steps.
 			this.elementVisual = new BL(CM.OJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
-			this.VJ = new QK(this.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
+			this.bounds = new QK(this.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
 			this.FD(new JI("click"));
 			return this;
 		}

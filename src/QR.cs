@@ -19,9 +19,9 @@ namespace A {
 					{
 			id = 13;
 			name = XOB.A(18285);
-			VJ = true;
+			enabled = true;
 			// Both ends of the first array are .5, and the only offset is 130 in the last slot.
-			clipChildren = false;			color = new NF(0.99607843f, 0.9372549f, 0.27450982f, 1);									elementVisual = new ZK(XOB.A(18336),new EK(EK.HorizontalAlign.HCENTER,EK.VerticalAlign.VCENTER),XOB.A(13474),37,new FK(new NF(0.6862745f, 0,0.03529412f,1)),commons.ui.visual.TextFormattingType.NONE);						VJ = new SK(  new float[] {.5f,0f,.5f,0f },  new float[] {0,0,0,130});				this.FD( new JI(XOB.A(13358)) );
+			clipChildren = false;			color = new NF(0.99607843f, 0.9372549f, 0.27450982f, 1);									elementVisual = new ZK(XOB.A(18336),new EK(EK.HorizontalAlign.HCENTER,EK.VerticalAlign.VCENTER),XOB.A(13474),37,new FK(new NF(0.6862745f, 0,0.03529412f,1)),commons.ui.visual.TextFormattingType.NONE);						bounds = new SK(  new float[] {.5f,0f,.5f,0f },  new float[] {0,0,0,130});				this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}
 	}

@@ -65,11 +65,11 @@ namespace A
         {
             this.id = 3;
             this.name = XOB.A(19815);
-            ((OI)this).VJ = true;
+            ((OI)this).enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.EJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            ((OI)this).VJ = new QK(this.elementVisual, new RK(0.5f, 0f, 0f, 5f), new RK(0.5f, 1f, 0f, 0f));
+            ((OI)this).bounds = new QK(this.elementVisual, new RK(0.5f, 0f, 0f, 5f), new RK(0.5f, 1f, 0f, 0f));
             this.VJ((FJ)new EJ());
             ((OI)this).VJ().A(this.CreateMessageLabel(node));
             // Appearing and disappearing both take 0.2 seconds and use the same track; they differ
@@ -95,11 +95,11 @@ namespace A
         {
             OI oi = new OI(this.interfacePageContent);
             oi.id = 4;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(0.4862745f, 0.101960786f, 0f, 1f);
             oi.elementVisual = new ZK(XOB.A(19844), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 21, new FK(new NF(1f, 0.8901961f, 0.627451f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            oi.VJ = (ZI)new SK(new float[4]
+            oi.bounds = (ZI)new SK(new float[4]
       {
         0.0f,
         0.5f,

@@ -22,10 +22,10 @@ namespace A {
 					{
 			id = 20;
 			name = XOB.A(18401);
-			base.VJ = false;
+			base.enabled = false;
 			// The handler is attached before FD raises JI under the same key, so this order must
 			// stay for the IBB to exist.
-			clipChildren = false;			color = new NF(1,1,1,1);									elementVisual = YK.A;						base.VJ = new SK(  new float[] {0f,0f,1f,0f },  new float[] {0f,160f,0f,160f});				this.AB<JI>( XOB.A(13358) ,new EventHandler<JI> ( this.VJ ) );
+			clipChildren = false;			color = new NF(1,1,1,1);									elementVisual = YK.A;						base.bounds = new SK(  new float[] {0f,0f,1f,0f },  new float[] {0f,160f,0f,160f});				this.AB<JI>( XOB.A(13358) ,new EventHandler<JI> ( this.VJ ) );
 			this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}

@@ -24,11 +24,11 @@ namespace A
         {
             this.id = 30;
             this.name = XOB.A(19879);
-            ((OI)this).VJ = true;
+            ((OI)this).enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.FI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            ((OI)this).VJ = new QK(this.elementVisual, new RK(1f, 0f, -6f, 10f), new RK(1f, 0.5f, 0f, 0f));
+            ((OI)this).bounds = new QK(this.elementVisual, new RK(1f, 0f, -6f, 10f), new RK(1f, 0.5f, 0f, 0f));
             this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
             this.FD<JI>(new JI(XOB.A(13358)));
             return (OI)this;

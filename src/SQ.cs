@@ -72,12 +72,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 27;
 			this.name = "UpGroup";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// Fills the parent, inset by 1 on every side.
-			base.VJ = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {1F, 1F, -1F, -1F});
+			base.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {1F, 1F, -1F, -1F});
 			base.VJ(new EJ());
 			this.groupLeft = new TQ(this.interfacePageContent);
 			this.groupLeft.UC(layout);
@@ -141,10 +141,10 @@ namespace A {
 		/// gauges already on screen do not replay the animation.
 		/// </summary>
 		public void UG(){
-			base.VJ = true;
+			base.enabled = true;
 			foreach(OI element in this.fullHudElements) {
-				if(!element.VJ){
-					element.VJ = true;
+				if(!element.enabled){
+					element.enabled = true;
 					element.VJ(element.cbx("show"));				
 				}
 			}
@@ -202,7 +202,7 @@ namespace A {
 			}
 			
 			private void OnHidden() {
-				this.element.VJ = false;
+				this.element.enabled = false;
 			}
 		}
 	}

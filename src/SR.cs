@@ -16,12 +16,12 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 11;
 			name = XOB.A(18456);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(0.99607843f, 0.9372549f, 0.27450982f, 1);
 			elementVisual = new ZK(XOB.A(18489),new EK(EK.HorizontalAlign.HCENTER,EK.VerticalAlign.VCENTER),XOB.A(13474),25,new FK(new NF(0.6862745f, 0,0.03529412f,1)),commons.ui.visual.TextFormattingType.NONE);
 				// The first array spans 0 to 1 on one axis, and the offsets are 130 at both ends.
-				VJ = new SK(  new float[] {0f,0f,1f,0f },  new float[] {0f,130f,0f,130f});
+				bounds = new SK(  new float[] {0f,0f,1f,0f },  new float[] {0f,130f,0f,130f});
 			this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}

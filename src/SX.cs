@@ -48,7 +48,7 @@ namespace A {
 		}
 		
 		public void B(UX w, bool x) {
-			this.screen.VJ().main.loadingText.VJ = x;
+			this.screen.VJ().main.loadingText.enabled = x;
 			this.requested = true;
 			bool fadeIn = fadeInTransitions.Contains(w);
 			if (!fadeIn) {

@@ -62,13 +62,13 @@ namespace A
             // takes 46 onward.
             this.id = 34;
             this.name = XOB.A(21275);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.CJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
             // Assigning the layout twice through VJ: the bool set above is replaced here, so only
             // the layout assignment survives on this property.
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(.5f, 0f, 0f, 0f), new RK(.5f, .5f, 0f, -4f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(.5f, 0f, 0f, 0f), new RK(.5f, .5f, 0f, -4f));
             base.VJ((FJ)new EJ());
             // Children are added in the same order as the categories array; index 4 is the
             // costumes tab.
@@ -94,13 +94,13 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 35;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.DJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
             // Horizontal anchors step across the row: energy .1, health .3, coins .5, gems .7,
             // costumes .9, each 0.2 apart, with small pixel nudges of 2, 1, 0, -1, -2.
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.1f, .5f, 2f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.1f, .5f, 2f, 0f), new RK(.5f, .5f, 0f, 0f));
             element.VJ((FJ)new EJ());
             element.VJ().A(this.CreateEnergyIcon(context));
             return element;
@@ -112,11 +112,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 36;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.NI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -126,11 +126,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 37;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.DJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.3f, .5f, 1f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.3f, .5f, 1f, 0f), new RK(.5f, .5f, 0f, 0f));
             element.VJ((FJ)new EJ());
             element.VJ().A(this.CreateHealthOverlay(context));
             element.VJ().A(this.CreateHealthIcon(context));
@@ -145,11 +145,11 @@ namespace A
             element.name = string.Empty;
             // Overlay starts hidden; the health, coins, gems and costume tabs each carry one built
             // by the same pattern.
-            element.VJ = false;
+            element.enabled = false;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.XI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -159,11 +159,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 39;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.UI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -173,11 +173,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 40;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.DJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             element.VJ((FJ)new EJ());
             element.VJ().A(this.CreateCoinsOverlay(context));
             element.VJ().A(this.CreateCoinsIcon(context));
@@ -190,11 +190,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 41;
             element.name = string.Empty;
-            element.VJ = false;
+            element.enabled = false;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.XI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -204,11 +204,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 42;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.GI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -218,11 +218,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 43;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.DJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.7f, .5f, -1f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.7f, .5f, -1f, 0f), new RK(.5f, .5f, 0f, 0f));
             element.VJ((FJ)new EJ());
             element.VJ().A(this.CreateGemsOverlay(context));
             element.VJ().A(this.CreateGemsIcon(context));
@@ -235,11 +235,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 44;
             element.name = string.Empty;
-            element.VJ = false;
+            element.enabled = false;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.XI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -249,11 +249,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 45;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.QI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         

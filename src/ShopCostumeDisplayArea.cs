@@ -54,11 +54,11 @@ namespace A
         {
             this.id = 46;
             this.name = XOB.A(21388);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.DJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(.9f, .5f, -2f, 0f), new RK(.5f, .5f, 0f, 0f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(.9f, .5f, -2f, 0f), new RK(.5f, .5f, 0f, 0f));
             base.VJ((FJ)new EJ());
             base.VJ().A(this.CreateOverlay(context));
             base.VJ().A(this.CreateCostumesIcon(context));
@@ -76,11 +76,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 47;
             element.name = string.Empty;
-            element.VJ = false;
+            element.enabled = false;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.XI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
         
@@ -90,11 +90,11 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 48;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new BL(CM.KI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            element.VJ = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
+            element.bounds = (ZI)new QK(element.elementVisual, new RK(.5f, .5f, 0f, -1f), new RK(.5f, .5f, 0f, 0f));
             return element;
         }
     }
@@ -120,13 +120,13 @@ namespace A
         {
             this.id = 49;
             this.name = XOB.A(15990);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.WI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
             // Anchor (1, 0) with a 10, -10 offset pushes the badge partly outside the tab;
             // clipChildren false on the parents keeps it visible.
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(1f, 0f, 10f, -10f), new RK(1f, 0f, 0f, 0f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(1f, 0f, 10f, -10f), new RK(1f, 0f, 0f, 0f));
             base.VJ((FJ)new EJ());
             base.VJ().A(this.CreateLabel(context));
             this.FD<JI>(new JI(XOB.A(13358)));
@@ -139,13 +139,13 @@ namespace A
             OI element = new OI(this.interfacePageContent);
             element.id = 50;
             element.name = string.Empty;
-            element.VJ = true;
+            element.enabled = true;
             element.clipChildren = false;
             element.color = new NF(1f, 1f, 1f, 1f);
             element.elementVisual = new ZK(XOB.A(16035), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(14381), 18, (FK)null, commons.ui.visual.TextFormattingType.NONE);
             // Stretches over the whole badge, shifted 3 left and 1 up to center the text on the
             // sprite.
-            element.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{- 3f, - 1f, 0f, 0f});
+            element.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{- 3f, - 1f, 0f, 0f});
             return element;
         }
     }

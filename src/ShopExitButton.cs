@@ -40,12 +40,12 @@ namespace A
         {
             this.id = 33;
             this.name = XOB.A(19879);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.FI(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
             // Anchored to the right edge, moved 6 left and 10 down.
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(1f, 0f, -6f, 10f), new RK(1f, .5f, 0f, 0f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(1f, 0f, -6f, 10f), new RK(1f, .5f, 0f, 0f));
             this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.OnClicked));
             this.FD<JI>(new JI(XOB.A(13358)));
             return this;

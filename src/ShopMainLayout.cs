@@ -53,11 +53,11 @@ namespace A
             // Root fills the whole page with no offsets and draws nothing itself.
             this.id = 1;
             this.name = XOB.A(13349);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             base.VJ((FJ)new EJ());
             this.sky = new ShopSky(this.interfacePageContent);
             this.sky.UC(context);
@@ -126,11 +126,11 @@ namespace A
         {
             this.id = 2;
             this.name = XOB.A(13268);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             base.VJ((FJ)new EJ());
             this.gradient = new ShopSkyGradient(this.interfacePageContent);
             this.gradient.UC(context);
@@ -165,11 +165,11 @@ namespace A
         {
             this.id = 4;
             this.name = XOB.A(21417);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(IM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10323), new XK(1f, 1f));
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(.5f, 0f, 0f, 0f), new RK(.5f, 0f, 0f, 0f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(.5f, 0f, 0f, 0f), new RK(.5f, 0f, 0f, 0f));
             this.FD<JI>(new JI(XOB.A(13358)));
             return this;
         }
@@ -206,12 +206,12 @@ namespace A
         {
             this.id = 5;
             this.name = XOB.A(21438);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             // Alpha 0.8 makes the whole cloud layer slightly see-through.
             this.color = new NF(1f, 1f, 1f, 0.8f);
             this.elementVisual = YK.A;
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             base.VJ((FJ)new EJ());
             this.cloudRef = new ShopCloud(this.interfacePageContent);
             this.cloudRef.UC(context);
@@ -252,11 +252,11 @@ namespace A
         {
             this.id = 6;
             this.name = XOB.A(21451);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(IM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10323), new XK(1f, 1f));
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             // Movement object is kept in move so it can be stopped or changed after setup.
             this.move = new UK(0.3f, true, new TK(1f, 0f, 0f, 0f));
             // Registers the movement under a named key on this element.
@@ -284,11 +284,11 @@ namespace A
         {
             this.id = 3;
             this.name = XOB.A(21477);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(IM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10323), new XK(1f, 1f));
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             this.FD<JI>(new JI(XOB.A(13358)));
             return this;
         }
@@ -416,11 +416,11 @@ namespace A
         {
             this.id = 1;
             this.name = XOB.A(13349);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             base.VJ((FJ)new EJ());
             this.startScreen = new ResumeStartScreen(this.interfacePageContent);
             this.startScreen.UC(context);
@@ -460,11 +460,11 @@ namespace A
         {
             this.id = 2;
             this.name = XOB.A(16484);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             base.VJ((FJ)new EJ());
             this.resumeButton = new ResumeButton(this.interfacePageContent);
             this.resumeButton.UC(context);
@@ -520,12 +520,12 @@ namespace A
         {
             this.id = 3;
             this.name = XOB.A(21494);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
             // Spans 30%-70% across and 15%-65% down, with the whole box shifted 10 up.
-            base.VJ = (ZI)new SK(new float[]{0.3f, 0.15f, 0.7f, 0.65f}, new float[]{0f, - 10f, 0f, - 10f});
+            base.bounds = (ZI)new SK(new float[]{0.3f, 0.15f, 0.7f, 0.65f}, new float[]{0f, - 10f, 0f, - 10f});
             base.VJ((FJ)new EJ());
             this.image = new ResumeButtonImage(this.interfacePageContent);
             this.image.UC(context);
@@ -557,11 +557,11 @@ namespace A
         {
             this.id = 4;
             this.name = XOB.A(21519);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = new BL(CM.GF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            base.VJ = (ZI)new QK(this.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
+            base.bounds = (ZI)new QK(this.elementVisual, new RK(.5f, .5f, 0f, 0f), new RK(.5f, .5f, 0f, 0f));
             this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.OnClicked));
             this.FD<JI>(new JI(XOB.A(13358)));
             return this;
@@ -598,12 +598,12 @@ namespace A
         {
             this.id = 5;
             this.name = XOB.A(21530);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             // Dark brown text color, RGB bytes 118, 21, 0.
             this.color = new NF(0.4627451f, 0.08235294f, 0f, 1f);
             this.elementVisual = new ZK(XOB.A(21539), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 32, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            base.VJ = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
+            base.bounds = (ZI)new SK(new float[]{0f, 0f, 1f, 1f}, new float[]{0f, 0f, 0f, 0f});
             this.FD<JI>(new JI(XOB.A(13358)));
             return this;
         }

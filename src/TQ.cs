@@ -49,12 +49,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 28;
 			this.name = "groupLeft";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// Anchors span from 0 to 0.25 in width and the full height.
-			this.VJ = new SK(new float[] {0F, 0F, 0.25F, 1F}, new float[] {0F, 0F, 0F, 0F});
+			this.bounds = new SK(new float[] {0F, 0F, 0.25F, 1F}, new float[] {0F, 0F, 0F, 0F});
 			this.VJ(new EJ());
 			// These three children are referenced by SQ's mode lists, so they must exist before
 			// SQ's click handler runs.

@@ -44,12 +44,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 29;
 			this.name = "energyGauge";
-			this.VJ = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// Zero-width anchor at the horizontal centre, moved 60 to the left.
-			this.VJ = new SK(new float[] {0.5F, 0F, 0.5F, 1F}, new float[] {-60F, 0F, 0F, 0F});
+			this.bounds = new SK(new float[] {0.5F, 0F, 0.5F, 1F}, new float[] {-60F, 0F, 0F, 0F});
 			// A is created with a null owner and registered with the layout so that its "State"
 			// binding resolves.
 			this.A = ZP.VJ(null, layout);

@@ -28,13 +28,13 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 3;
 			name = XOB.A(11136);
-			VJ = false;
+			enabled = false;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = YK.A;
 				// All four fractions are 1, so placement comes entirely from the -120 and -130
 				// offsets.
-				VJ = new SK(  new float[] {1,1,1,1 },  new float[] {-120,-130,0,0});
+				bounds = new SK(  new float[] {1,1,1,1 },  new float[] {-120,-130,0,0});
 			this.VJ( new EJ() );
 			// Both children take interfacePageContent, which WR later casts to JQ.IQ.
 			reactiveZone = new WR(interfacePageContent);

@@ -38,12 +38,12 @@ namespace A
         {
             this.id = 1;
             this.name = XOB.A(13349);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
             // Stretches across the whole parent with all offsets at zero.
-            this.VJ = new SK(new float[4]
+            this.bounds = new SK(new float[4]
       {
         0.0f,
         0.0f,

@@ -41,7 +41,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 1;
 			this.name = XOB.A(13349);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
@@ -51,13 +51,13 @@ namespace A {
 				}, new float[]{
 					0,0,0,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			// The child is built against this panel's interfacePageContent, so it shares the same
 			// scene as this root.
 			this.levelSuccessScreen = new VV(this.interfacePageContent);
 			this.levelSuccessScreen.UC(screenSize);
-			this.IH().A(this.levelSuccessScreen);
+			this.VJ().A(this.levelSuccessScreen);
 			// Raised only after the child has been built and attached, so handlers can reach a
 			// finished tree.
 			this.FD(new JI(XOB.A(13358)));

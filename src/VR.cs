@@ -16,13 +16,13 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 5;
 			name = XOB.A(11136);
-			VJ = true;
+			enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = new BL(CM.XF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
 				// The first RK places it at 1,1 pushed by -35 and -75; YR mirrors this with 0,1
 				// and 35.
-				VJ = new QK(elementVisual,new RK(1f,1f,-35f,-75f),new RK(0.5f,0.5f,0f,0f));
+				bounds = new QK(elementVisual,new RK(1f,1f,-35f,-75f),new RK(0.5f,0.5f,0f,0f));
 			this.FD( new JI(XOB.A(13358)) );
 			return this;
 		}

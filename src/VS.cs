@@ -35,12 +35,12 @@ namespace A
         {
             this.id = 2;
             this.name = XOB.A(19918);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
             // Zero offsets make it exactly the size of its parent.
-            this.VJ = new SK(new float[4]
+            this.bounds = new SK(new float[4]
       {
         0.0f,
         0.0f,

@@ -66,7 +66,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 2;
 			this.name = XOB.A(21588);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
@@ -76,11 +76,11 @@ namespace A {
 				}, new float[]{
 					0,0,0,0//t,l,b,r
 				});
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.levelSuccessPanel = new WV(this.interfacePageContent);
 			this.levelSuccessPanel.UC(screenSize);
-			this.IH().A(this.levelSuccessPanel);
+			this.VJ().A(this.levelSuccessPanel);
 
 			// Both animations last 0.3 seconds. They differ in the boolean flag and the sign of
 			// the first vector component, 1 for appearance and -1 for disappearance.

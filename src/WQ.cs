@@ -63,11 +63,11 @@ namespace A
 		{
 			id = 31;
 			name = XOB.A(17137);
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			base.VJ = new SK(new float[]
+			base.bounds = new SK(new float[]
 			                  {
 				0.5f,
 				1f,
@@ -100,12 +100,12 @@ namespace A
 		{
 			OI oi = new OI(interfacePageContent);
 			oi.id = 33;
-			oi.VJ = true;
+			oi.enabled = true;
 			oi.clipChildren = false;
 			// Fixed dark red tint for the title text.
 			oi.color = new NF(0.41568628f, 0f, 0.06666667f, 1f);
 			oi.elementVisual = new ZK(XOB.A(17158), new EK(HorizontalAlign.LEFT, VerticalAlign.TOP), XOB.A(14381), 20, new FK(new NF(1f, 1f, 1f, 1f)), TextFormattingType.NONE);
-			oi.VJ = new SK(new float[]
+			oi.bounds = new SK(new float[]
 			               {
 				0f,
 				0f,
@@ -127,9 +127,9 @@ namespace A
 		/// </summary>
 		public void VJ()
 		{
-			if (!base.VJ)
+			if (!base.enabled)
 			{
-				base.VJ = true;
+				base.enabled = true;
 				base.VJ (show);
 			}
 		}
@@ -140,7 +140,7 @@ namespace A
 		/// </summary>
 		public void WJ()
 		{
-			if (base.VJ && !hide.ccn())
+			if (base.enabled && !hide.ccn())
 			{
 				WJ(hide, OnHideFinished);
 			}
@@ -152,7 +152,7 @@ namespace A
 		/// </summary>
 		private void OnHideFinished()
 		{
-			base.VJ = false;
+			base.enabled = false;
 		}
 	}
 }

@@ -18,11 +18,11 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 4;
 			name = XOB.A(18636);
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF(0f,1,1,0f);
 			elementVisual = new BL(CM.HF(),new AG(new F(0,0),new F(1,1)),XOB.A(10382),new XK(1,1));
-				base.VJ = new SK(  new float[] {0,0,1,1 },  new float[4]);
+				base.bounds = new SK(  new float[] {0,0,1,1 },  new float[4]);
 			// One handler per event type. LK always triggers XF; KK triggers it only when rp is
 			// default.
 			this.AB<LK>( XOB.A(7383) ,new EventHandler<LK> ( this.VJ ) );

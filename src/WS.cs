@@ -84,14 +84,14 @@ namespace A
         {
             this.id = 3;
             this.name = XOB.A(19945);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             // The background is drawn at 1.12 times its vertical scale, making the panel taller
             // than its image.
             this.elementVisual = new BL(CM.QJ(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1.12f));
             // Centered on the parent by its own center point.
-            this.VJ = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
+            this.bounds = new QK(this.elementVisual, new RK(0.5f, 0.5f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
             this.VJ((FJ)new EJ());
             this.title = new ZS(this.interfacePageContent);
             this.title.UC(node);
@@ -118,11 +118,11 @@ namespace A
             OI oi = new OI(this.interfacePageContent);
             oi.id = 9;
             oi.name = System.String.Empty;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(0.90588236f, 0.16862746f, 0f, 1f);
             oi.elementVisual = new ZK(XOB.A(19970), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 16, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            oi.VJ = (ZI)new SK(new float[4]
+            oi.bounds = (ZI)new SK(new float[4]
       {
         0.0f,
         0.5f,

@@ -69,7 +69,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 3;
 			this.name = XOB.A(21625);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// The background image drives the panel's size, because the QK bounds below take it
@@ -77,29 +77,29 @@ namespace A {
 			this.elementVisual = new BL(CM.QJ(), new AG(new F(0, 0),new F(1,1)),XOB.A(10382),new XK(1,1));
 			// Both anchors are set to 0.5,0.5, so the panel is centred on its parent.
 			this.bounds = new QK(this.elementVisual, new RK(0.5f,0.5f, 0,0) ,new RK(0.5f,0.5f, 0,0));
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			// Children are added in the order they are declared, which fixes their order among
 			// siblings.
-			this.IH().A(this.CreateLevelCoinsLabel(screenSize));
+			this.VJ().A(this.CreateLevelCoinsLabel(screenSize));
 
 			this.levelCoinsGroup = new XV(this.interfacePageContent);
 			this.levelCoinsGroup.UC(screenSize);
-			this.IH().A(this.levelCoinsGroup);
+			this.VJ().A(this.levelCoinsGroup);
 
-			this.IH().A(this.CreateTimeBonusLabel(screenSize));
+			this.VJ().A(this.CreateTimeBonusLabel(screenSize));
 
 			this.timeToSuccessBonusCoinsGroup = new AW(this.interfacePageContent);
 			this.timeToSuccessBonusCoinsGroup.UC(screenSize);
-			this.IH().A(this.timeToSuccessBonusCoinsGroup);
+			this.VJ().A(this.timeToSuccessBonusCoinsGroup);
 
 			this.treasureCoinsGroup = new BW(this.interfacePageContent);
 			this.treasureCoinsGroup.UC(screenSize);
-			this.IH().A(this.treasureCoinsGroup);
+			this.VJ().A(this.treasureCoinsGroup);
 
 			this.nextLevelButton = new YV(this.interfacePageContent);
 			this.nextLevelButton.UC(screenSize);
-			this.IH().A(this.nextLevelButton);
+			this.VJ().A(this.nextLevelButton);
 
 			this.FD(new JI(XOB.A(13358)));
 			return this;
@@ -113,7 +113,7 @@ namespace A {
 			OI panel = new OI(this.interfacePageContent);
 			panel.id = 4;
 			panel.name = string.Empty;
-			panel.active = true;
+			panel.enabled = true;
 			panel.clipChildren = false;
 			// The colour is given as normalised RGBA, with full opacity.
 			panel.color = new NF(0.8784314f,0.16862746f,0f,1f);
@@ -137,7 +137,7 @@ namespace A {
 			OI panel = new OI(this.interfacePageContent);
 			panel.id = 6;
 			panel.name = string.Empty;
-			panel.active = true;
+			panel.enabled = true;
 			panel.clipChildren = false;
 			panel.color = new NF(0.4627451f,0.08235294f,0f,1f);
 			// The label is centred text at font size 20, smaller than the level coins label.

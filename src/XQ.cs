@@ -20,11 +20,11 @@ namespace A
 		{
 			id = 32;
 			name = XOB.A(17195);
-			this.VJ = true;
+			this.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			this.VJ = new SK(new float[]
+			this.bounds = new SK(new float[]
 			                  {
 				0f,
 				0f,

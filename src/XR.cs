@@ -23,12 +23,12 @@ namespace A {
 		public override OI UC( OK w ) {
 			id = 8;
 			name = XOB.A(18661);
-			base.VJ = true;
+			base.enabled = true;
 			clipChildren = false;
 			color = new NF(1,1,1,1);
 			elementVisual = YK.A;
 				// The 0,1,0,1 fractions and the offsets 0, -110, 80, 0 define this area.
-				base.VJ = new SK(  new float[] {0,1,0,1 },  new float[] {0,-110,80,0});
+				base.bounds = new SK(  new float[] {0,1,0,1 },  new float[] {0,-110,80,0});
 			this.VJ( new EJ() );
 			slowDownButton = new YR(interfacePageContent);
 			slowDownButton.UC(w);

@@ -25,13 +25,13 @@ namespace A
         {
             this.id = 5;
             this.name = XOB.A(20013);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(0.0627451f, 0.63529414f, 1f, 1f);
             this.elementVisual = new ZK(XOB.A(20024), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 38, (FK)null, commons.ui.visual.TextFormattingType.NONE);
             // Equal top and bottom fractions of 0.24 give a zero-height band. The text is centered
             // on that line and raised 8 units.
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.24f,

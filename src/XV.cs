@@ -33,7 +33,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 5;
 			this.name = XOB.A(21760);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;

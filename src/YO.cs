@@ -198,50 +198,50 @@ namespace A
 			elementVisual = YK.A;
 			// The four anchors 0,0,1,1 with four zero offsets stretch the element over its whole
 			// parent.
-			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
-			AddExtensionMethod(new EJ());
+			bounds = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
+			VJ(new EJ());
 			// Each child is built with UC before AddChild, so it is fully set up when the parent
 			// receives it.
 			startScreenInstance = new WP(interfacePageContent);
 			startScreenInstance.UC(w);
-			transform.AddChild(startScreenInstance);
+			VJ().A(startScreenInstance);
 			// Children are attached in this order. Later children come after earlier ones in the
 			// parent's child list, so reordering may change which panel draws over which.
 			hubScreen = new CP(interfacePageContent);
 			hubScreen.UC(w);
-			transform.AddChild(hubScreen);
+			VJ().A(hubScreen);
 			rankingScreenInstance = new TP(interfacePageContent);
 			rankingScreenInstance.UC(w);
-			transform.AddChild(rankingScreenInstance);
+			VJ().A(rankingScreenInstance);
 			cannotPlayScreenInstance = new AP(interfacePageContent);
 			cannotPlayScreenInstance.UC(w);
-			transform.AddChild(cannotPlayScreenInstance);
+			VJ().A(cannotPlayScreenInstance);
 			applicationRatingScreenInstance = new ZO(interfacePageContent);
 			applicationRatingScreenInstance.UC(w);
-			transform.AddChild(applicationRatingScreenInstance);
+			VJ().A(applicationRatingScreenInstance);
 			levelUpScreenInstance = new RP(interfacePageContent);
 			levelUpScreenInstance.UC(w);
-			transform.AddChild(levelUpScreenInstance);
+			VJ().A(levelUpScreenInstance);
 			shopPanelInstance = new UP(interfacePageContent);
 			shopPanelInstance.UC(w);
-			transform.AddChild(shopPanelInstance);
+			VJ().A(shopPanelInstance);
 			inventoryPanelInstance = new QP(interfacePageContent);
 			inventoryPanelInstance.UC(w);
-			transform.AddChild(inventoryPanelInstance);
+			VJ().A(inventoryPanelInstance);
 			successPanelInstance = new XP(interfacePageContent);
 			successPanelInstance.UC(w);
-			transform.AddChild(successPanelInstance);
+			VJ().A(successPanelInstance);
 			friendAddingPanelInstance = new BP(interfacePageContent);
 			friendAddingPanelInstance.UC(w);
-			transform.AddChild(friendAddingPanelInstance);
+			VJ().A(friendAddingPanelInstance);
 			messagePanelInstance = new SP(interfacePageContent);
 			messagePanelInstance.UC(w);
-			transform.AddChild(messagePanelInstance);
+			VJ().A(messagePanelInstance);
 			startPushPanelInstance = new VP(interfacePageContent);
 			startPushPanelInstance.UC(w);
-			transform.AddChild(startPushPanelInstance);
+			VJ().A(startPushPanelInstance);
 			// Added last, after every child is attached.
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

@@ -32,11 +32,11 @@ namespace A
 		{
 			id = 34;
 			name = XOB.A(17232);
-			this.VJ = true;
+			this.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			this.VJ = new SK(new float[]
+			this.bounds = new SK(new float[]
 			                  {
 				0.25f,
 				0f,

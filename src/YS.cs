@@ -25,11 +25,11 @@ namespace A
         {
             this.id = 6;
             this.name = XOB.A(20063);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
-            this.VJ = new SK(new float[4]
+            this.bounds = new SK(new float[4]
       {
         0.0f,
         0.3f,
@@ -53,11 +53,11 @@ namespace A
             OI oi = new OI(this.interfacePageContent);
             oi.id = 7;
             oi.name = System.String.Empty;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(0.6117647f, 0.003921569f, 1f, 1f);
             oi.elementVisual = new ZK(XOB.A(20098), new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.VCENTER), XOB.A(13474), 26, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            oi.VJ = (ZI)new SK(new float[4]
+            oi.bounds = (ZI)new SK(new float[4]
       {
         0.0f,
         0.5f,
@@ -75,11 +75,11 @@ namespace A
             OI oi = new OI(this.interfacePageContent);
             oi.id = 8;
             oi.name = System.String.Empty;
-            oi.VJ = true;
+            oi.enabled = true;
             oi.clipChildren = false;
             oi.color = new NF(1f, 1f, 1f, 1f);
             oi.elementVisual = new BL(CM.YF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            oi.VJ = (ZI)new QK(oi.elementVisual, new RK(0.48f, 0.5f, 0f, 0f), new RK(0f, 0.5f, -5f, 0f));
+            oi.bounds = (ZI)new QK(oi.elementVisual, new RK(0.48f, 0.5f, 0f, 0f), new RK(0f, 0.5f, -5f, 0f));
             return oi;
         }
     }

@@ -143,7 +143,7 @@ namespace A
                 int affordableCount = this.A().JG();
                 // Badge shows only for a nonzero count; the count text is set even when it is
                 // zero.
-                this.main.shopPanel.thumbsPanel.costumesButton.affordableCostumesIcon.VJ = affordableCount != 0;
+                this.main.shopPanel.thumbsPanel.costumesButton.affordableCostumesIcon.enabled = affordableCount != 0;
                 this.nk.A(XOB.A(15908), string.Empty + affordableCount);
             }
 
@@ -153,7 +153,7 @@ namespace A
             /// </summary>
             public void A(bool blocked)
             {
-                ((OI) this.main.blockingElement).VJ = blocked;
+                ((OI) this.main.blockingElement).enabled = blocked;
 
                 if (blocked)
                 {
@@ -207,7 +207,7 @@ namespace A
             {
                 // Overlay goes up first so the popup sits above a blocked shop.
                 this.A(true);
-                ((OI) this.main.buyResultPopup).VJ = true;
+                ((OI) this.main.buyResultPopup).enabled = true;
                 this.nk.A(XOB.A(20921), title);
                 GU logo = this.main.buyResultPopup.logo;
                 ((BL) logo.elementVisual).VJ(nl.ng.B(logoKey));
@@ -219,11 +219,11 @@ namespace A
                 // fields are preserved.
                 if (title.Length <= 17)
                 {
-                    logo.VJ = new QK(logo.elementVisual, new RK(anchor.A, anchor.B, anchor.C, - 5f), pivot);
+                    logo.bounds = new QK(logo.elementVisual, new RK(anchor.A, anchor.B, anchor.C, - 5f), pivot);
                 }
                 else
                 {
-                    logo.VJ = new QK(logo.elementVisual, new RK(anchor.A, anchor.B, anchor.C, 0f), pivot);
+                    logo.bounds = new QK(logo.elementVisual, new RK(anchor.A, anchor.B, anchor.C, 0f), pivot);
                 }
             }
 
@@ -233,7 +233,7 @@ namespace A
             public void F()
             {
                 this.A(false);
-                ((OI) this.main.buyResultPopup).VJ = false;
+                ((OI) this.main.buyResultPopup).enabled = false;
             }
 
             /// <summary>

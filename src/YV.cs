@@ -41,7 +41,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 9;
 			this.name = XOB.A(21791);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1f, 1f, 1f, 1f);
 			// The button image sets its size through the QK bounds below.
@@ -49,11 +49,11 @@ namespace A {
 			// The first anchor is 0.5,0.85 against the element's 0.5,0.5, so the centre of the
 			// button lands at 85% of the height.
 			this.bounds = new QK(this.elementVisual, new RK(0.5f,0.85f, 0,0) ,new RK(0.5f,0.5f, 0,0));
-			this.layout = new EJ(); //left right top bottom layout
+			this.VJ(new EJ()); //left right top bottom layout
 
 			this.nextLevelText = new ZV(this.interfacePageContent);
 			this.nextLevelText.UC(screenSize);
-			this.IH().A(this.nextLevelText);
+			this.VJ().A(this.nextLevelText);
 
 			// A click is forwarded to the scene's nextLevelButton, not handled here.
 			this.AB<LK>(XOB.A(7383), this.OnClick);

@@ -59,19 +59,19 @@ namespace A
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
+			bounds = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
 			// The created element is handed both to the GJ extension and to w, so the two refer to
 			// the same instance.
 			A = VM.VJ(null, w);
-			AddExtensionMethod(new GJ(A, ((XOB.A(13314)))));
+			VJ(new GJ(A, ((XOB.A(13314)))));
 			w.A(A);
 			// Slides in over 0.3 seconds. Disappearance mirrors it with -1, so it leaves toward
 			// the opposite side.
 			appearance = new UK(0.3F, true, new TK(1F, 0F, 0F, 0F));
-			transform.reactions.Add(((XOB.A(15257))), appearance);
+			VJ(((XOB.A(15257))), appearance);
 			disappearance = new UK(0.3F, false, new TK(-1F, 0F, 0F, 0F));
-			transform.reactions.Add(((XOB.A(15230))), disappearance);
-			AddExtensionMethod(new JI((XOB.A(13358))), true);
+			VJ(((XOB.A(15230))), disappearance);
+			FD(new JI((XOB.A(13358))));
 			return this;
 		}
 	}

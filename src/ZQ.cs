@@ -49,11 +49,11 @@ namespace A
 		{
 			id = 35;
 			name = XOB.A(17263);
-			this.VJ = true;
+			this.enabled = true;
 			clipChildren = false;
 			color = new NF(1f, 1f, 1f, 1f);
 			elementVisual = YK.A;
-			this.VJ = new SK(new float[]
+			this.bounds = new SK(new float[]
 			                  {
 				0.5f,
 				0f,

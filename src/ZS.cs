@@ -25,12 +25,12 @@ namespace A
         {
             this.id = 4;
             this.name = XOB.A(14140);
-            this.VJ = true;
+            this.enabled = true;
             this.clipChildren = false;
             // Uses the same dark red as the banner text and the frame's bottom label.
             this.color = new NF(0.4862745f, 0.101960786f, 0f, 1f);
             this.elementVisual = new ZK(XOB.A(20153), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 21, (FK)null, commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = (ZI)new SK(new float[4]
+            this.bounds = (ZI)new SK(new float[4]
     {
       0.0f,
       0.13f,

@@ -80,12 +80,12 @@ namespace A
         {
             this.id = 1;
             this.name = XOB.A(13349);
-            base.VJ = true;
+            base.enabled = true;
             this.clipChildren = false;
             this.color = new NF(1f, 1f, 1f, 1f);
             this.elementVisual = YK.A;
             // Stretches over the whole parent with zero offsets.
-            base.VJ = (ZI) new SK(new float[]
+            base.bounds = (ZI) new SK(new float[]
             {
                 0f,
                 0f,

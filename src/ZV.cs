@@ -28,7 +28,7 @@ namespace A {
 		public override OI UC(OK screenSize) {
 			this.id = 10;
 			this.name = XOB.A(21822);
-			this.active = true;
+			this.enabled = true;
 			this.clipChildren = false;
 			// The caption uses the same dark colour as the time bonus label.
 			this.color = new NF(0.4627451f,0.08235294f,0f,1f);
