@@ -928,6 +928,11 @@ namespace A
         {
             visual = (BL)graphics;
         }
+
+        public ZI D()
+        {
+            return new WAB(cloud);
+        }
     }
 
     internal sealed class XAB : ZI
@@ -962,6 +967,11 @@ namespace A
         public void C(AL graphics)
         {
             visual = graphics;
+        }
+
+        public ZI D()
+        {
+            return new XAB(boundaryOffset);
         }
     }
 
@@ -1019,7 +1029,7 @@ namespace A
                 OI node = cloudSource.VJ(environment);
                 node.name = XOB.A(24660) + cloudIndex++;
                 ((BL)node.elementVisual).VJ(resources.B(XOB.A(24622) + cloud.A));
-                node.VJ = new WAB(cloud);
+                node.bounds = new WAB(cloud);
                 ((OI)cloudList).VJ().A(node);
             }
             ((OI)cloudList).VJ().B(cloudSource);
@@ -1028,7 +1038,7 @@ namespace A
         private void SetupBackground(UAB name, GV backgroundNode, string backgroundFile)
         {
             ((BL)backgroundNode.background.elementVisual).VJ(resources.B(backgroundFile + XOB.A(24671)));
-            backgroundNode.background.VJ = new XAB(name.azc);
+            backgroundNode.background.bounds = new XAB(name.azc);
         }
 
         public void Z(BI gameTime)
