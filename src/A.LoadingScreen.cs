@@ -1,6 +1,110 @@
 namespace A
 {
     /// <summary>
+    /// Loading form that holds the loading page. It is built only through VJ, because the
+    /// constructor is private.
+    /// </summary>
+    public sealed class DN
+      :
+        RI
+    {
+        private DN(NK w, RI.PI x, II y)
+          :
+            base(w, x, y)
+        {
+
+        }
+
+        /// <summary>
+        /// Same as the three-argument VJ, using XL.E as the third argument.
+        /// </summary>
+        public static DN VJ(NK w, RI.PI x)
+        {
+            return VJ(w, x, XL.E);
+        }
+
+        /// <summary>
+        /// The page is attached before YC is called, so the form already holds its tree when YC
+        /// runs.
+        /// </summary>
+        public static DN VJ(NK w, RI.PI x, II y)
+        {
+            DN z = new DN(w, x, y);
+            z.VJ(DN.CN.A(z, w));
+            z.YC();
+            return z;
+        }
+
+        /// <summary>
+        /// Hides the base VJ with one that returns the stored page cast to CN.
+        /// </summary>
+        public new DN.CN VJ()
+        {
+            return (DN.CN)(object)mw;
+        }
+
+        /// <summary>
+        /// The loading page. No name for it exists in the code, so it is left empty.
+        /// </summary>
+        public sealed class CN
+          :
+            SI
+        {
+            private LoadingScreen mainElement;
+
+            private CN(string w, long x)
+              :
+                base(w, x)
+            {
+                this.main = (LoadingScreen)(object)A();
+            }
+
+            public LoadingScreen main
+            {
+                get
+                {
+                    return mainElement;
+                }
+                private set
+                {
+                    mainElement = value;
+                }
+            }
+
+            /// <summary>
+            /// Builds the page, constructs the root with it, builds its tree with x and only then
+            /// attaches it. The RI argument is not used.
+            /// </summary>
+            public static DN.CN A(RI w, OK x)
+            {
+                DN.CN y = new DN.CN(string.Empty, 1342171630000L);
+                OI z = new LoadingScreen(y);
+                z.UC(x);
+                y.A(z);
+                return y;
+            }
+
+            /// <summary>
+            /// Keeps main matching the added element.
+            /// </summary>
+            public new void A(OI w)
+            {
+                base.A(w);
+                main = (LoadingScreen)w;
+            }
+
+            /// <summary>
+            /// Sets the opacity of the background and the caption, keeping their colours.
+            /// </summary>
+            public void A(float w)
+            {
+                main.blankScreen.color.E = w;
+                main.loadingText.color.E = w;
+            }
+        }
+    }
+
+    /// <summary>
     /// Root element of the loading page. UC builds the whole tree once: the blank background first,
     /// then the caption, so the caption is added last among the children.
     /// </summary>

@@ -7,12 +7,12 @@ using Toreba;
 namespace A
 {
 	/// <summary>
-	/// Full-screen panel that starts disabled. Its reactions match those of ZO, with its own IN
+	/// Full-screen panel that starts disabled. Its reactions match those of ZO, with its own NetworkStatePanel
 	/// element.
 	/// </summary>
 	public sealed class AP : OI
 	{
-		public IN.HN A;
+		public NetworkStatePanel.Content A;
 
 		private UK appearanceReaction;
 
@@ -63,7 +63,7 @@ namespace A
 			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
 			// The element is registered with w right after it is wrapped, in the same order as the
 			// other panels.
-			A = IN.VJ(null, w);
+			A = NetworkStatePanel.CreateContent(null, w);
 			AddExtensionMethod(new GJ(A, ((XOB.A(13857)))));
 			w.A(A);
 			// A 0.3 second slide, with 1 for entry and -1 for exit.

@@ -70,17 +70,17 @@ namespace A {
 
 		/// <summary>
 		/// This cast throws InvalidCastException if the element is hosted by any content other than
-		/// IN.HN. NN must only be placed on pages whose content is that type.
+		/// NetworkStatePanel.Content. NN must only be placed on pages whose content is that type.
 		/// </summary>
-		private IN.HN GetHostPage () {
-			return (IN.HN)interfacePageContent;
+		private NetworkStatePanel.Content GetHostPage () {
+			return (NetworkStatePanel.Content)interfacePageContent;
 		}
 
 		/// <summary>
-		/// A tap anywhere in the enlarged zone calls afd.Q on the host page.
+		/// A tap anywhere in the enlarged zone calls listener.Q on the host page.
 		/// </summary>
 		public void VJ (object sender, LK args) {
-			GetHostPage ().afd.Q ();
+			GetHostPage ().listener.Q ();
 		}
 
 	}
@@ -194,14 +194,14 @@ namespace A {
 		}
 
 		/// <summary>
-		/// Same cast rule as NN: the hosting content must be IN.HN, or the tap handler throws.
+		/// Same cast rule as NN: the hosting content must be NetworkStatePanel.Content, or the tap handler throws.
 		/// </summary>
-		private IN.HN GetHostPage () {
-			return (IN.HN)interfacePageContent;
+		private NetworkStatePanel.Content GetHostPage () {
+			return (NetworkStatePanel.Content)interfacePageContent;
 		}
 
 		public void VJ (object sender, LK args) {
-			GetHostPage ().afe.DG ();
+			GetHostPage ().model.DG ();
 		}
 
 		// animations
@@ -733,7 +733,7 @@ namespace A {
 
 			// The field is created with a null first argument, then registered with the context.
 			// That registration is what ties the field to this page.
-			A = EW.VJ (null, context);
+			A = EW.CreateLayout (null, context);
 
 			VJ (new GJ (A, XOB.A (14923)));
 

@@ -41,7 +41,7 @@ namespace A {
 
       public static HO.GO A(RI owner, OK context) {
         // The timestamp is passed through to SI unchanged.
-        HO.GO page = new HO.GO("HowToPlayInterface", 1342171630000L);
+        HO.GO page = new HO.GO(XOB.A(14942), 1342171630000L);
         OI root = new IO(page);
         root.UC(context);
         page.A(root);
@@ -648,11 +648,11 @@ namespace A {
       }
 
       private void HideElements(System.Collections.Generic.List<OI> elements) {
-        SetElementsVisible(elements, "disappear", false);
+        SetElementsVisible(elements, XOB.A(15230), false);
       }
 
       private void ShowElements(System.Collections.Generic.List<OI> elements) {
-        SetElementsVisible(elements, "appear", true);
+        SetElementsVisible(elements, XOB.A(15257), true);
       }
 
       private static void SetElementsVisible(System.Collections.Generic.List<OI> elements, string animationName, bool visible) {
@@ -712,7 +712,7 @@ namespace A {
         // groups are switched only after the animation has been started, not after it finishes.
         entry.panel.VJ = true;
         entry.panel.C = true;
-        UK animation = entry.panel.cbx("appear");
+        UK animation = entry.panel.cbx(XOB.A(15257));
 
         if (animation != null) {
           System.Action onAppeared = entry.onAppeared;
@@ -736,7 +736,7 @@ namespace A {
       /// </summary>
       public void A(TO panelId, System.Action onHidden) {
         panels[panelId].panel.C = false;
-        UK animation = panels[panelId].panel.cbx("disappear");
+        UK animation = panels[panelId].panel.cbx(XOB.A(15230));
 
         if (animation != null) {
           System.Action onDisappeared = delegate {
@@ -766,15 +766,15 @@ namespace A {
       private void AutoResumeGame() {
         // Calls the resume button's click handler directly, with a null sender and null args, so
         // the handler must not dereference them.
-        main.startScreenInstance.A.main.startScreen.resumeButton.image.VJ((object)null, (LK)null);
+        main.startScreenInstance.A.main.startScreen.resumeButton.image.OnClicked((object)null, (LK)null);
       }
 
       private void AutoUpgradeEnergy() {
-        main.levelUpScreenInstance.A.main.levelUpScreen.levelUpPanel.upgradeButtonBar.energyUpgradeButton.A.main.upgradeButton.icon.VJ((object)null, (LK)null);
+        main.levelUpScreenInstance.A.main.levelUpScreen.levelUpPanel.upgradeButtonBar.energyUpgradeButton.A.main.upgradeButton.icon.OnClick((object)null, (LK)null);
       }
 
       private void AutoGoToNextLevel() {
-        main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.VJ((object)null, (LK)null);
+        main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.OnClick((object)null, (LK)null);
       }
 
       private void AutoDeclineRating() {

@@ -87,7 +87,7 @@ namespace A {
 			base.VJ().A(this.caracLevel);
 			// Dispatches a "click" event once the tree is built; the SQ group subscribes to this
 			// same event name.
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		

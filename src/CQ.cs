@@ -25,7 +25,7 @@ namespace A {
 			this.elementVisual = new ZK("200", new EK(EK.HorizontalAlign.LEFT, EK.VerticalAlign.TOP), "Nunito-Black SDF", 23, new FK(new NF(0.41568628F, 0F, 0.06666667F, 1F)), TextFormattingType.NONE);
 			// Full-parent anchors, moved up by 2 through the second offset.
 			this.VJ = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, -2F, 0F, 0F});
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 			

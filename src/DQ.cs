@@ -57,7 +57,7 @@ namespace A {
 			this.contentValue = new EQ(this.interfacePageContent);
 			this.contentValue.UC(layout);
 			this.VJ().A(this.contentValue);
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

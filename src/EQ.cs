@@ -26,7 +26,7 @@ namespace A {
 			this.elementVisual = new ZK("12/20", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), "Nunito-Black SDF", 20, new FK(new NF(0.41568628F, 0F, 0.06666667F, 1F)), TextFormattingType.AUTO_RESIZE);
 			// Spans from 20% to the right edge, pulled in 6 from the right and moved up 2.
 			this.VJ = new SK(new float[] {0.2F, 0F, 1F, 1F}, new float[] {0F, -2F, -6F, 0F});
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

@@ -26,7 +26,7 @@ namespace A {
 			// Starts about 28% full. JQ.VJ(current, maximum) overwrites anchor index 2 with the
 			// real ratio.
 			this.VJ = new SK(new float[] {0F, 0F, 0.28333333F, 1F}, new float[] {0F, 0F, 0F, 0F});
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

@@ -25,7 +25,7 @@ namespace A {
 			// Fixed box from 0,0 to 116,50. JQ.VJ(string, ...) overwrites the right offset and
 			// sets the bottom to the given bottom plus 20.
 			this.VJ = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {0F, 0F, 116F, 50F});
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

@@ -1489,7 +1489,7 @@ namespace A
 
     public sealed class YAB : KE
     {
-        private EV scene;
+        private ShopDialog scene;
 
         private II resources;
 
@@ -1498,9 +1498,9 @@ namespace A
             NK environment = gameServices.H();
             resources = XL.A(XOB.A(24613) + name.B);
 
-            scene = EV.VJ(environment, RI.PI.A, resources);
+            scene = ShopDialog.Create(environment, RI.PI.A, resources);
 
-            GV backgroundNode = scene.VJ().main.sky;
+            ShopSky backgroundNode = scene.mainLayout.main.sky;
             BL backgroundElement = (BL)backgroundNode.gradient.elementVisual;
             string backgroundFile = XOB.A(24622) + name.A;
             backgroundElement.VJ(resources.B(backgroundFile + XOB.A(24635)));
@@ -1511,7 +1511,7 @@ namespace A
             OI layersRoot = scene.mw.A();
             ApplyPath(layersRoot, XOB.A(24613) + name.B);
 
-            scene.VJ().A();
+            scene.mainLayout.RefreshDialog();
         }
 
         private void ApplyPath(OI rootNode, string text)
@@ -1530,9 +1530,9 @@ namespace A
             }
         }
 
-        private void AddClouds(UAB name, GV backgroundNode, OK environment)
+        private void AddClouds(UAB name, ShopSky backgroundNode, OK environment)
         {
-            IV cloudList = backgroundNode.clouds;
+            ShopClouds cloudList = backgroundNode.clouds;
             OI cloudSource = cloudList.cloudRef;
 
             int cloudIndex = 0;
@@ -1547,7 +1547,7 @@ namespace A
             ((OI)cloudList).VJ().B(cloudSource);
         }
 
-        private void SetupBackground(UAB name, GV backgroundNode, string backgroundFile)
+        private void SetupBackground(UAB name, ShopSky backgroundNode, string backgroundFile)
         {
             ((BL)backgroundNode.background.elementVisual).VJ(resources.B(backgroundFile + XOB.A(24671)));
             backgroundNode.background.VJ = new XAB(name.azc);

@@ -107,8 +107,8 @@ namespace A
 			// A zero-width anchor at x = 0.33. The speed button uses 0.68, so the two sit side by
 			// side at fixed fractions.
 			this.VJ = new SK(new float[] { 0.33f, 0f, 0.33f, 1f }, new float[] { 0f, 0f, 0f, 0f });
-			this.A = LW.VJ(null, context);
-			this.VJ(new GJ(this.A, "rectangle_upgrade_button_skin1_HC.webp"));
+			this.A = LW.CreateLayout(null, context);
+			this.VJ(new GJ(this.A, XOB.A(20256)));
 			// The skin resource created on line 110 is registered with the context after the
 			// visual that uses it.
 			context.A(this.A);
@@ -143,8 +143,8 @@ namespace A
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = YK.A;
 			this.VJ = new SK(new float[] { 0.68f, 0f, 0.68f, 1f }, new float[] { 0f, 0f, 0f, 0f });
-			this.A = LW.VJ(null, context);
-			this.VJ(new GJ(this.A, "rectangle_upgrade_button_skin1_HC.webp"));
+			this.A = LW.CreateLayout(null, context);
+			this.VJ(new GJ(this.A, XOB.A(20256)));
 			context.A(this.A);
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
@@ -183,7 +183,7 @@ namespace A
 			public static DT
 				A(RI owner, OK context)
 			{
-				DT content = new DT("main", 1336149636000L);
+				DT content = new DT(XOB.A(16263), 1336149636000L);
 				FT mainView = new FT(content);
 
 				mainView.UC(context);
@@ -533,7 +533,7 @@ namespace A
 			base.VJ = new SK(new float[] { 0f, 1f, 1f, 1f }, new float[] { 20f, -58f, -20f, -30f });
 			base.VJ(new EJ());
 			((OI)this).VJ().A(this.CreateLabel(context));
-			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
+			this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
 		}
@@ -599,7 +599,7 @@ namespace A
 			public static KT
 				A(RI owner, OK context)
 			{
-				KT content = new KT("Ranking", 1336149636000L);
+				KT content = new KT(XOB.A(16331), 1336149636000L);
 				MT mainView = new MT(content);
 
 				mainView.UC(context);
@@ -807,7 +807,7 @@ namespace A
 			base.VJ = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0.5f, 0f, 0f));
 			base.VJ(new EJ());
 			((OI)this).VJ().A(this.CreateLabel(context));
-			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
+			this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
 			this.AB<KK>("swipeRight", new System.EventHandler<KK>(this.VJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
@@ -956,7 +956,7 @@ namespace A
 			this.color = new NF(1f, 1f, 1f, 1f);
 			this.elementVisual = new BL(CM.ZF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1f, 1f));
 			base.VJ = new QK(this.elementVisual, new RK(0.5f, 0.9f, 0f, 0f), new RK(0.5f, 0f, 0f, 0f));
-			this.AB<LK>("touch", new System.EventHandler<LK>(this.VJ));
+			this.AB<LK>(XOB.A(7383), new System.EventHandler<LK>(this.VJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
 		}
@@ -1098,7 +1098,7 @@ namespace A
 			this.scoreContainer.UC(context);
 			((OI)this).VJ().A(this.scoreContainer);
 			this.AB<JI>(XOB.A(13358), new System.EventHandler<JI>(this.VJ));
-			this.AB<LK>("tap", new System.EventHandler<LK>(this.VJ));
+			this.AB<LK>(XOB.A(7404), new System.EventHandler<LK>(this.VJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
 		}
@@ -1400,7 +1400,7 @@ namespace A
 			this.elementVisual = YK.A;
 			base.VJ = new SK(new float[] { 0f, 0.3f, 1f, 1f }, new float[] { 0f, 0f, 0f, 0f });
 			this.AB<JI>(XOB.A(13358), new System.EventHandler<JI>(this.VJ));
-			this.AB<JI>("dataUpdate", new System.EventHandler<JI>(this.WJ));
+			this.AB<JI>(XOB.A(7052), new System.EventHandler<JI>(this.WJ));
 			this.FD<JI>(new JI(XOB.A(13358)));
 			return this;
 		}

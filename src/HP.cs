@@ -26,7 +26,7 @@ namespace A
 			elementVisual = YK.A;
 			transform = new SK(new float[] {0.0F, 0.0F, 1.0F, 1.0F}, new float[4]);
 			// Created, wrapped by GJ, then registered with w, in the same order as the panels.
-			A = EW.VJ(null, w);
+			A = EW.CreateLayout(null, w);
 			AddExtensionMethod(new GJ(A, ((XOB.A(14923)))));
 			w.A(A);
 			AddExtensionMethod(new JI((XOB.A(13358))), true);

@@ -26,7 +26,7 @@ namespace A {
 			// The QK layout is built from the visual itself, so the element takes the image's own
 			// size. JQ.VJ(string, ...) can swap that image later.
 			this.VJ = new QK(this.elementVisual, new RK(0F, 0F, 0F, 0F), new RK(0F, 0F, 0F, 0F));
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

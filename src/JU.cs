@@ -10,9 +10,9 @@ namespace A
 
         private LU shopItemsListElement;
 
-        private CV topRightCloseButtonElement;
+        private ShopExitButton topRightCloseButtonElement;
 
-        private ZU thumbsPanelElement;
+        private ShopCategories thumbsPanelElement;
 
         public YU shopTitle
         {
@@ -40,7 +40,7 @@ namespace A
             }
         }
 
-        public CV topRightCloseButton
+        public ShopExitButton topRightCloseButton
         {
             get
             {
@@ -53,7 +53,7 @@ namespace A
             }
         }
 
-        public ZU thumbsPanel
+        public ShopCategories thumbsPanel
         {
             get
             {
@@ -98,10 +98,10 @@ namespace A
             // is visible.
             this.VJ().A(this.CreateBackground(context));
             this.VJ().A(this.CreateCounterBar(context));
-            this.topRightCloseButton = new CV(this.interfacePageContent);
+            this.topRightCloseButton = new ShopExitButton(this.interfacePageContent);
             this.topRightCloseButton.UC(context);
             this.VJ().A(this.topRightCloseButton);
-            this.thumbsPanel = new ZU(this.interfacePageContent);
+            this.thumbsPanel = new ShopCategories(this.interfacePageContent);
             this.thumbsPanel.UC(context);
             this.VJ().A(this.thumbsPanel);
             this.AB<KK>(XOB.A(7362), new System.EventHandler<KK>(this.VJ));

@@ -125,7 +125,7 @@ namespace A {
 			this.gaugeGroup.UC(layout);
 			this.VJ().A(this.gaugeGroup);
 			// The "click" dispatch goes out only after all children exist.
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		

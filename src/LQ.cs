@@ -32,8 +32,8 @@ namespace A {
 			// The top anchor of 0.15 leaves the top band of the screen, where the gauges sit,
 			// outside the zone.
 			base.VJ = new SK(new float[] {0F, 0.15F, 1F, 1F}, new float[] {0F, 0F, 0F, 0F});
-			this.AB("touchstart", new global::System.EventHandler<LK>(this.VJ));
-			this.FD(new JI("click"));
+			this.AB(XOB.A(7383), new global::System.EventHandler<LK>(this.VJ));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		

@@ -98,7 +98,7 @@ namespace A {
 			this.countDownGO = new QQ(this.interfacePageContent);
 			this.countDownGO.UC(layout);
 			base.VJ().A(this.countDownGO);
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		

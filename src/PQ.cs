@@ -24,7 +24,7 @@ namespace A {
 			// Only the image source differs from the other countdown steps.
 			this.elementVisual = new BL(CM.MJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
 			this.VJ = new QK(this.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

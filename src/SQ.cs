@@ -93,8 +93,8 @@ namespace A {
 			base.VJ().A(this.groupRight);
 			// Subscribes before dispatching "click", so this element's own dispatch below fills
 			// the lists as soon as it is built.
-			this.AB("click", new global::System.EventHandler<JI>(this.VJ));
-			this.FD(new JI("click"));
+			this.AB(XOB.A(13358), new global::System.EventHandler<JI>(this.VJ));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		
@@ -145,7 +145,7 @@ namespace A {
 			foreach(OI element in this.fullHudElements) {
 				if(!element.VJ){
 					element.VJ = true;
-					element.VJ(element.cbx("show"));				
+					element.VJ(element.cbx(XOB.A(17022)));				
 				}
 			}
 			// Always sets the ranking group flag to true after showing, whatever the mode was.
@@ -198,7 +198,7 @@ namespace A {
 			public void Hide() {
 				// Visibility is turned off only in the completion callback, so the element stays
 				// drawn while it slides out.
-				element.WJ(element.cbx("hide"), new System.Action(this.OnHidden));				
+				element.WJ(element.cbx(XOB.A(17031)), new System.Action(this.OnHidden));				
 			}
 			
 			private void OnHidden() {

@@ -691,7 +691,7 @@ namespace A
             /// </summary>
             public void SetContinueAction(System.Action function)
             {
-                this.main.levelSuccessScreen.VJ(function);
+                this.main.levelSuccessScreen.Hide(function);
             }
         }
     }

@@ -67,7 +67,7 @@ namespace A {
 			this.speedGroup = new WQ(this.interfacePageContent);
 			this.speedGroup.UC(layout);
 			this.VJ().A(this.speedGroup);
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 

@@ -53,15 +53,15 @@ namespace A {
 			// A is created with a null owner and registered with the layout so that its "State"
 			// binding resolves.
 			this.A = ZP.VJ(null, layout);
-			this.VJ(new GJ(this.A, "State"));
+			this.VJ(new GJ(this.A, XOB.A(16563)));
 			layout.A(this.A);
 			// Both animations last 0.3 and use the same offset of -120 on the last component. The
 			// boolean is true for show and false for hide.
 			this.show = new UK(0.3F, true, new TK(0F, 0F, 0F, -120F));
-			this.VJ("show", this.show);
+			this.VJ(XOB.A(17022), this.show);
 			this.hide = new UK(0.3F, false, new TK(0F, 0F, 0F, -120F));
-			this.VJ("hide", this.hide);
-			this.FD(new JI("click"));
+			this.VJ(XOB.A(17031), this.hide);
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		

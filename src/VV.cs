@@ -97,8 +97,8 @@ namespace A {
 			return this;
 		}
 
-		private TV.SV GetScene() {
-			return (TV.SV)this.interfacePageContent;
+		private LevelSuccessDialog.LevelSuccessDialogPage GetScene() {
+			return (LevelSuccessDialog.LevelSuccessDialogPage)this.interfacePageContent;
 		}
 
 		/// <summary>

@@ -177,7 +177,7 @@ namespace A
 
             public void A(TEB item)
             {
-                this.main.shopPanel.thumbsPanel.VJ(item.J());
+                this.main.shopPanel.thumbsPanel.SelectCategory(item.J());
             }
 
             public void A(rocketBird.ingame.states.hub.shop.DisplayableShopItemCategory category)

@@ -63,18 +63,18 @@ namespace A {
 		}
 
 		/// <summary>
-		/// Casts to TV.SV, so this panel must be built inside that scene, or the cast throws an
+		/// Casts to LevelSuccessDialog.LevelSuccessDialogPage, so this panel must be built inside that scene, or the cast throws an
 		/// InvalidCastException.
 		/// </summary>
-		private TV.SV GetScene() {
-			return (TV.SV)this.interfacePageContent;
+		private LevelSuccessDialog.LevelSuccessDialogPage GetScene() {
+			return (LevelSuccessDialog.LevelSuccessDialogPage)this.interfacePageContent;
 		}
 
 		/// <summary>
-		/// Calls DI on the scene's nextLevelButton.
+		/// Calls DI on the scene's successListener.
 		/// </summary>
 		public void OnClick(object sender, LK customEvent) {
-			this.GetScene().nextLevelButton.DI();
+			this.GetScene().successListener.DI();
 		}
 	}
 }
