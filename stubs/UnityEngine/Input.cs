@@ -39,6 +39,8 @@ namespace UnityEngine
 		public static readonly HashSet<int> mouseUp = new HashSet<int>();
 		/// <summary>Keys pressed this frame.</summary>
 		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
+		/// <summary>The characters typed this frame ('\b' backspace, '\n' return).</summary>
+		public static string inputString = "";
 
 		public static int touchCount
 		{
@@ -77,6 +79,7 @@ namespace UnityEngine
 			mouseDown.Clear();
 			mouseUp.Clear();
 			keysDown.Clear();
+			inputString = "";
 		}
 	}
 }
