@@ -14,16 +14,19 @@ namespace Tests
 {
 	public class DebugLinkTests
 	{
-		private sealed class Listener : QC
+		private sealed class Receiver : UMB
 		{
 			public readonly List<string> received = new List<string>();
 			public int threadId;
 
-			public void K(MessageBytes message, RC connector)
+			public void RJ(string channel, string[] args)
 			{
-				BinaryReader reader = message.copyReader();
-				received.Add(message.getId() + ":" + reader.ReadString());
+				received.Add(channel + ":" + string.Join(",", args));
 				threadId = Environment.CurrentManagedThreadId;
+			}
+
+			public void RJ(ONB message)
+			{
 			}
 		}
 
@@ -89,10 +92,16 @@ namespace Tests
 			server.Start();
 			QW.DebugServerHost = "127.0.0.1";
 			QW.DebugServerPort = ((IPEndPoint)server.LocalEndpoint).Port;
-			Listener listener = new Listener();
-			YB.A(XOB.A(43010), listener);
+			Receiver receiver = new Receiver();
 			try
 			{
+				// As Main.CreatePlatformBridge and InitMessaging join them in a debug build.
+				TNB bridge = new TNB(YB.A());
+				YB.A(XOB.A(43010), bridge.C());
+				SMB bus = new SMB(bridge.A(), bridge.B());
+#pragma warning disable CS0618
+				bus.OJ("channel", receiver);
+#pragma warning restore CS0618
 				SC connection = YB.A();
 				Assert.True(YB.DEBUG_MODE_ACTIVE);
 				server.Server.ReceiveTimeout = 5000;
@@ -107,7 +116,7 @@ namespace Tests
 					Assert.Equal(0, reader.ReadInt32());
 
 					// A frame split across two writes is read as one message.
-					byte[] frame = Frame(XOB.A(43010), Payload(w => { w.Write("channel"); w.Write(0); }));
+					byte[] frame = Frame(XOB.A(43010), Payload(w => { w.Write("channel"); w.Write(2); w.Write("a"); w.Write("b"); }));
 					stream.Write(frame, 0, 7);
 					stream.Flush();
 					Thread.Sleep(300);
@@ -115,13 +124,13 @@ namespace Tests
 					stream.Flush();
 
 					Stopwatch clock = Stopwatch.StartNew();
-					while (listener.received.Count == 0 && clock.ElapsedMilliseconds < 5000)
+					while (receiver.received.Count == 0 && clock.ElapsedMilliseconds < 5000)
 					{
 						Thread.Sleep(20);
 						ML.A();
 					}
-					Assert.Equal(new[] { XOB.A(43010) + ":channel" }, listener.received);
-					Assert.Equal(Environment.CurrentManagedThreadId, listener.threadId);
+					Assert.Equal(new[] { "channel:a,b" }, receiver.received);
+					Assert.Equal(Environment.CurrentManagedThreadId, receiver.threadId);
 
 					// A message built on the connection goes out in the same frame format.
 					MessageChainHead message = connection.M("reply");
