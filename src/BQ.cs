@@ -98,13 +98,13 @@ namespace A {
 		/// </summary>
 		public void VJ(string imageName, float offsetLeft, float offsetTop, float offsetRight, float offsetBottom){
 			((BL)this.gaugeImage.elementVisual).VJ(interfacePageContent.nl.ng.B(imageName));
-			SK bg = (SK)gaugeBG.VJ;
+			SK bg = (SK)gaugeBG.bounds;
 			bg.sf[0] = offsetLeft;
 			bg.sf[1] = offsetTop;
 			bg.sf[2] = offsetRight;
 			bg.sf[3] = offsetBottom;
 	
-			bg = (SK)gaugeBottom.VJ;
+			bg = (SK)gaugeBottom.bounds;
 			bg.sf[2] = offsetRight;
 			bg.sf[3] = offsetBottom+20;			
 		}
@@ -115,7 +115,7 @@ namespace A {
 		/// </summary>
 		public void VJ(float current, float maximum) {
 			float ratio = current / maximum;
-			SK levelLayout = (SK)this.gaugeBG.gaugeLevel.VJ;
+			SK levelLayout = (SK)this.gaugeBG.gaugeLevel.bounds;
 			levelLayout.se[2] = ratio;
 		}
 		

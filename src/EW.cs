@@ -125,7 +125,7 @@ namespace A {
 					ZK textVisual = (ZK)content.text.elementVisual;
 					string fontId = textVisual.DI;
 					XJ measurer = commons.ui.visual.text.TextMeasurementFactory.VJ().A(fontId);
-					F size = measurer.VJ(this.currentValue,maximalSize,textVisual.XJ,textVisual.EB,new MI(default(F),content.text.bounds.ex.mh));
+					F size = measurer.VJ(this.currentValue,maximalSize,textVisual.XJ,textVisual.EB,new MI(default(F),content.text.bounds.B().mh));
 					// The sizes are negated in the second anchor, so the caret sits at the
 					// measured width and height of the text.
 					caret.bounds = new QK(caret.elementVisual,((QK)caret.bounds).sa,new RK(0,0,-size.at,-size.au));

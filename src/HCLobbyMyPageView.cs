@@ -1432,7 +1432,7 @@ namespace A
 		{
 			// The bound data is expected to be the LEB produced by the score container; any other
 			// type fails the cast.
-			LEB entry = (LEB)((OI)this).VJ();
+			LEB entry = (LEB)((OI)this).data;
 			MEB visual = (MEB)((OI)this).elementVisual;
 
 			visual.VJ(entry);

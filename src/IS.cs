@@ -168,7 +168,7 @@ namespace A
         public void VJ(object sender, JI e)
         {
             // Assumes the bound data is a BEB. Any other type makes this cast throw.
-            BEB contents = (BEB)((OI)this).VJ();
+            BEB contents = (BEB)((OI)this).data;
             ((OI)this).VJ().A(XOB.A(19001), (object)contents.bgy);
             ((OI)this).VJ().A(XOB.A(19022), (object)contents.B);
             ((BL)this.itemPicture.elementVisual).WJ = contents.C;
@@ -189,7 +189,7 @@ namespace A
         /// </summary>
         public void VJ(object sender, LK e)
         {
-            BEB contents = (BEB)((OI)this).VJ();
+            BEB contents = (BEB)((OI)this).data;
             if (contents.bhf)
                 return;
             // Hands the item's A value to the page before calling the page's D step, in that

@@ -84,11 +84,11 @@ namespace A {
 
 			// Both animations last 0.3 seconds. They differ in the boolean flag and the sign of
 			// the first vector component, 1 for appearance and -1 for disappearance.
-			this.apperance = new UK(0.3f, true, new commons.experimental.vector.TK(1,0,0,0));
-			this.A(XOB.A(14069),this.apperance);
+			this.apperance = new UK(0.3f, true, new TK(1,0,0,0));
+			this.VJ(XOB.A(14069),this.apperance);
 
-            this.disapperance = new UK(0.3f, false, new commons.experimental.vector.TK(-1,0,0,0));
-			this.A(XOB.A(14088),this.disapperance);
+            this.disapperance = new UK(0.3f, false, new TK(-1,0,0,0));
+			this.VJ(XOB.A(14088),this.disapperance);
 
 			// The handler is subscribed before FD raises the event, so this screen's own creation
 			// event starts the appearance.
@@ -105,7 +105,7 @@ namespace A {
 		/// Plays the appearance animation when the creation event arrives.
 		/// </summary>
 		public void OnCreated(object sender, JI generalEvent) {
-			this.A(this.apperance);
+			this.VJ(this.apperance);
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace A {
 		/// here rather than running it right after Hide returns.
 		/// </summary>
 		public void Hide(System.Action onCompleteListener) {
-			this.A(this.disapperance,onCompleteListener);
+			this.WJ(this.disapperance,onCompleteListener);
 		}
 	}
 }
