@@ -41,7 +41,7 @@ namespace A {
 
       public static HO.GO A(RI owner, OK context) {
         // The timestamp is passed through to SI unchanged.
-        HO.GO page = new HO.GO("HowToPlayInterface", 1342171630000L);
+        HO.GO page = new HO.GO(XOB.A(14942), 1342171630000L);
         OI root = new IO(page);
         root.UC(context);
         page.A(root);
@@ -113,7 +113,7 @@ namespace A {
       base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 0.0f);
-      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       VJ(new EJ());
       pushScreen = new KO(interfacePageContent);
@@ -158,7 +158,7 @@ namespace A {
       base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.HF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.bounds = new YDB();
       VJ(new EJ());
       skipButton = new LO(interfacePageContent);
@@ -197,7 +197,7 @@ namespace A {
       base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.MF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       // The skip button is anchored to the right edge (x = 1) with a 7, -7 offset.
       base.bounds = new QK(elementVisual, new RK(1f, 0, 0, 0), new RK(0.5f, 0.5f, 7f, -7f));
       // elements initialization code:
@@ -400,7 +400,7 @@ namespace A {
       base.enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      elementVisual = new BL(CM.JF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       base.bounds = new QK(elementVisual, new RK(0.5f, 0.92f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateLabel(context));
@@ -449,7 +449,7 @@ namespace A {
       enabled = true;
       clipChildren = false;
       color = new NF(1.0f, 1.0f, 1.0f, 1.0f);
-      elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(2, 2));
+      elementVisual = new BL(CM.DG(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(2, 2));
       bounds = new QK(elementVisual, new RK(0.5f, 0.45f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       VJ(new EJ());
       VJ().A(CreateTitle(context));
@@ -498,7 +498,7 @@ namespace A {
       image.enabled = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
-      image.elementVisual = new BL(CM.EF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.EF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       // The ship sits at x 0.5, between the two planets, and at the same height of 0.65.
       image.bounds = new QK(image.elementVisual, new RK(0.5f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
@@ -511,7 +511,7 @@ namespace A {
       image.enabled = true;
       image.clipChildren = false;
       image.color = new NF(1f, 1f, 1f, 1f);
-      image.elementVisual = new BL(CM.FF(), new AG(new F(0f, 0f), new F(1f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.FF(), new AG(new F(0f, 0f), new F(1f, 1f)), XOB.A(10382), new XK(1, 1));
       image.bounds = new QK(image.elementVisual, new RK(0.22f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
@@ -526,7 +526,7 @@ namespace A {
       // Same sprite as the left planet, with the AG coordinates swapped on the horizontal axis, so
       // it is drawn mirrored. Its x of 0.78 mirrors the left planet's 0.22 around the centre,
       // since 1 - 0.22 = 0.78.
-      image.elementVisual = new BL(CM.FF(), new AG(new F(1f, 0f), new F(0f, 1f)), "", new XK(1, 1));
+      image.elementVisual = new BL(CM.FF(), new AG(new F(1f, 0f), new F(0f, 1f)), XOB.A(10382), new XK(1, 1));
       image.bounds = new QK(image.elementVisual, new RK(0.78f, 0.65f, 0, 0), new RK(0.5f, 0.5f, 0, 0));
       return image;
     }
@@ -648,11 +648,11 @@ namespace A {
       }
 
       private void HideElements(System.Collections.Generic.List<OI> elements) {
-        SetElementsVisible(elements, "disappear", false);
+        SetElementsVisible(elements, XOB.A(15230), false);
       }
 
       private void ShowElements(System.Collections.Generic.List<OI> elements) {
-        SetElementsVisible(elements, "appear", true);
+        SetElementsVisible(elements, XOB.A(15257), true);
       }
 
       private static void SetElementsVisible(System.Collections.Generic.List<OI> elements, string animationName, bool visible) {
@@ -712,7 +712,7 @@ namespace A {
         // groups are switched only after the animation has been started, not after it finishes.
         entry.panel.enabled = true;
         entry.panel.C = true;
-        UK animation = entry.panel.cbx("appear");
+        UK animation = entry.panel.cbx(XOB.A(15257));
 
         if (animation != null) {
           System.Action onAppeared = entry.onAppeared;
@@ -736,7 +736,7 @@ namespace A {
       /// </summary>
       public void A(TO panelId, System.Action onHidden) {
         panels[panelId].panel.C = false;
-        UK animation = panels[panelId].panel.cbx("disappear");
+        UK animation = panels[panelId].panel.cbx(XOB.A(15230));
 
         if (animation != null) {
           System.Action onDisappeared = delegate {
@@ -766,15 +766,15 @@ namespace A {
       private void AutoResumeGame() {
         // Calls the resume button's click handler directly, with a null sender and null args, so
         // the handler must not dereference them.
-        main.startScreenInstance.A.main.startScreen.resumeButton.image.VJ((object)null, (LK)null);
+        main.startScreenInstance.A.main.startScreen.resumeButton.image.OnClicked((object)null, (LK)null);
       }
 
       private void AutoUpgradeEnergy() {
-        main.levelUpScreenInstance.A.main.levelUpScreen.levelUpPanel.upgradeButtonBar.energyUpgradeButton.A.main.upgradeButton.icon.VJ((object)null, (LK)null);
+        main.levelUpScreenInstance.A.main.levelUpScreen.levelUpPanel.upgradeButtonBar.energyUpgradeButton.A.main.upgradeButton.icon.OnClick((object)null, (LK)null);
       }
 
       private void AutoGoToNextLevel() {
-        main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.VJ((object)null, (LK)null);
+        main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.OnClick((object)null, (LK)null);
       }
 
       private void AutoDeclineRating() {

@@ -98,7 +98,7 @@ namespace A {
 			this.countDownGO = new QQ(this.interfacePageContent);
 			this.countDownGO.UC(layout);
 			base.VJ().A(this.countDownGO);
-			this.FD(new JI("click"));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		
@@ -108,7 +108,7 @@ namespace A {
 			background.enabled = true;
 			background.clipChildren = false;
 			background.color = new NF(1F, 1F, 1F, 1F);
-			background.elementVisual = new BL(CM.NJ(), new AG(new F(0F, 0F), new F(1F, 1F)), "commonballoon_ca.r", new XK(1F, 1F));
+			background.elementVisual = new BL(CM.NJ(), new AG(new F(0F, 0F), new F(1F, 1F)), XOB.A(10382), new XK(1F, 1F));
 			// Sized by its own image and centred on both axes.
 			background.bounds = new QK(background.elementVisual, new RK(0.5F, 0.5F, 0F, 0F), new RK(0.5F, 0.5F, 0F, 0F));
 			return background;
