@@ -211,8 +211,8 @@ namespace A
                 this.nk.A(XOB.A(20921), title);
                 GU logo = this.main.buyResultPopup.logo;
                 ((BL) logo.elementVisual).VJ(nl.ng.B(logoKey));
-                RK anchor = ((QK) logo.VJ).sa;
-                RK pivot = ((QK) logo.VJ).sb;
+                RK anchor = ((QK) logo.bounds).sa;
+                RK pivot = ((QK) logo.bounds).sb;
 
                 // Short titles (17 characters or fewer, likely one line) move the logo 5 units
                 // down; longer titles keep offset 0 so a wrapped title has room. Other anchor
