@@ -1,19 +1,36 @@
 using commons.ui.visual;
+using UnityEngine;
 
 namespace A
 {
 	/// <summary>
-	/// A texture, named by its path (A); a font's texture also measures texts. Every glyph has
-	/// the same advance, half the font size, and a line is the font size high, both times the
-	/// UI scale I.bx.
+	/// A texture, named by its path (A): B loads the file's bytes into the engine texture that C
+	/// gives. A font's texture also measures texts. Every glyph has the same advance, half the
+	/// font size, and a line is the font size high, both times the UI scale I.bx.
 	/// </summary>
 	public sealed class XJ
 	{
 		public readonly string A;
 
+		private Texture2D texture = new Texture2D(1, 1);
+
 		public XJ(string path)
 		{
 			A = path;
+			texture.name = path;
+		}
+
+		/// <summary>
+		/// Loads the image from the file's bytes; bytes that are no image leave it 1×1.
+		/// </summary>
+		public void B(byte[] data)
+		{
+			texture.LoadImage(data);
+		}
+
+		public Texture2D C()
+		{
+			return texture;
 		}
 
 		/// <summary>
