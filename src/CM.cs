@@ -3,12 +3,11 @@ using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
-	/// The atlas profile under the XL key XOB.A(10382), on ZL's pattern: EF(mode) sets INSTANCE, A() is the
-	/// key and B(name) finds a region by name. The atlas's regions are not in the sources, so every
+	/// The atlas profile under the XL key XOB.A(10382), on ZL's pattern: EF(mode) sets INSTANCE, A() is
+	/// the key and B(name) finds a region by name. The atlas's regions are not in the sources, so every
 	/// region is a blank placeholder (1×1 pixel, the whole texture, as ZL.KF), the same for both UI
-	/// resolutions.
-	/// Each static accessor returns its own placeholder, named after the accessor.
-	/// B also knows the sprite names that the code sets through BL.WJ.
+	/// resolutions. Each static accessor returns its own placeholder, named after the accessor. B also
+	/// knows the sprite names that the code sets through BL.WJ.
 	/// </summary>
 	public sealed class CM : II
 	{

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
-	/// The atlas profile under the XL key XOB.A(10323), on ZL's pattern: EF(mode) sets INSTANCE, A() is the
-	/// key and B(name) finds a region by name. The atlas's regions are not in the sources, so every
+	/// The atlas profile under the XL key XOB.A(10323), on ZL's pattern: EF(mode) sets INSTANCE, A() is
+	/// the key and B(name) finds a region by name. The atlas's regions are not in the sources, so every
 	/// region is a blank placeholder (1×1 pixel, the whole texture, as ZL.KF), the same for both UI
-	/// resolutions.
-	/// Each static accessor returns its own placeholder, named after the accessor.
+	/// resolutions. Each static accessor returns its own placeholder, named after the accessor.
 	/// </summary>
 	public sealed class IM : II
 	{
