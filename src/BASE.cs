@@ -420,7 +420,7 @@ namespace A {
       label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(0.4627451f, 0.08235294f, 0f, 1f);
-      label.elementVisual = new ZK("Wróć do gry", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), "vag_rundschrift_d", 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
+      label.elementVisual = new ZK("Wróć do gry", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
       label.bounds = new SK(new float[] { 0, 0, 1, 1 }, new float[] { 0, 0, 0, 0 });
       return label;
     }
@@ -472,7 +472,7 @@ namespace A {
       label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(1f, 0, 0, 1f);
-      label.elementVisual = new ZK("Statek i planety", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), "vag_rundschrift_d", 30, default(FK), commons.ui.visual.TextFormattingType.NONE);
+      label.elementVisual = new ZK("Statek i planety", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.TOP), XOB.A(13474), 30, default(FK), commons.ui.visual.TextFormattingType.NONE);
       // The title band spans from 0.1 to 0.1 of the panel's height, with the text aligned to the
       // top.
       label.bounds = new SK(new float[] { 0, 0.1f, 1, 0.1f }, new float[] { 0, 0, 0, 0 });
@@ -486,7 +486,7 @@ namespace A {
       label.enabled = true;
       label.clipChildren = false;
       label.color = new NF(0.4627451f, 0.08235294f, 0f, 1f);
-      label.elementVisual = new ZK("Steruj statkiem czytając książki", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), "vag_rundschrift_d", 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
+      label.elementVisual = new ZK("Steruj statkiem czytając książki", new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 20, default(FK), commons.ui.visual.TextFormattingType.NONE);
       label.bounds = new SK(new float[] { 0, 0.25f, 1, 0.3f }, new float[] { 0, 0, 0, 0 });
       return label;
     }

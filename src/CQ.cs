@@ -22,7 +22,7 @@ namespace A {
 			this.color = new NF(1F, 1F, 1F, 1F);
 			// Starts with the text "200" and a fixed size; with NONE formatting the text is not
 			// resized to fit.
-			this.elementVisual = new ZK("200", new EK(EK.HorizontalAlign.LEFT, EK.VerticalAlign.TOP), "Nunito-Black SDF", 23, new FK(new NF(0.41568628F, 0F, 0.06666667F, 1F)), TextFormattingType.NONE);
+			this.elementVisual = new ZK("200", new EK(EK.HorizontalAlign.LEFT, EK.VerticalAlign.TOP), XOB.A(14381), 23, new FK(new NF(0.41568628F, 0F, 0.06666667F, 1F)), TextFormattingType.NONE);
 			// Full-parent anchors, moved up by 2 through the second offset.
 			this.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {0F, -2F, 0F, 0F});
 			this.FD(new JI(XOB.A(13358)));

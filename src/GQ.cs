@@ -21,7 +21,7 @@ namespace A {
 			this.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(0.41568628F, 0F, 0.06666667F, 1F);
-			this.elementVisual = new ZK("COLLECTING GOLDS", new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.BOTTOM), "Nunito-Black SDF", 20, new FK(new NF(1F, 1F, 1F, 1F)), TextFormattingType.NONE);
+			this.elementVisual = new ZK("COLLECTING GOLDS", new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.BOTTOM), XOB.A(14381), 20, new FK(new NF(1F, 1F, 1F, 1F)), TextFormattingType.NONE);
 			// Fixed box from 0,0 to 116,50. JQ.VJ(string, ...) overwrites the right offset and
 			// sets the bottom to the given bottom plus 20.
 			this.bounds = new SK(new float[] {0F, 0F, 0F, 0F}, new float[] {0F, 0F, 116F, 50F});
