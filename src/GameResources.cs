@@ -7,7 +7,7 @@ namespace A
 	/// Binary and data files are read from the folder; sounds, music and prefabs come from the
 	/// engine.
 	/// </summary>
-	public sealed class GameResources : MG
+	public sealed class GameResources : BMB
 	{
 		private const string TextsFile = "texts";
 		private string gameVersion;
