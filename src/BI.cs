@@ -1,9 +1,9 @@
 namespace A
 {
-	public interface BI
-	{
-		float D();
-
-		float E();
-	}
+    public interface BI
+    {
+        float D();
+        
+        float E();
+    }
 }

@@ -928,6 +928,11 @@ namespace A
         {
             visual = (BL)graphics;
         }
+
+        public ZI D()
+        {
+            return new WAB(cloud);
+        }
     }
 
     internal sealed class XAB : ZI
@@ -963,11 +968,16 @@ namespace A
         {
             visual = graphics;
         }
+
+        public ZI D()
+        {
+            return new XAB(boundaryOffset);
+        }
     }
 
     public sealed class YAB : KE
     {
-        private EV scene;
+        private ShopDialog scene;
 
         private II resources;
 
@@ -976,9 +986,9 @@ namespace A
             NK environment = gameServices.H();
             resources = XL.A(XOB.A(24613) + name.B);
 
-            scene = EV.VJ(environment, RI.PI.A, resources);
+            scene = ShopDialog.Create(environment, RI.PI.A, resources);
 
-            GV backgroundNode = scene.VJ().main.sky;
+            ShopSky backgroundNode = scene.mainLayout.main.sky;
             BL backgroundElement = (BL)backgroundNode.gradient.elementVisual;
             string backgroundFile = XOB.A(24622) + name.A;
             backgroundElement.VJ(resources.B(backgroundFile + XOB.A(24635)));
@@ -989,7 +999,7 @@ namespace A
             OI layersRoot = scene.mw.A();
             ApplyPath(layersRoot, XOB.A(24613) + name.B);
 
-            scene.VJ().A();
+            scene.mainLayout.RefreshDialog();
         }
 
         private void ApplyPath(OI rootNode, string text)
@@ -997,7 +1007,7 @@ namespace A
             if (rootNode.elementVisual is BL)
             {
                 BL backgroundElement = (BL)rootNode.elementVisual;
-                backgroundElement.VJ = text;
+                backgroundElement.atlasName = text;
             }
 
             int j = rootNode.VJ().D();
@@ -1008,9 +1018,9 @@ namespace A
             }
         }
 
-        private void AddClouds(UAB name, GV backgroundNode, OK environment)
+        private void AddClouds(UAB name, ShopSky backgroundNode, OK environment)
         {
-            IV cloudList = backgroundNode.clouds;
+            ShopClouds cloudList = backgroundNode.clouds;
             OI cloudSource = cloudList.cloudRef;
 
             int cloudIndex = 0;
@@ -1019,16 +1029,16 @@ namespace A
                 OI node = cloudSource.VJ(environment);
                 node.name = XOB.A(24660) + cloudIndex++;
                 ((BL)node.elementVisual).VJ(resources.B(XOB.A(24622) + cloud.A));
-                node.VJ = new WAB(cloud);
+                node.bounds = new WAB(cloud);
                 ((OI)cloudList).VJ().A(node);
             }
             ((OI)cloudList).VJ().B(cloudSource);
         }
 
-        private void SetupBackground(UAB name, GV backgroundNode, string backgroundFile)
+        private void SetupBackground(UAB name, ShopSky backgroundNode, string backgroundFile)
         {
             ((BL)backgroundNode.background.elementVisual).VJ(resources.B(backgroundFile + XOB.A(24671)));
-            backgroundNode.background.VJ = new XAB(name.azc);
+            backgroundNode.background.bounds = new XAB(name.azc);
         }
 
         public void Z(BI gameTime)
