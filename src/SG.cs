@@ -124,7 +124,7 @@ namespace A
 		}
 		private static byte[] Transform(byte[] data)
 		{
-			SG.XorTransform bounds = new SG.XorTransform(DeriveKey(cipherSeed, 32));
+			SG.XorTransform transform = new SG.XorTransform(DeriveKey(cipherSeed, 32));
 			byte[] result = new byte[data.Length];
 			transform.TransformBlock(data, 0, data.Length, result, 0);
 			return result;

@@ -1,4 +1,5 @@
 using commons.ui.visual;
+using UnityEngine;
 
 namespace A
 {
@@ -11,9 +12,28 @@ namespace A
 	{
 		public readonly string A;
 
+		/// <summary>
+		/// The image, empty until B has read its file.
+		/// </summary>
+		private Texture2D image = new Texture2D(0, 0);
+
 		public XJ(string path)
 		{
 			A = path;
+		}
+
+		/// <summary>
+		/// Reads the image from the file's bytes.
+		/// </summary>
+		public void B(byte[] data)
+		{
+			image.name = A;
+			image.LoadImage(data);
+		}
+
+		public Texture2D C()
+		{
+			return image;
 		}
 
 		/// <summary>

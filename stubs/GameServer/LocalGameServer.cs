@@ -15,7 +15,7 @@ namespace GameServer
 	/// A plain HTTP server on 127.0.0.1. A request is GET base + event + XOB.A(4419) + key +
 	/// XOB.A(4422) + value, then XOB.A(4425) before each further pair (KF.A), with '%' and '#'
 	/// escaped by CLB. Answers: the file refresh (XOB.A(23329)) with the named server file from the
-	/// server data folder (data/server, files named by their path tokens); the purchase confirmation (XOB.A(41912)) always "not confirmed"; the crash
+	/// server data folder (data/#3489server, files named by their path tokens and XOB.A(3407), as the game's file loader reads them); the purchase confirmation (XOB.A(41912)) always "not confirmed"; the crash
 	/// report with an empty body. Anything else is 404.
 	/// </summary>
 	public sealed class LocalGameServer : IDisposable
@@ -149,7 +149,7 @@ namespace GameServer
 					// The client sends the name encoded by TL.A.
 					if (TL.A(file[0]) == value)
 					{
-						string path = Path.Combine(dataFolder, file[1]);
+						string path = Path.Combine(dataFolder, file[1] + XOB.A(3407));
 						return File.Exists(path) ? File.ReadAllBytes(path) : null;
 					}
 				}

@@ -6,11 +6,11 @@ namespace GameServer
 {
 	public static class Program
 	{
-		/// <summary>Arguments: [port (0 = any free one)] [server data folder (default data/server)]. Runs until Enter or end of input.</summary>
+		/// <summary>Arguments: [port (0 = any free one)] [server data folder (default data/#3489server)]. Runs until Enter or end of input.</summary>
 		public static void Main(string[] args)
 		{
 			int port = args.Length > 0 ? int.Parse(args[0]) : 0;
-			string dataFolder = args.Length > 1 ? args[1] : "data/server";
+			string dataFolder = args.Length > 1 ? args[1] : "data/#3489server";
 			using (LocalGameServer server = new LocalGameServer(dataFolder, port))
 			{
 				Console.WriteLine("Game server stand-in: set QW.C to " + server.BaseUrl);

@@ -75,7 +75,7 @@ namespace Tests
 			{
 				dir = dir.Parent;
 			}
-			return Path.Combine(dir.FullName, "data", "server");
+			return Path.Combine(dir.FullName, "data", "#3489server");
 		}
 
 		/// <summary>Runs the main-thread tick until the listener has an answer (at most 10 s).</summary>

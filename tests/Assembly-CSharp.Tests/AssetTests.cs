@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using A;
+using com.cosmos.mmpsys;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class AssetTests
+	{
+		/// <summary>The host context, as far as the asset readers use it: the renderer.</summary>
+		private sealed class Host : TJB
+		{
+			private readonly ZF graphics = new UnityGraphics();
+			public AI A() { return null; }
+			public MG B() { return null; }
+			public J C() { return null; }
+			public ZF D() { return graphics; }
+			public DE E() { return null; }
+			public CE F() { return null; }
+			public XD G() { return null; }
+			public NK H() { return null; }
+			public void I() { }
+			public UJB GJ() { return null; }
+		}
+
+		/// <summary>Keeps the collisions reported, by shape name, and the parsed level.</summary>
+		private sealed class Recorder : SY
+		{
+			public readonly List<string> shapes = new List<string>();
+			public void AE(JY source, string typeName, string shapeName) { shapes.Add(shapeName); }
+		}
+
+		private static string DataFolder()
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
+			{
+				dir = dir.Parent;
+			}
+			return Path.Combine(dir.FullName, "data");
+		}
+
+		/// <summary>Runs the body over the real pipeline (GameResources' BG) reading the given folder.</summary>
+		private static void WithPipeline(string folder, Action<UJB, Host, VH> body)
+		{
+			Application.dataPath = folder;
+			VH runner = new VH();
+			UG.A<VH>(runner);
+			try
+			{
+				Host host = new Host();
+				BG loader = new GameResources("1", new NG(NG.UIResolution.LD, false)).GC();
+				body(new UJB(loader, host, new WJB()), host, runner);
+			}
+			finally
+			{
+				UG.B<VH>(runner);
+			}
+		}
+
+		[Fact]
+		public void ShippedLevelLoadsIntoTheWorldWithItsItems()
+		{
+			WithPipeline(DataFolder(), (resources, host, runner) =>
+			{
+				// A model's node is one mesh drawn through the renderer; the atlas names the tiles' regions.
+				VJB coin = resources.A(XOB.A(24370), NF.B);
+				XZ atlas = new XZ(resources, NF.B, XOB.A(7932));
+				TZ tile = atlas.IE("tile1" + XOB.A(3420));
+				atlas.JE();
+				runner.Z();
+				int drawn = Graphics.drawCount;
+				coin.bsn.E(host.D(), global::A.B.A());
+				Assert.Equal(drawn + 1, Graphics.drawCount);
+				Assert.Equal(0.5f, tile.A().jx.at);
+				Recorder hits = new Recorder();
+				Assert.True(coin.bso.CE(0f, 0f, 0.1f, null, hits));
+				Assert.Equal(new string[] { XOB.A(24091) }, hits.shapes);
+			});
+		}
+
+		[Fact]
+		public void WrongMagicOrVersionFailsTheLoad()
+		{
+			MemoryStream wrongMagic = new MemoryStream(new byte[] { 1, 2, 3, 4, 0, 0, 1, 0 });
+			Assert.Throws<InvalidDataException>(() => new EAB(null).VJ("pack", new BinaryReader(wrongMagic)));
+
+			// Through the pipeline, the same model with a wrong version is reported as a failed load.
+			string folder = Path.Combine(Path.GetTempPath(), "asset-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(folder, "#3489model"));
+			byte[] model = File.ReadAllBytes(Path.Combine(DataFolder(), "#3489model", XOB.A(24370) + "#3407"));
+			File.WriteAllBytes(Path.Combine(folder, "#3489model", "good#3407"), model);
+			model[6] = 3;
+			File.WriteAllBytes(Path.Combine(folder, "#3489model", "bad#3407"), model);
+			WithPipeline(folder, (resources, host, runner) =>
+			{
+				List<string> heard = new List<string>();
+				UD loads = resources.chb().VJ();
+				loads.AB<FileLoadMethodEvent>(XOB.A(3544), (sender, e) => heard.Add(e.getId()));
+				loads.AB<FileLoadMethodEvent>(XOB.A(3523), (sender, e) => heard.Add(e.getId()));
+				resources.A("good", NF.B);
+				resources.A("bad", NF.B);
+				runner.Z();
+				Assert.Equal(new string[] { XOB.A(3544), XOB.A(3523) }, heard);
+			});
+			Directory.Delete(folder, true);
+		}
+	}
+}
