@@ -26,7 +26,7 @@ namespace Tests
 			public UJB GJ() { return null; }
 		}
 
-		/// <summary>Keeps the collisions reported, by shape name, and the parsed level.</summary>
+		/// <summary>Keeps the collisions reported, by shape name.</summary>
 		private sealed class Recorder : SY
 		{
 			public readonly List<string> shapes = new List<string>();
@@ -62,20 +62,22 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ShippedLevelLoadsIntoTheWorldWithItsItems()
+		public void ShippedModelsAndAtlasLoadThroughThePipeline()
 		{
 			WithPipeline(DataFolder(), (resources, host, runner) =>
 			{
-				// A model's node is one mesh drawn through the renderer; the atlas names the tiles' regions.
+				// A model's node is one mesh drawn through the renderer; the atlas names the tiles' regions
+				// and its texture (a 1 x 1 placeholder) is read.
 				VJB coin = resources.A(XOB.A(24370), NF.B);
 				XZ atlas = new XZ(resources, NF.B, XOB.A(7932));
 				TZ tile = atlas.IE("tile1" + XOB.A(3420));
-				atlas.JE();
+				UZ tiles = atlas.JE();
 				runner.Z();
 				int drawn = Graphics.drawCount;
 				coin.bsn.E(host.D(), global::A.B.A());
 				Assert.Equal(drawn + 1, Graphics.drawCount);
 				Assert.Equal(0.5f, tile.A().jx.at);
+				Assert.Equal(1, tiles.B().VB());
 				Recorder hits = new Recorder();
 				Assert.True(coin.bso.CE(0f, 0f, 0.1f, null, hits));
 				Assert.Equal(new string[] { XOB.A(24091) }, hits.shapes);
