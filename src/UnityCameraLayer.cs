@@ -3,8 +3,9 @@ namespace A
 {
 	/// <summary>
 	/// A camera layer: aspect (A/B), vertical field of view (C/D), near (E/F) and far (G/H)
-	/// distances, and a transform whose third row is the view direction and second row the up
-	/// direction.
+	/// distances, and a transform that turns the camera's local axes into the world's: it looks
+	/// along its local z, and its local y points down (TAB's pitch of -90° then looks forward with
+	/// the world's z up).
 	/// </summary>
 	public sealed class UnityCameraLayer : LF
 	{
@@ -73,7 +74,7 @@ namespace A
 		{
 			float horizontal = 2f * (float) System.Math.Atan(System.Math.Tan(fieldOfView / 2f) * aspect);
 			frustum.A(near, far, horizontal, fieldOfView);
-			frustum.A(transform.F(), new G(transform.m31, transform.m32, transform.m33), new G(transform.m21, transform.m22, transform.m23));
+			frustum.A(transform.F(), new G(transform.m31, transform.m32, transform.m33), new G(-transform.m21, -transform.m22, -transform.m23));
 			return frustum;
 		}
 		/// <summary>
