@@ -395,15 +395,6 @@ namespace A
         void EI();
     }
     
-    public interface CJB : TG
-    {
-        string X();
-        
-        void UI(string value);
-        
-        int YI();
-    }
-    
     public delegate void COB(HGB persistentData);
     
     public interface DAB

@@ -16,7 +16,8 @@ namespace GameServer
 	/// XOB.A(4422) + value, then XOB.A(4425) before each further pair (KF.A), with '%' and '#'
 	/// escaped by CLB. Answers: the file refresh (XOB.A(23329)) with the named server file from the
 	/// server data folder (data/server, files named by their path tokens); the purchase confirmation (XOB.A(41912)) always "not confirmed"; the crash
-	/// report with an empty body. Anything else is 404.
+	/// report with an empty body; the ranking (TIB.RankingEvent) with an empty one. Anything else
+	/// is 404.
 	/// </summary>
 	public sealed class LocalGameServer : IDisposable
 	{
@@ -162,6 +163,11 @@ namespace GameServer
 			if (eventName == "crashReport")
 			{
 				return new byte[0];
+			}
+			if (eventName == TIB.RankingEvent)
+			{
+				// No player has sent a score here: an empty ranking.
+				return Write(new XIB());
 			}
 			return null;
 		}

@@ -266,12 +266,18 @@ namespace Tests
 				Assert.IsType<SW>(listener.received[0]);
 				Assert.Equal(XOB.A(23329) + XOB.A(4419) + XOB.A(23362) + XOB.A(4422) + TL.A(XOB.A(22910)), server.requests[0]);
 
+				// The ranking (YIB) comes from the server the same way.
+				XIB ranking = null;
+				new TIB(client).VI(delegate(XIB r) { ranking = r; }, delegate(string e) { });
+				TickUntil(client, () => ranking != null);
+				Assert.Empty(ranking.A());
+
 				client.WJ("boom at line 1");
-				for (int i = 0; i < 100 && server.requests.Count < 2; i++)
+				for (int i = 0; i < 100 && server.requests.Count < 3; i++)
 				{
 					Thread.Sleep(10);
 				}
-				Assert.Equal("crashReport" + XOB.A(4419) + "report" + XOB.A(4422) + "boom+at+line+1", server.requests[1]);
+				Assert.Equal("crashReport" + XOB.A(4419) + "report" + XOB.A(4422) + "boom+at+line+1", server.requests[2]);
 			}
 			finally
 			{

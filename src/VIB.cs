@@ -1,0 +1,18 @@
+using System;
+namespace A
+{
+	/// <summary>
+	/// The hourly ranking as the server sends it: the ranking of the current hour.
+	/// </summary>
+	[V(2847012118u)]
+	public sealed class VIB : T
+	{
+		[R(1)]
+		public XIB ranking;
+
+		public Type[][] A()
+		{
+			return new Type[2][];
+		}
+	}
+}
