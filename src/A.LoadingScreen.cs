@@ -1,6 +1,110 @@
 namespace A
 {
     /// <summary>
+    /// Loading form that holds the loading page. It is built only through VJ, because the
+    /// constructor is private.
+    /// </summary>
+    public sealed class DN
+      :
+        RI
+    {
+        private DN(NK w, RI.PI x, II y)
+          :
+            base(w, x, y)
+        {
+
+        }
+
+        /// <summary>
+        /// Same as the three-argument VJ, using XL.E as the third argument.
+        /// </summary>
+        public static DN VJ(NK w, RI.PI x)
+        {
+            return VJ(w, x, XL.E);
+        }
+
+        /// <summary>
+        /// The page is attached before YC is called, so the form already holds its tree when YC
+        /// runs.
+        /// </summary>
+        public static DN VJ(NK w, RI.PI x, II y)
+        {
+            DN z = new DN(w, x, y);
+            z.VJ(DN.CN.A(z, w));
+            z.YC();
+            return z;
+        }
+
+        /// <summary>
+        /// Hides the base VJ with one that returns the stored page cast to CN.
+        /// </summary>
+        public new DN.CN VJ()
+        {
+            return (DN.CN)(object)mw;
+        }
+
+        /// <summary>
+        /// The loading page. No name for it exists in the code, so it is left empty.
+        /// </summary>
+        public sealed class CN
+          :
+            SI
+        {
+            private LoadingScreen mainElement;
+
+            private CN(string w, long x)
+              :
+                base(w, x)
+            {
+                this.main = (LoadingScreen)(object)A();
+            }
+
+            public LoadingScreen main
+            {
+                get
+                {
+                    return mainElement;
+                }
+                private set
+                {
+                    mainElement = value;
+                }
+            }
+
+            /// <summary>
+            /// Builds the page, constructs the root with it, builds its tree with x and only then
+            /// attaches it. The RI argument is not used.
+            /// </summary>
+            public static DN.CN A(RI w, OK x)
+            {
+                DN.CN y = new DN.CN(string.Empty, 1342171630000L);
+                OI z = new LoadingScreen(y);
+                z.UC(x);
+                y.A(z);
+                return y;
+            }
+
+            /// <summary>
+            /// Keeps main matching the added element.
+            /// </summary>
+            public new void A(OI w)
+            {
+                base.A(w);
+                main = (LoadingScreen)w;
+            }
+
+            /// <summary>
+            /// Sets the opacity of the background and the caption, keeping their colours.
+            /// </summary>
+            public void A(float w)
+            {
+                main.blankScreen.color.E = w;
+                main.loadingText.color.E = w;
+            }
+        }
+    }
+
+    /// <summary>
     /// Root element of the loading page. UC builds the whole tree once: the blank background first,
     /// then the caption, so the caption is added last among the children.
     /// </summary>
@@ -59,13 +163,13 @@ namespace A
         {
             id = 1;
             name = XOB.A(13349);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             elementVisual = YK.A;
             // The first array is 0,0,1,1 and the second is four zeros, so the element stretches
             // over its whole parent with no offset.
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -111,7 +215,7 @@ namespace A
         {
             id = 2;
             name = XOB.A(13778);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             color = new NF(1f, 1f, 1f, 1f);
             // The region runs from (0,0) to (1,1), so the whole source image is used rather than a
@@ -119,7 +223,7 @@ namespace A
             elementVisual = new
                 BL(CM.HF(), new AG(new F(0f, 0f), new F(
                     1f, 1f)), XOB.A(10382), new XK(1f, 1f));
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f
@@ -155,12 +259,12 @@ namespace A
         {
             id = 3;
             name = XOB.A(13801);
-            this.VJ = true;
+            this.enabled = true;
             clipChildren = false;
             // The text colour is opaque yellow, about 255, 227 and 36 out of 255.
             color = new NF(1f, 0.8901961f, 0.14117648f, 1f);
             elementVisual = new ZK(XOB.A(13824), new EK(EK.HorizontalAlign.HCENTER, EK.VerticalAlign.VCENTER), XOB.A(13474), 44, new FK(new NF(0.6f, 0f, 0f, 1f)), commons.ui.visual.TextFormattingType.NONE);
-            this.VJ = new SK(new float[]
+            this.bounds = new SK(new float[]
                 {
                     0f
                     ,0f

@@ -354,12 +354,6 @@ namespace A
 
         private WJB userDataStore;
     }
-    public enum BE
-    {
-        A,
-        B
-    }
-    
     public delegate void BOB(MH oldState, MH newState);
     
     public interface BY
@@ -385,22 +379,12 @@ namespace A
         void NE();
     }
     
-    public interface CE
-    {
-        BE A(YD input);
-    }
-    
     public interface CGB
     {
         void EI();
     }
     
     public delegate void COB(HGB persistentData);
-    
-    public interface DAB
-    {
-        void A(string key, BinaryReader reader);
-    }
     
     public interface DBB : VD, NH, OH<CBB>
     {
@@ -409,15 +393,6 @@ namespace A
         void ED();
         
         void FD<TItem>(TItem item) where TItem : WD;
-    }
-    
-    public interface DE
-    {
-        ZE A();
-        
-        ZE B();
-        
-        bool C();
     }
     
     public interface DEB

@@ -2,14 +2,21 @@ using System;
 namespace A
 {
 	/// <summary>
-	/// One line of a ranking as the server sends it: the player's name and score.
+	/// One ranking entry: a player's name and score.
 	/// </summary>
 	public sealed class BHB : T
 	{
 		[R(1)]
-		public string name;
+		public readonly string name;
+
 		[R(2)]
-		public int score;
+		public readonly int score;
+
+		public BHB(string name, int score)
+		{
+			this.name = name;
+			this.score = score;
+		}
 
 		public Type[][] A()
 		{

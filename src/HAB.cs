@@ -640,528 +640,6 @@ namespace A
         }
     }
 
-    public sealed class PAB
-    {
-        private float sphereRadius;
-
-        private float scaling;
-
-        private float angleScale;
-
-        private F offset;
-
-        public PAB(float mapSize, float scaling)
-        {
-            mapOffset = default(F);
-            sphereRadius = mapSize;
-            this.scaling = scaling;
-            // The angle per map unit equals the tile size divided by the sphere radius. With 150
-            // and 3000 it is 0.05 rad per tile.
-            angleScale = this.scaling / mapSize;
-        }
-
-        public F mapOffset
-        {
-            get
-            {
-                return offset;
-            }
-            set
-            {
-                offset = value;
-            }
-        }
-
-        public float A()
-        {
-            return scaling;
-        }
-
-        public void A(out float s, out float t)
-        {
-            // Only the fractional part of the offset is used. The whole tiles are handled by
-            // shifting the texture coordinates, so the mesh only rotates within one tile. For
-            // example, an offset of 3.4 gives 0.4 * angleScale.
-            s = (mapOffset.at - (int)mapOffset.at) * angleScale;
-            t = (mapOffset.au - (int)mapOffset.au) * angleScale;
-        }
-
-        public void A(F offset, out float dif_s, out float dif_t)
-        {
-            dif_s = (offset.at - mapOffset.at) * angleScale;
-            dif_t = (offset.au - mapOffset.au) * angleScale;
-        }
-
-        /// <summary>
-        /// Maps angular offsets onto a sphere of sphereRadius and subtracts the radius, so the
-        /// point (0,0) lies at the origin and the ground curves away from it.
-        /// </summary>
-        public G A(float longitude, float latitude, float height)
-        {
-            float radius = sphereRadius + height;
-            float z = radius * RE.B(longitude);
-            float y = radius * RE.A(longitude) * RE.B(latitude);
-            float x = (radius * RE.A(longitude) * RE.A(latitude)) - sphereRadius;
-
-            return new G(z, y, x);
-        }
-    }
-
-    internal sealed class QAB
-    {
-        private QZ[] sectors;
-
-        private static B defaultTransform;
-
-        private FY driver;
-
-        private System.Collections.Generic.List<SAB> visibleNodes = new System.Collections.Generic.List<SAB>();
-
-        private const int MaxLateralDistance = 8, LookAhead = 16;
-
-        public QAB(QZ[] terrainSectors)
-        {
-            sectors = terrainSectors;
-        }
-
-        static QAB()
-        {
-            defaultTransform = B.E(0.05f);
-            defaultTransform.F(new G(0f, 0f, -50f));
-        }
-
-        public void A(FY driver)
-        {
-            this.driver = driver;
-        }
-
-        private void ClearVisible()
-        {
-            visibleNodes.Clear();
-        }
-
-        private void ResetSectors(System.Collections.Generic.IEnumerable<QZ> terrainSectors)
-        {
-            foreach (QZ terrainSector in terrainSectors)
-            {
-                terrainSector.B();
-            }
-        }
-
-        private void UpdateActivation(float deltaTime)
-        {
-            for (int j = 0; j < sectors.Length; j++)
-            {
-                QZ terrainSector = sectors[j];
-                terrainSector.C(deltaTime);
-            }
-        }
-
-        public void A(float deltaTime, PAB projection, LF frustum)
-        {
-            if (UW.A == UW.TW.A)
-            {
-                return;
-            }
-
-            UpdateActivation(deltaTime);
-            CollectVisible(frustum, projection);
-        }
-
-        private void CollectVisible(LF frustum, PAB projection)
-        {
-            HY track = driver.cdp();
-            ClearVisible();
-            ResetSectors(sectors);
-            // The default nodes are added before culling on every frame, so each sector always
-            // gets one node with the fixed transform defined in the static constructor.
-            AddDefaultNodes();
-
-            // The visible window starts at the frustum's forward position converted to map units
-            // and extends LookAhead rows ahead.
-            float t = projection.mapOffset.au + ((frustum.I().bj) / projection.A());
-            float tend = t + LookAhead;
-            // A negative start means the view wraps past the track start. The rows from 0 are
-            // collected first. Then, unless the car is within the track length, the end of the
-            // track is collected with the map offset shifted back by one track length. The offset
-            // is restored afterwards.
-            if (t < 0f)
-            {
-                CollectRange(frustum, 0f, tend, projection);
-                F origMapOffset = projection.mapOffset;
-                if (!IsWithinTrack(track))
-                {
-                    projection.mapOffset = F.M(origMapOffset, new F(0f, -track.ars.arv));
-                    CollectRange(frustum, t + track.ars.arv, track.ars.arv, projection);
-                }
-                projection.mapOffset = origMapOffset;
-            }
-            else
-            {
-                CollectRange(frustum, t, tend, projection);
-            }
-        }
-
-        private bool IsWithinTrack(HY track)
-        {
-            ZX carInfo = driver.cdq();
-            AY carNode = carInfo.cdn();
-            return (carNode.B() <= track.ars.arv);
-        }
-
-        private void AddDefaultNodes()
-        {
-            for (int j = 0; j < sectors.Length; j++)
-            {
-                QZ terrainSector = sectors[j];
-                AddNode(terrainSector, defaultTransform);
-            }
-        }
-
-        private void CollectRange(LF frustum, float tstart, float tend, PAB projection)
-        {
-            KY nodeList = driver.cdp().objectList;
-            JY[] ys = nodeList.VJ();
-
-            // The search starts one row before tstart so that nodes straddling the boundary are
-            // still considered. The loop relies on ys being sorted by C(), because it stops at the
-            // first node past tend.
-            int first = nodeList.VJ(tstart - 1f);
-            int len = ys.Length;
-            for (int i = first; i < len; i++)
-            {
-                JY node = ys[i];
-                if (node.C() > tend)
-                {
-                    break;
-                }
-                if (!node.asb)
-                {
-                    continue;
-                }
-                if (!IsNear(node, projection.mapOffset))
-                {
-                    continue;
-                }
-
-                // node.B() is used both as the sector index and as the s coordinate, so it must be
-                // within the range of sectors.
-                QZ terrainSector = sectors[node.B()];
-                float dif_s, dif_t;
-                projection.A(new F(node.B(), node.C()), out dif_s, out dif_t);
-                G localPosition = projection.A(dif_s, dif_t, 0);
-
-                B frustumTransform = BuildTransform(node, localPosition, dif_s, dif_t);
-
-                CF sphere;
-                CF boundingSphere = terrainSector.get_boundingSphere();
-                sphere = new CF(G.A(boundingSphere.iz, frustumTransform), node.E() * terrainSector.get_boundingSphere().A());
-
-                // Nodes whose bounding sphere is classified as B against the frustum planes are
-                // skipped.
-                if (WE.A(frustum.L(), sphere) == WE.VE.B)
-                {
-                    continue;
-                }
-                // Nodes at or behind the viewer on the bj axis that also pass the test against the
-                // planet sphere ayf are skipped, culling scenery hidden by the curvature.
-                if (localPosition.bj >= 0f && WE.A(sphere, RAB.ayf, frustum.I()))
-                {
-                    continue;
-                }
-
-                AddNode(terrainSector, frustumTransform);
-            }
-        }
-
-        public void A(ZF graphics)
-        {
-            if (UW.A != UW.TW.C)
-            {
-                return;
-            }
-            foreach (SAB node in visibleNodes)
-            {
-                node.A(graphics);
-            }
-        }
-
-        private bool IsNear(JY node, F offset)
-        {
-            // Only nodes within 8 columns of the current map offset are drawn. The distance is
-            // taken on s only.
-            float dif_s = RE.K(node.B() - offset.at);
-            return dif_s <= MaxLateralDistance;
-        }
-
-        private B BuildTransform(JY node, G localPosition, float dif_s, float dif_t)
-        {
-            B transformation = B.M(B.M(B.M(B.E(node.E()), B.D(-node.D())), B.ag(-dif_t)), B.C(-dif_s));
-            transformation.F(localPosition);
-            return transformation;
-        }
-
-        private void AddNode(QZ terrainSector, B transformation)
-        {
-            SAB node = terrainSector.A();
-            node.transformation = transformation;
-            visibleNodes.Add(node);
-        }
-
-        public void C()
-        {
-            for (int j = 0; j < sectors.Length; j++)
-            {
-                QZ terrainSector = sectors[j];
-                terrainSector.F();
-            }
-        }
-    }
-
-    public sealed class RAB
-    {
-        public const float ayb = 150f;
-
-        private FY driver;
-
-        private UZ terrainFactory;
-
-        private int[] tileMap;
-
-        private const int VisibleColumns = 10, VisibleRows = 6, MinS = -5, MinT = -3, MaxS = 5, VerticesPerSide = 3, TileCount = 60, QuadsPerSide = 2;
-
-        private int firstS, firstT;
-
-        private IY trackGrid;
-
-        private F mapOffset, startOffset;
-
-        private PAB projection;
-
-        private QAB scenery;
-
-        private YF groundMesh;
-
-        public static CF ayf = new CF(new G(0, 0, -3000f), 3000f);
-
-        public RAB(TJB textures, UZ terrainFactory, int[] tileMap, IY y, QZ[] terrainSectors)
-        {
-            this.tileMap = tileMap;
-            this.terrainFactory = terrainFactory;
-            trackGrid = y;
-            scenery = new QAB(terrainSectors);
-            projection = new PAB(ayf.A(), ayb);
-            CreateGroundMesh(textures);
-        }
-
-        private void CreateGroundMesh(TJB textures)
-        {
-            groundMesh = textures.D().A().C(terrainFactory.B(), XOB.A(24598));
-            // The sizes match the loops: 60 tiles * 9 vertices = 540, and 60 tiles * 4 quads * 6
-            // indices = 1440. 60 is VisibleColumns * VisibleRows.
-            groundMesh.B(540, 1440);
-
-            int i = 0;
-            int q = 0;
-
-            for (int off_s = 0; off_s < TileCount; off_s++)
-            {
-                for (int j = 0; j < QuadsPerSide; j++)
-                {
-                    for (int off_t = 0; off_t < QuadsPerSide; off_t++)
-                    {
-                        groundMesh.C(i++, q + off_t + (j * VerticesPerSide));
-                        groundMesh.C(i++, q + off_t + 1 + (j * VerticesPerSide));
-                        groundMesh.C(i++, q + off_t + 1 + (j + 1) * VerticesPerSide);
-                        groundMesh.C(i++, q + off_t + j * VerticesPerSide);
-                        groundMesh.C(i++, q + off_t + 1 + (j + 1) * VerticesPerSide);
-                        groundMesh.C(i++, q + off_t + (j + 1) * VerticesPerSide);
-                    }
-                }
-                // Each tile owns a separate 3x3 vertex block, with vertices not shared between
-                // tiles, so that each tile can take its own texture coordinates.
-                q += VerticesPerSide * VerticesPerSide;
-            }
-
-            BuildVertices(projection);
-        }
-
-        private void BuildVertices(PAB projection)
-        {
-            int i = 0;
-            F o;
-            o = default(F);
-            // The vertex order, rows t and then columns s with 3x3 in each, must match the order
-            // in UpdateTexCoords, which fills 6 rows of 10 tiles.
-            for (int t = -VerticesPerSide; t < VerticesPerSide; t++)
-            {
-                for (int s = MinS; s < MaxS; s++)
-                {
-                    for (int dif_t = 0; dif_t < VerticesPerSide; dif_t++)
-                    {
-                        o.au = t + (dif_t / 2f);
-                        for (int dif_s = 0; dif_s < VerticesPerSide; dif_s++)
-                        {
-                            o.at = s + (dif_s / 2f);
-
-                            float longitude, latitude;
-                            projection.A(o, out longitude, out latitude);
-                            G vertex = projection.A(longitude, latitude, 0);
-
-                            groundMesh.D(i, ref vertex);
-                            ++i;
-                        }
-                    }
-                }
-            }
-            groundMesh.F();
-        }
-
-        public void A(F mapOffset)
-        {
-            startOffset = mapOffset;
-        }
-
-        public void A(FY driver)
-        {
-            this.driver = driver;
-            scenery.A(driver);
-        }
-
-        private void SetMapOffset(F mapOffset)
-        {
-            this.mapOffset = mapOffset;
-            projection.mapOffset = mapOffset;
-        }
-
-        public void A(BI gameTime, LF frustum)
-        {
-            AY carPosition = driver.cdq().cdn();
-            // The car position is converted to map units relative to the start offset and wrapped
-            // by the track grid.
-            F mapOffset = new F(trackGrid.A(carPosition.A() - (startOffset.at / projection.A())), trackGrid.B(carPosition.B() - (startOffset.au / projection.A())));
-            SetMapOffset(mapOffset);
-            UpdateGround();
-            scenery.A(gameTime.D(), projection, frustum);
-        }
-
-        private void UpdateGround()
-        {
-            int s = ((int)mapOffset.at) + MinS;
-            int t = ((int)mapOffset.au) + MinT;
-            // The texture coordinates are rewritten only when the integer tile under the car
-            // changes. Between those changes, movement within a tile is done by rotating the mesh.
-            if (s != firstS || t != firstT)
-            {
-                firstS = s;
-                firstT = t;
-                UpdateTexCoords();
-            }
-
-            float dif_s, dif_t;
-            projection.A(out dif_s, out dif_t);
-
-            // Rotates the ground about the sphere centre: it translates the centre to the origin,
-            // applies the two angles, then translates back.
-            B transformation = B.bzf(G.E(ayf.iz));
-            transformation = B.M(transformation, B.ag(dif_t));
-            transformation = B.M(transformation, B.C(dif_s));
-            transformation = B.M(transformation, B.bzf(ayf.iz));
-            groundMesh.set_transformation(transformation);
-        }
-
-        private void UpdateTexCoords()
-        {
-            IY track = driver.cdp().ars;
-            int first = firstS + VisibleColumns;
-            int len = firstT + VisibleRows;
-
-            int i = 0;
-            for (int t = firstT; t < len; t++)
-            {
-                for (int s = firstS; s < first; s++)
-                {
-                    int trackS = (int)track.A(s);
-                    int trackT = (int)track.B(t);
-                    // tileMap is indexed row-major with the grid width aru. trackS and trackT are
-                    // wrapped through the grid A/B before indexing.
-                    int trackValue = tileMap[trackS + (trackT * track.aru)];
-                    AG tileBounds = terrainFactory.A()[trackValue].A();
-                    // Each tile is split into halves so that its 3x3 vertices span the texture
-                    // bounds. The t axis runs from jy to jx.
-                    float dif_s = ((tileBounds.jy.at - tileBounds.jx.at) / 2f);
-                    float dif_t = ((tileBounds.jx.au - tileBounds.jy.au) / 2f);
-                    for (int y = 0; y < VerticesPerSide; y++)
-                    {
-                        float off_t = tileBounds.jy.au + (y * dif_t);
-                        for (int x = 0; x < VerticesPerSide; x++)
-                        {
-                            float off_s = tileBounds.jx.at + (x * dif_s);
-
-                            groundMesh.E(i, off_s, off_t);
-                            ++i;
-                        }
-                    }
-                }
-            }
-            groundMesh.G();
-        }
-
-        public void A(ZF graphics)
-        {
-            graphics.C(groundMesh, B.A());
-            scenery.A(graphics);
-        }
-
-        public void C()
-        {
-            scenery.C();
-        }
-    }
-
-    public sealed class SAB
-    {
-        private QZ node;
-
-        private B transformationValue;
-
-        private string nameValue;
-
-        public SAB(QZ node)
-        {
-            this.node = node;
-        }
-
-        public B transformation
-        {
-            get
-            {
-                return transformationValue;
-            }
-            set
-            {
-                transformationValue = value;
-            }
-        }
-
-        public string name
-        {
-            get
-            {
-                return nameValue;
-            }
-            set
-            {
-                nameValue = value;
-            }
-        }
-
-        public void A(ZF graphics)
-        {
-            node.E(graphics, transformation);
-        }
-    }
-
     public sealed class TAB : DY, KAB
     {
         private const float LateralStiffness = 2.5f;
@@ -1450,6 +928,11 @@ namespace A
         {
             visual = (BL)graphics;
         }
+
+        public ZI D()
+        {
+            return new WAB(cloud);
+        }
     }
 
     internal sealed class XAB : ZI
@@ -1485,11 +968,16 @@ namespace A
         {
             visual = graphics;
         }
+
+        public ZI D()
+        {
+            return new XAB(boundaryOffset);
+        }
     }
 
     public sealed class YAB : KE
     {
-        private EV scene;
+        private ShopDialog scene;
 
         private II resources;
 
@@ -1498,9 +986,9 @@ namespace A
             NK environment = gameServices.H();
             resources = XL.A(XOB.A(24613) + name.B);
 
-            scene = EV.VJ(environment, RI.PI.A, resources);
+            scene = ShopDialog.Create(environment, RI.PI.A, resources);
 
-            GV backgroundNode = scene.VJ().main.sky;
+            ShopSky backgroundNode = scene.mainLayout.main.sky;
             BL backgroundElement = (BL)backgroundNode.gradient.elementVisual;
             string backgroundFile = XOB.A(24622) + name.A;
             backgroundElement.VJ(resources.B(backgroundFile + XOB.A(24635)));
@@ -1511,7 +999,7 @@ namespace A
             OI layersRoot = scene.mw.A();
             ApplyPath(layersRoot, XOB.A(24613) + name.B);
 
-            scene.VJ().A();
+            scene.mainLayout.RefreshDialog();
         }
 
         private void ApplyPath(OI rootNode, string text)
@@ -1519,7 +1007,7 @@ namespace A
             if (rootNode.elementVisual is BL)
             {
                 BL backgroundElement = (BL)rootNode.elementVisual;
-                backgroundElement.VJ = text;
+                backgroundElement.atlasName = text;
             }
 
             int j = rootNode.VJ().D();
@@ -1530,9 +1018,9 @@ namespace A
             }
         }
 
-        private void AddClouds(UAB name, GV backgroundNode, OK environment)
+        private void AddClouds(UAB name, ShopSky backgroundNode, OK environment)
         {
-            IV cloudList = backgroundNode.clouds;
+            ShopClouds cloudList = backgroundNode.clouds;
             OI cloudSource = cloudList.cloudRef;
 
             int cloudIndex = 0;
@@ -1541,16 +1029,16 @@ namespace A
                 OI node = cloudSource.VJ(environment);
                 node.name = XOB.A(24660) + cloudIndex++;
                 ((BL)node.elementVisual).VJ(resources.B(XOB.A(24622) + cloud.A));
-                node.VJ = new WAB(cloud);
+                node.bounds = new WAB(cloud);
                 ((OI)cloudList).VJ().A(node);
             }
             ((OI)cloudList).VJ().B(cloudSource);
         }
 
-        private void SetupBackground(UAB name, GV backgroundNode, string backgroundFile)
+        private void SetupBackground(UAB name, ShopSky backgroundNode, string backgroundFile)
         {
             ((BL)backgroundNode.background.elementVisual).VJ(resources.B(backgroundFile + XOB.A(24671)));
-            backgroundNode.background.VJ = new XAB(name.azc);
+            backgroundNode.background.bounds = new XAB(name.azc);
         }
 
         public void Z(BI gameTime)

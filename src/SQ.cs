@@ -72,12 +72,12 @@ namespace A {
 		public override OI UC(OK layout) {
 			this.id = 27;
 			this.name = "UpGroup";
-			base.VJ = true;
+			base.enabled = true;
 			this.clipChildren = false;
 			this.color = new NF(1F, 1F, 1F, 1F);
 			this.elementVisual = YK.A;
 			// Fills the parent, inset by 1 on every side.
-			base.VJ = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {1F, 1F, -1F, -1F});
+			base.bounds = new SK(new float[] {0F, 0F, 1F, 1F}, new float[] {1F, 1F, -1F, -1F});
 			base.VJ(new EJ());
 			this.groupLeft = new TQ(this.interfacePageContent);
 			this.groupLeft.UC(layout);
@@ -93,8 +93,8 @@ namespace A {
 			base.VJ().A(this.groupRight);
 			// Subscribes before dispatching "click", so this element's own dispatch below fills
 			// the lists as soon as it is built.
-			this.AB("click", new global::System.EventHandler<JI>(this.VJ));
-			this.FD(new JI("click"));
+			this.AB(XOB.A(13358), new global::System.EventHandler<JI>(this.VJ));
+			this.FD(new JI(XOB.A(13358)));
 			return this;
 		}
 		
@@ -141,11 +141,11 @@ namespace A {
 		/// gauges already on screen do not replay the animation.
 		/// </summary>
 		public void UG(){
-			base.VJ = true;
+			base.enabled = true;
 			foreach(OI element in this.fullHudElements) {
-				if(!element.VJ){
-					element.VJ = true;
-					element.VJ(element.cbx("show"));				
+				if(!element.enabled){
+					element.enabled = true;
+					element.VJ(element.cbx(XOB.A(17022)));				
 				}
 			}
 			// Always sets the ranking group flag to true after showing, whatever the mode was.
@@ -198,11 +198,11 @@ namespace A {
 			public void Hide() {
 				// Visibility is turned off only in the completion callback, so the element stays
 				// drawn while it slides out.
-				element.WJ(element.cbx("hide"), new System.Action(this.OnHidden));				
+				element.WJ(element.cbx(XOB.A(17031)), new System.Action(this.OnHidden));				
 			}
 			
 			private void OnHidden() {
-				this.element.VJ = false;
+				this.element.enabled = false;
 			}
 		}
 	}

@@ -3,24 +3,38 @@ using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
-	/// A ranking as the server sends it: the lines in rank order (A) and the player's own rank (C).
+	/// One ranking as the ranking service hands it over: the entries in ranking order and the
+	/// player's own rank. The server sends it in Q form.
 	/// </summary>
 	[V(2847012117u)]
 	public sealed class XIB : T
 	{
 		[R(1), U(new Type[] { typeof(BHB) })]
-		public List<BHB> entries = new List<BHB>();
-		[R(2)]
-		public int rank;
+		private readonly System.Collections.Generic.List<BHB> entries;
 
-		public List<BHB> A()
+		[R(2)]
+		private readonly int playerRank;
+
+		public XIB(System.Collections.Generic.List<BHB> entries, int playerRank)
 		{
-			return this.entries;
+			this.entries = entries;
+			this.playerRank = playerRank;
 		}
 
+		/// <summary>
+		/// The entries, first place first.
+		/// </summary>
+		public System.Collections.Generic.List<BHB> A()
+		{
+			return entries;
+		}
+
+		/// <summary>
+		/// The player's rank.
+		/// </summary>
 		public int C()
 		{
-			return this.rank;
+			return playerRank;
 		}
 
 		Type[][] T.A()

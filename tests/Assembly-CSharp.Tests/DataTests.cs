@@ -169,7 +169,7 @@ namespace Tests
 		private static T Load<T>(JX file)
 		{
 			Assert.Equal(typeof(T), file.apk);
-			return Read<T>(File.ReadAllBytes(Path.Combine(DataFolder(), "server", file.B)));
+			return Read<T>(File.ReadAllBytes(Path.Combine(DataFolder(), "#3489server", file.B + "#3407")));
 		}
 
 		[Fact]
