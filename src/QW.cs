@@ -130,10 +130,10 @@ namespace A {
 					continue;
 				}
 				if (line.Contains(XOB.A(4422))) {
-					// Splitting on every '=' means text after a second '=' is dropped.
-					string[] parts = line.Split(new char[] {
-						'='
-					});
+					// Splitting on every separator means text after a second separator is dropped.
+					string[] parts = line.Split(new string[] {
+						XOB.A(4422)
+					}, StringSplitOptions.None);
 					string key = parts[0].Trim();
 					string text = parts[1].Trim();
 					// Fields are looked up before properties, so a property is set only when no

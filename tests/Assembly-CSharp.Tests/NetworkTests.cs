@@ -245,10 +245,16 @@ namespace Tests
 		public void ServerRequestsCarryTheEncodedQueryAndRepliesArriveOnTheTick()
 		{
 			string oldUrl = QW.C;
+			string settings = Path.Combine(Path.GetTempPath(), "network-tests-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 			using (LocalGameServer server = new LocalGameServer(DataFolder(), 0))
 			try
 			{
-				QW.C = server.BaseUrl;
+				// The address comes from the developer settings file QW.ccz reads.
+				Directory.CreateDirectory(settings);
+				File.WriteAllText(settings + XOB.A(22249), "C" + XOB.A(4422) + server.BaseUrl + "\n");
+				Environment.SetEnvironmentVariable(XOB.A(22217), settings);
+				QW.ccz();
+				Assert.Equal(server.BaseUrl, QW.C);
 				JJB client = new JJB(new Memory(), new KF(new CLB(), QW.C), XOB.A(27297));
 				Recorder listener = new Recorder();
 				FF request = new FF(XOB.A(23329));
@@ -281,6 +287,8 @@ namespace Tests
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable(XOB.A(22217), null);
+				Directory.Delete(settings, true);
 				QW.C = oldUrl;
 			}
 		}
