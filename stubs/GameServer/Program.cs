@@ -6,7 +6,7 @@ namespace GameServer
 {
 	public static class Program
 	{
-		/// <summary>Arguments: [port (0 = any free one)] [data folder (default data)]. Runs until Enter or end of input.</summary>
+		/// <summary>Arguments: [port (0 = any free one)] [data folder (default data)]. Runs until Enter, or with no input until stopped.</summary>
 		public static void Main(string[] args)
 		{
 			int port = args.Length > 0 ? int.Parse(args[0]) : 0;
