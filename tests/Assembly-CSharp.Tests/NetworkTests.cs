@@ -106,10 +106,11 @@ namespace Tests
 			BNB bridge = new BNB();
 			SMB bus = new SMB(bridge.A(), bridge.B());
 			UG.A<ZMB>(bus);
+			GameObject host = new GameObject();
 			try
 			{
 				// ZNB's start message goes out on its fifth frame.
-				ZNB start = new GameObject().AddComponent<ZNB>();
+				ZNB start = host.AddComponent<ZNB>();
 				int before = AndroidJavaClass.calls.Count;
 				for (int i = 0; i < 4; i++)
 				{
@@ -137,6 +138,7 @@ namespace Tests
 			}
 			finally
 			{
+				UnityEngine.Object.Destroy(host);
 				Unregister<ZMB>();
 			}
 		}
