@@ -1,0 +1,9 @@
+namespace A
+{
+    public interface C
+    {
+        void A(H value);
+        
+        H B();
+    }
+}

@@ -1,0 +1,7 @@
+namespace A
+{
+    public interface CGB
+    {
+        void EI();
+    }
+}
