@@ -354,29 +354,12 @@ namespace A
 
         private WJB userDataStore;
     }
-    public delegate void BOB(MH oldState, MH newState);
-    
-    public interface BY
-    {
-        void GD();
-        
-        void HD();
-    }
     
     public interface C
     {
         void A(H value);
         
         H B();
-    }
-    
-    public interface CBB : MH
-    {
-        void YB();
-        
-        void ME();
-        
-        void NE();
     }
     
     public interface CGB
@@ -394,15 +377,6 @@ namespace A
     }
     
     public delegate void COB(HGB persistentData);
-    
-    public interface DBB : VD, NH, OH<CBB>
-    {
-        YW DD();
-        
-        void ED();
-        
-        void FD<TItem>(TItem item) where TItem : WD;
-    }
     
     public interface DEB
     {

@@ -56,7 +56,7 @@ namespace A {
 		
 		private static int LevelOf(HGB progress) {
 			VBB data = progress.bmy;
-			int level = data.VJ();
+			int level = data.Level();
 			return level;
 		}
 		

@@ -155,7 +155,7 @@ namespace A
 		{
 			// Full at 5% of the maximum: for example 3 of 100 gives 0.6, and 10 of 100 is clamped
 			// to 1. The result is undefined if the maximum is zero.
-			float num = w.OF () / w.NF () / 0.05f;
+			float num = (float)w.OF () / w.NF () / 0.05f;
 			bool flag = num > 1f;
 			float result;
 			if (flag) {

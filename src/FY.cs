@@ -112,7 +112,7 @@ namespace A
         /// </summary>
         private void ResetGame()
         {
-            ZE start = this.settings.VJ();
+            ZE start = this.settings.StartPoint();
             float startSpeed = this.settings.VJ();
             bool fromOrigin = (double)start.B == 0.0;
             if (fromOrigin)

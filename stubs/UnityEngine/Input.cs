@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not Unity): touch, mouse and key input, set by the host and by tests for each frame.
+// Stand-in for the Unity engine (not Unity): touch, mouse, key and sensor input, set by the host and by tests for each frame.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -22,7 +22,11 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None = 0,
-		Escape = 27
+		Escape = 27,
+		Space = 32,
+		Keypad0 = 256,
+		KeypadMinus = 269,
+		KeypadPlus = 270
 	}
 
 	/// <summary>
@@ -41,6 +45,11 @@ namespace UnityEngine
 		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		/// <summary>The characters typed this frame ('\b' backspace, '\n' return).</summary>
 		public static string inputString = "";
+		/// <summary>Keys held this frame.</summary>
+		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
+		/// <summary>The device's acceleration (gravity included), in g.</summary>
+		public static Vector3 acceleration;
+		public static readonly Compass compass = new Compass();
 
 		public static int touchCount
 		{
@@ -65,6 +74,11 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button)
 		{
 			return mouseUp.Contains(button);
+		}
+
+		public static bool GetKey(KeyCode key)
+		{
+			return keysHeld.Contains(key);
 		}
 
 		public static bool GetKeyDown(KeyCode key)

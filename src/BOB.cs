@@ -1,0 +1,4 @@
+namespace A
+{
+	public delegate void BOB(MH oldState, MH newState);
+}

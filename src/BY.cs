@@ -1,0 +1,9 @@
+namespace A
+{
+	public interface BY
+	{
+		void GD();
+
+		void HD();
+	}
+}

@@ -1,0 +1,11 @@
+namespace A
+{
+	public interface CBB : MH
+	{
+		void YB();
+
+		void ME();
+
+		void NE();
+	}
+}
