@@ -367,15 +367,6 @@ namespace A
         void EI();
     }
     
-    public interface CJB : TG
-    {
-        string X();
-        
-        void UI(string value);
-        
-        int YI();
-    }
-    
     public delegate void COB(HGB persistentData);
     
     public interface DEB
