@@ -4,21 +4,14 @@ namespace A
 	/// The in-game sub-state: it starts the run with the countdown (HZ) and the music, drives it
 	/// each tick (the hit slow motion LY, then FY on the game clock and the steering), pauses and
 	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and,
-	/// once the bird has spun away, goes on to it (DI). It shows the in-game HUD (JQ) with the run's
-	/// fuel, health, speed and coins, the countdown and the fever notice, and handles the HUD's
-	/// buttons (LCB).
+	/// once the bird has spun away, goes on to it (DI). It handles the HUD's buttons (LCB).
 	/// </summary>
-	public sealed class GDB : CBB, DY, BY, LCB, PFB
+	public sealed class GDB : CBB, DY, LCB, PFB
 	{
 		/// <summary>
 		/// Seconds the bird spins away after completion before the next level (OAB's period).
 		/// </summary>
 		private const float SpinTime = 1.5f;
-
-		/// <summary>
-		/// Seconds the countdown's last step (GO) stays up once the flight has started.
-		/// </summary>
-		private const float GoTime = 0.5f;
 
 		private FX owner;
 
@@ -34,14 +27,6 @@ namespace A
 
 		private float spinLeft;
 
-		private NK screen;
-
-		private JQ hud;
-
-		private int coins;
-
-		private float goLeft;
-
 		public GDB(FX owner, ABB game)
 		{
 			this.owner = owner;
@@ -52,15 +37,9 @@ namespace A
 		{
 			this.run = this.game.Run();
 			this.run.VJ((DY)this);
-			this.run.VJ((BY)this);
 			this.game.Stats().Z();
 			this.run.GE();
 			this.run.VJ(new HZ(this.run, false));
-			this.screen = this.game.Host().H();
-			this.hud = JQ.VJ(this.screen, RI.PI.A);
-			// Set before the HUD is first shown, so the first touch reaches the game.
-			this.hud.VJ().ahr = this;
-			this.hud.VJ().main.gaugeGroup.groupLeft.speedGroup.VJ();
 			this.owner.FD<BBB>(new BBB(XOB.A(23065)));
 		}
 
@@ -73,9 +52,6 @@ namespace A
 			GameClock clock = this.game.Clock();
 			this.run.cdr().Z();
 			this.run.Z(clock, this.game.Steering());
-			this.goLeft -= clock.D();
-			this.ShowRun();
-			this.screen.D(this.hud, clock.D());
 			if (this.completed && !this.ended)
 			{
 				this.spinLeft -= clock.D();
@@ -87,51 +63,17 @@ namespace A
 			}
 		}
 
-		/// <summary>
-		/// The HUD's gauges, the countdown step (3, 2, 1 over HZ's 1.5 seconds, then GO) and the
-		/// coin count.
-		/// </summary>
-		private void ShowRun()
-		{
-			KQ main = this.hud.VJ().main;
-			TQ left = main.gaugeGroup.groupLeft;
-			GDB.Show(left.energyGaugeInstance.A, this.run.cdy().OF(), this.run.cdy().NF());
-			GDB.Show(left.healthGaugeInstance.A, this.run.cdu().OF(), this.run.cdu().NF());
-			GDB.Show(left.speedGroup.speedGaugeInstance.A, this.run.VJ().cdh(), this.game.Stats().GF());
-			GDB.Show(main.gaugeGroup.groupMiddleLeft.coinGaugeInstance.A, this.coins, this.coins);
-			HZ countdown = this.run.SC() as HZ;
-			float elapsed = countdown == null ? 0f : countdown.VJ();
-			main.countDown.enabled = countdown != null || this.goLeft > 0f;
-			main.countDown.countDown3.enabled = countdown != null && elapsed < 0.5f;
-			main.countDown.countDown2.enabled = countdown != null && elapsed >= 0.5f && elapsed < 1f;
-			main.countDown.countDown1.enabled = countdown != null && elapsed >= 1f;
-			main.countDown.countDownGO.enabled = countdown == null && this.goLeft > 0f;
-		}
-
-		private static void Show(ZP.YP gauge, float value, float maximum)
-		{
-			gauge.main.gauge.VJ(value, maximum);
-			((ZK)gauge.main.gauge.caracLevel.elementVisual).text = value.ToString();
-		}
-
 		public void I()
 		{
 			if (this.run != null)
 			{
 				this.run.WJ((DY)this);
-				this.run.WJ((BY)this);
-			}
-			if (this.hud != null)
-			{
-				this.screen.E(this.hud);
 			}
 			this.YB();
 		}
 
 		public void YB()
 		{
-			this.hud = null;
-			this.screen = null;
 			this.run = null;
 			this.game = null;
 			this.owner = null;
@@ -184,12 +126,8 @@ namespace A
 			UG.A<AKB>().E(value);
 		}
 
-		/// <summary>
-		/// The countdown is over: GO shows for a moment.
-		/// </summary>
 		public void OD()
 		{
-			this.goLeft = GDB.GoTime;
 		}
 
 		public void PD()
@@ -198,7 +136,6 @@ namespace A
 
 		public void QD(string text)
 		{
-			this.coins++;
 		}
 
 		public void RD(float value)
@@ -240,19 +177,6 @@ namespace A
 
 		public void YD()
 		{
-		}
-
-		/// <summary>
-		/// Fever: the HUD's fever arrows show while it lasts.
-		/// </summary>
-		public void GD()
-		{
-			this.hud.VJ().main.notifications.VJ(true);
-		}
-
-		public void HD()
-		{
-			this.hud.VJ().main.notifications.VJ(false);
 		}
 
 		/// <summary>
