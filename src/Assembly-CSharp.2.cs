@@ -49,6 +49,7 @@ public sealed class Main : MonoBehaviour
         this.log.B(XOB.A(42834));
         try
         {
+            QW.ccz();
             YG yg = new YG();
             UG.A<YG>(yg);
             VH vh = new VH();
@@ -106,7 +107,7 @@ public sealed class Main : MonoBehaviour
         // 320 gives 1.
         float bx = (float)((gl.B >= 480) ? 2 : 1);
         I.bx = bx;
-        NG.UIResolution uiresolution = (gl.B >= 480) ? NG.UIResolution.B : NG.UIResolution.A;
+        NG.UIResolution uiresolution = (gl.B >= 480) ? NG.UIResolution.HD : NG.UIResolution.LD;
         NG ng = new NG(uiresolution, false);
         this.log.B(XOB.A(42966) + ng);
         return ng;

@@ -20,7 +20,7 @@ namespace A
 		{
 			this.resources = new GameResources(gameVersion, uiSettings);
 			this.platform = new PlatformInfo(gameVersion);
-			this.ui = new UIEnvironment(resources.UIResources());
+			this.ui = new UIEnvironment(new UiResources(resources.GC()));
 		}
 		public AI A()
 		{
