@@ -7,15 +7,15 @@ namespace com.cosmos.mmpsys {
 	/// Stream layout is a float array then a label array, each as an Int32 count followed by
 	/// elements; labels are written as Int32 but held as floats.
 	/// </summary>
-	public sealed class MessageFieldValueStaticPositionReader : MessageElementReader {
-		public const string TYPE_NAME = "StaticPosition";
+	public sealed class MessageFieldValueStaticPositionReader : BD {
+		public static readonly string TYPE_NAME = XOB.A(2897);
 		
-		public static System.Type VALUE_TYPE = typeof(StaticPosition);
+		public static System.Type VALUE_TYPE = typeof(SK);
 		
-		public void write(object castable, BinaryWriter writer) {
-			StaticPosition visual = (StaticPosition)castable;
-			writeFloatArray(visual.xPosition, writer);
-			writeIntArray(visual.labelId, writer);
+		public void A(object castable, BinaryWriter writer) {
+			SK visual = (SK)castable;
+			writeFloatArray(visual.se, writer);
+			writeIntArray(visual.sf, writer);
 		}
 		
 		private void writeFloatArray(float[] xPosition, BinaryWriter writer) {
@@ -35,10 +35,10 @@ namespace com.cosmos.mmpsys {
 			}
 		}
 		
-		public object read(BinaryReader reader) {
+		public object B(BinaryReader reader) {
 			float[] xPosition = readFloatArray(reader);
 			float[] labelId = readIntArray(reader);
-			return new StaticPosition(xPosition, labelId);
+			return new SK(xPosition, labelId);
 		}
 		
 		/// <summary>
@@ -73,16 +73,16 @@ namespace com.cosmos.mmpsys {
 		}
 	}
 
-	public sealed class MessageFvbsStringWriter : MessageElementReader {
-		public const string TYPE_NAME = "String";
+	public sealed class MessageFvbsStringWriter : BD {
+		public static readonly string TYPE_NAME = XOB.A(2772);
 		
 		public static System.Type VALUE_TYPE = typeof(string);
 		
-		public void write(object castable, BinaryWriter writer) {
+		public void A(object castable, BinaryWriter writer) {
 			writer.Write((string)castable);
 		}
 		
-		public object read(BinaryReader reader) {
+		public object B(BinaryReader reader) {
 			return reader.ReadString();
 		}
 	}
@@ -91,65 +91,64 @@ namespace com.cosmos.mmpsys {
 	/// Both alignments are written by enum name, so renaming an enum member breaks data already
 	/// written.
 	/// </summary>
-	public sealed class MessageFvbsEnumWriter : MessageElementReader {
-		public const string TYPE_NAME = "TextAlign";
+	public sealed class MessageFvbsEnumWriter : BD {
+		public static readonly string TYPE_NAME = XOB.A(2926);
 		
-		public static System.Type VALUE_TYPE = typeof(TextAlign);
+		public static System.Type VALUE_TYPE = typeof(EK);
 		
-		public void write(object castable, BinaryWriter writer) {
-			TextAlign textAlign = (TextAlign)castable;
+		public void A(object castable, BinaryWriter writer) {
+			EK textAlign = (EK)castable;
 			writer.Write(textAlign.horizontalAlign.ToString());
 			writer.Write(textAlign.verticalAlign.ToString());
 		}
 		
-		public object read(BinaryReader reader) {
-			TextAlign textAlign = new TextAlign();
-			textAlign.horizontalAlign = (TextAlign.HorizontalAlign) Enum.Parse(typeof(TextAlign.HorizontalAlign), reader.ReadString());
-			textAlign.verticalAlign = (TextAlign.VerticalAlign) Enum.Parse(typeof(TextAlign.VerticalAlign), reader.ReadString());
-			return textAlign;
+		public object B(BinaryReader reader) {
+			EK.HorizontalAlign horizontalAlign = (EK.HorizontalAlign) Enum.Parse(typeof(EK.HorizontalAlign), reader.ReadString());
+			EK.VerticalAlign verticalAlign = (EK.VerticalAlign) Enum.Parse(typeof(EK.VerticalAlign), reader.ReadString());
+			return new EK(horizontalAlign, verticalAlign);
 		}
 	}
 
-	public sealed class MessageFvbsImageScaleWriter : MessageElementReader {
-		public const string TYPE_NAME = "ImageScale";
+	public sealed class MessageFvbsImageScaleWriter : BD {
+		public static readonly string TYPE_NAME = XOB.A(2958);
 		
-		public static System.Type VALUE_TYPE = typeof(ImageScale);
+		public static System.Type VALUE_TYPE = typeof(XK);
 		
-		public void write(object castable, BinaryWriter writer) {
-			ImageScale scale = (ImageScale)castable;
-			writer.Write(scale.x);
-			writer.Write(scale.y);
+		public void A(object castable, BinaryWriter writer) {
+			XK scale = (XK)castable;
+			writer.Write(scale.A);
+			writer.Write(scale.B);
 		}
 		
-		public object read(BinaryReader reader) {
+		public object B(BinaryReader reader) {
 			float x = reader.ReadSingle();
 			float y = reader.ReadSingle();
-			return new ImageScale(x, y);
+			return new XK(x, y);
 		}
 	}
 
 	/// <summary>
 	/// Order is position x, position y, size x, size y, and read must keep that same order.
 	/// </summary>
-	public sealed class MessageFvbsUVRectWriter : MessageElementReader {
-		public const string TYPE_NAME = "UVRect";
+	public sealed class MessageFvbsUVRectWriter : BD {
+		public static readonly string TYPE_NAME = XOB.A(2945);
 		
 		public static System.Type VALUE_TYPE = typeof(UVRect);
 		
-		public void write(object castable, BinaryWriter writer) {
+		public void A(object castable, BinaryWriter writer) {
 			UVRect rect = (UVRect)castable;
-			writer.Write(rect.position.x);
-			writer.Write(rect.position.y);
-			writer.Write(rect.size.x);
-			writer.Write(rect.size.y);
+			writer.Write(rect.position.at);
+			writer.Write(rect.position.au);
+			writer.Write(rect.size.at);
+			writer.Write(rect.size.au);
 		}
 		
-		public object read(BinaryReader reader) {
+		public object B(BinaryReader reader) {
 			float x = reader.ReadSingle();
 			float y = reader.ReadSingle();
 			float width = reader.ReadSingle();
 			float height = reader.ReadSingle();
-			return new UVRect(new FloatPair(x, y), new FloatPair(width, height));
+			return new UVRect(new F(x, y), new F(width, height));
 		}
 	}
 }
