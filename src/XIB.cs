@@ -1,13 +1,18 @@
+using System;
+using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
 	/// One ranking as the ranking service hands it over: the entries in ranking order and the
-	/// player's own rank.
+	/// player's own rank. The server sends it in Q form.
 	/// </summary>
-	public sealed class XIB
+	[V(2847012117u)]
+	public sealed class XIB : T
 	{
+		[R(1), U(new Type[] { typeof(BHB) })]
 		private readonly System.Collections.Generic.List<BHB> entries;
 
+		[R(2)]
 		private readonly int playerRank;
 
 		public XIB(System.Collections.Generic.List<BHB> entries, int playerRank)
@@ -30,6 +35,19 @@ namespace A
 		public int C()
 		{
 			return playerRank;
+		}
+
+		Type[][] T.A()
+		{
+			return new Type[][]
+			{
+				null,
+				new Type[]
+				{
+					typeof(BHB)
+				},
+				null
+			};
 		}
 	}
 }
