@@ -151,6 +151,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void BirdPositionWithoutAGameIsAnsweredOnTheLink()
+		{
+			Wire wire = new Wire();
+			new WX().K(new MessageBytes(XOB.A(23503), Payload(w => { w.Write(XOB.A(23518)); w.Write(1f); w.Write(2f); })), wire);
+
+			Assert.Equal(XOB.A(23543), wire.sent[0].getId());
+			Assert.Equal(XOB.A(23554), wire.sent[0].copyReader().ReadString());
+		}
+
+		[Fact]
 		public void FileLoadRegisterLoadsFilesOverMessages()
 		{
 			Wire wire = new Wire();
