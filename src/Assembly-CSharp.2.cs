@@ -403,17 +403,4 @@ namespace A
         
         void FD<TItem>(TItem item) where TItem : WD;
     }
-    
-    public interface DEB
-    {
-        void GH();
-        
-        System.Collections.Generic.List<BEB> NH();
-        
-        void OH(DGB item);
-        
-        int PH();
-        
-        int QH();
-    }
 }
