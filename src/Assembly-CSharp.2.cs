@@ -384,15 +384,6 @@ namespace A
         void EI();
     }
     
-    public interface CJB : TG
-    {
-        string X();
-        
-        void UI(string value);
-        
-        int YI();
-    }
-    
     public delegate void COB(HGB persistentData);
     
     public interface DBB : VD, NH, OH<CBB>

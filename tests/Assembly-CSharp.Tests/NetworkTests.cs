@@ -75,7 +75,7 @@ namespace Tests
 			{
 				dir = dir.Parent;
 			}
-			return Path.Combine(dir.FullName, "data", "server");
+			return Path.Combine(dir.FullName, "data");
 		}
 
 		/// <summary>Runs the main-thread tick until the listener has an answer (at most 10 s).</summary>
@@ -106,10 +106,11 @@ namespace Tests
 			BNB bridge = new BNB();
 			SMB bus = new SMB(bridge.A(), bridge.B());
 			UG.A<ZMB>(bus);
+			GameObject host = new GameObject();
 			try
 			{
 				// ZNB's start message goes out on its fifth frame.
-				ZNB start = new GameObject().AddComponent<ZNB>();
+				ZNB start = host.AddComponent<ZNB>();
 				int before = AndroidJavaClass.calls.Count;
 				for (int i = 0; i < 4; i++)
 				{
@@ -137,6 +138,7 @@ namespace Tests
 			}
 			finally
 			{
+				UnityEngine.Object.Destroy(host);
 				Unregister<ZMB>();
 			}
 		}
@@ -245,10 +247,16 @@ namespace Tests
 		public void ServerRequestsCarryTheEncodedQueryAndRepliesArriveOnTheTick()
 		{
 			string oldUrl = QW.C;
+			string settings = Path.Combine(Path.GetTempPath(), "network-tests-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 			using (LocalGameServer server = new LocalGameServer(DataFolder(), 0))
 			try
 			{
-				QW.C = server.BaseUrl;
+				// The address comes from the developer settings file QW.ccz reads.
+				Directory.CreateDirectory(settings);
+				File.WriteAllText(settings + XOB.A(22249), "C" + XOB.A(4422) + server.BaseUrl + "\n");
+				Environment.SetEnvironmentVariable(XOB.A(22217), settings);
+				QW.ccz();
+				Assert.Equal(server.BaseUrl, QW.C);
 				JJB client = new JJB(new Memory(), new KF(new CLB(), QW.C), XOB.A(27297));
 				Recorder listener = new Recorder();
 				FF request = new FF(XOB.A(23329));
@@ -266,15 +274,23 @@ namespace Tests
 				Assert.IsType<SW>(listener.received[0]);
 				Assert.Equal(XOB.A(23329) + XOB.A(4419) + XOB.A(23362) + XOB.A(4422) + TL.A(XOB.A(22910)), server.requests[0]);
 
+				// The ranking (YIB) comes from the server the same way.
+				XIB ranking = null;
+				new TIB(client).VI(delegate(XIB r) { ranking = r; }, delegate(string e) { });
+				TickUntil(client, () => ranking != null);
+				Assert.Empty(ranking.A());
+
 				client.WJ("boom at line 1");
-				for (int i = 0; i < 100 && server.requests.Count < 2; i++)
+				for (int i = 0; i < 100 && server.requests.Count < 3; i++)
 				{
 					Thread.Sleep(10);
 				}
-				Assert.Equal("crashReport" + XOB.A(4419) + "report" + XOB.A(4422) + "boom+at+line+1", server.requests[1]);
+				Assert.Equal("crashReport" + XOB.A(4419) + "report" + XOB.A(4422) + "boom+at+line+1", server.requests[2]);
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable(XOB.A(22217), null);
+				Directory.Delete(settings, true);
 				QW.C = oldUrl;
 			}
 		}
