@@ -38,7 +38,7 @@ namespace A
 			if (environment != null)
 			{
 				template.ccd(environment.B());
-				template.cby(0f, environment.C(), environment.B());
+				template.cby(0f, environment.C(), environment.B(), false);
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace A
 			}
 		}
 
-		internal override void cby(float time, MI context, NI provider)
+		internal override void cby(float time, MI context, NI provider, bool tick)
 		{
 			FL size = template.ZC();
 			float stepX = (direction == DJ.B) ? size.A + op : 0f;
@@ -93,7 +93,7 @@ namespace A
 			foreach (OI child in Snapshot())
 			{
 				MI place = new MI(new F(context.mg.at + stepX * index, context.mg.au + stepY * index), context.mh);
-				child.cby(time, place, provider);
+				child.cby(time, place, provider, tick);
 				index++;
 			}
 		}

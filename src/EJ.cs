@@ -164,11 +164,11 @@ namespace A
 		/// <summary>
 		/// Updates the children in the owner's rect.
 		/// </summary>
-		internal virtual void cby(float time, MI context, NI provider)
+		internal virtual void cby(float time, MI context, NI provider, bool tick)
 		{
 			foreach (OI child in Snapshot())
 			{
-				child.cby(time, context, provider);
+				child.cby(time, context, provider, tick);
 			}
 		}
 

@@ -158,16 +158,19 @@ namespace A
 		}
 
 		/// <summary>
-		/// Update of one frame: WC and the AJ event, then (if enabled) the layout in the parent
-		/// rect, the running animation, and the children.
+		/// Update of one frame (tick): WC and the AJ event, then (if enabled) the layout in the
+		/// parent rect, the running animation, and the children. Without tick only the layout.
 		/// </summary>
-		internal void cby(float time, MI parentRect, NI resources)
+		internal void cby(float time, MI parentRect, NI resources, bool tick)
 		{
-			WC(time);
-			string updateName = XOB.A(7118);
-			if (hasMessageChainListener(updateName))
+			if (tick)
 			{
-				FD(new AJ(updateName));
+				WC(time);
+				string updateName = XOB.A(7118);
+				if (hasMessageChainListener(updateName))
+				{
+					FD(new AJ(updateName));
+				}
 			}
 			if (!enabled)
 			{
@@ -192,7 +195,7 @@ namespace A
 				}
 			}
 			rect = area;
-			((EJ)container).cby(time, rect, resources);
+			((EJ)container).cby(time, rect, resources, tick);
 		}
 
 		/// <summary>

@@ -52,7 +52,7 @@ namespace A
 			mw.nk.M(this);
 			OI root = mw.A();
 			root.ccd(context.B());
-			root.cby(0f, context.C(), context.B());
+			root.cby(0f, context.C(), context.B(), false);
 		}
 
 		public void VC(float time)
@@ -78,7 +78,7 @@ namespace A
 			OI root = mw.A();
 			if (root != null)
 			{
-				root.cby(time, screen, provider);
+				root.cby(time, screen, provider, true);
 			}
 		}
 
