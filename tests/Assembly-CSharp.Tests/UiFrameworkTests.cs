@@ -182,5 +182,30 @@ namespace Tests
 			Assert.Equal(rest - Screen.width, left(), 3);
 			Assert.Equal(1, calls);
 		}
+
+		[Fact]
+		public void HubOpensAPanelWithItsButtonGroupsAndClosesItAfterItsAnimation()
+		{
+			UIEnvironment environment = new UIEnvironment(null);
+			XO hub = XO.VJ(environment, RI.PI.A);
+			XO.WO page = hub.VJ();
+			page.A((MDB)new Controller());
+			page.K();
+			Frame(hub, 0f, null);
+			page.A(XO.WO.TO.A);
+			Assert.True(page.main.startScreenInstance.enabled);
+			Assert.True(page.main.hubScreen.shopButton.enabled);
+			Assert.True(page.main.hubScreen.friendAddingButton.enabled);
+			Assert.False(page.main.hubScreen.shopButtonSmall.enabled);
+			Assert.False(page.main.hubScreen.refillEnergyButton.enabled);
+			int hidden = 0;
+			page.A(XO.WO.TO.A, () => hidden++);
+			Assert.False(page.main.startScreenInstance.C);
+			Frame(hub, 0.2f, null);
+			Assert.True(page.main.startScreenInstance.enabled);
+			Frame(hub, 0.2f, null);
+			Assert.False(page.main.startScreenInstance.enabled);
+			Assert.Equal(1, hidden);
+		}
 	}
 }
