@@ -15,14 +15,9 @@ namespace GameServer
 	/// A plain HTTP server on 127.0.0.1. A request is GET base + event + XOB.A(4419) + key +
 	/// XOB.A(4422) + value, then XOB.A(4425) before each further pair (KF.A), with '%' and '#'
 	/// escaped by CLB. Answers: the file refresh (XOB.A(23329)) with the named server file from the
-<<<<<<< HEAD
-	/// server data folder (data/#3489server, files named by their path tokens and XOB.A(3407), as the game's file loader reads them); the purchase confirmation (XOB.A(41912)) always "not confirmed"; the crash
-	/// report with an empty body. Anything else is 404.
-=======
 	/// data folder, where the game's file loader finds its shipped copy; the purchase confirmation
 	/// (XOB.A(41912)) always "not confirmed"; the crash report with an empty body; the ranking
 	/// (TIB.RankingEvent) with an empty one. Anything else is 404.
->>>>>>> network
 	/// </summary>
 	public sealed class LocalGameServer : IDisposable
 	{
@@ -155,12 +150,8 @@ namespace GameServer
 					// The client sends the name encoded by TL.A.
 					if (TL.A(file[0]) == value)
 					{
-<<<<<<< HEAD
-						string path = Path.Combine(dataFolder, file[1] + XOB.A(3407));
-=======
 						// Where the game's own file loader keeps the shipped copy (README, data files).
 						string path = Path.Combine(dataFolder, XOB.A(3489) + "server", file[1] + XOB.A(3407));
->>>>>>> network
 						return File.Exists(path) ? File.ReadAllBytes(path) : null;
 					}
 				}
