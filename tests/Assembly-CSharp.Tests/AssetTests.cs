@@ -26,10 +26,12 @@ namespace Tests
 			public UJB GJ() { return null; }
 		}
 
-		/// <summary>Keeps the collisions reported, by shape name.</summary>
-		private sealed class Recorder : SY
+		/// <summary>Keeps the collisions reported, by shape name, and the length of a file read.</summary>
+		private sealed class Recorder : SY, EG
 		{
 			public readonly List<string> shapes = new List<string>();
+			public long length = -1;
+			public void DC(BinaryReader reader) { length = reader.BaseStream.Length; }
 			public void AE(JY source, string typeName, string shapeName) { shapes.Add(shapeName); }
 		}
 
@@ -72,7 +74,11 @@ namespace Tests
 				XZ atlas = new XZ(resources, NF.B, XOB.A(7932));
 				TZ tile = atlas.IE("tile1" + XOB.A(3420));
 				UZ tiles = atlas.JE();
+				// The server data files are where WJB.DK and the folder loader look for them.
+				Recorder settings = new Recorder();
+				resources.A(resources.bsm.DK(XOB.A(22919)), settings);
 				runner.Z();
+				Assert.True(settings.length > 0);
 				int drawn = Graphics.drawCount;
 				coin.bsn.E(host.D(), global::A.B.A());
 				Assert.Equal(drawn + 1, Graphics.drawCount);
