@@ -12,7 +12,9 @@ public static class Program
 
 	/// <summary>
 	/// Usage: example SECONDS [INPUT_SCRIPT]. Each script line is "TIME ACTION [ARGS]":
-	/// pause, resume, quit, message TEXT (to onMessageFromSystem), and the input actions of Input.
+	/// pause, resume, quit, message TEXT (to onMessageFromSystem), tap X Y (a press, released the
+	/// next frame, at pixels from the top-left corner), back (the back key), type TEXT and enter
+	/// (on the open on-screen keyboard), tilt X Y Z (the accelerometer).
 	/// </summary>
 	public static int Main(string[] args)
 	{
@@ -46,6 +48,13 @@ public static class Program
 				next++;
 			}
 			GameObject.UpdateAll();
+			Input.ResetInputAxes();
+			if (releaseTap)
+			{
+				Input.mouseHeld.Remove(0);
+				Input.mouseUp.Add(0);
+				releaseTap = false;
+			}
 			Time.deltaTime = FrameStep;
 			Time.time += FrameStep;
 		}
@@ -53,6 +62,8 @@ public static class Program
 		Console.WriteLine("host: stopped at " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s" + (Application.quitRequested ? " (the game quit)" : ""));
 		return 0;
 	}
+
+	private static bool releaseTap;
 
 	private static void Feed(GameObject host, string[] step)
 	{
@@ -70,6 +81,32 @@ public static class Program
 				break;
 			case "message":
 				host.SendMessage("onMessageFromSystem", step.Length > 2 ? step[2] : "");
+				break;
+			case "tap":
+				string[] at = step[2].Split(' ');
+				Input.mousePosition = new Vector2(float.Parse(at[0], CultureInfo.InvariantCulture), Screen.height - float.Parse(at[1], CultureInfo.InvariantCulture));
+				Input.mouseDown.Add(0);
+				Input.mouseHeld.Add(0);
+				releaseTap = true;
+				break;
+			case "back":
+				Input.keysDown.Add(KeyCode.Escape);
+				break;
+			case "type":
+				if (TouchScreenKeyboard.current != null)
+				{
+					TouchScreenKeyboard.current.text = step.Length > 2 ? step[2] : "";
+				}
+				break;
+			case "enter":
+				if (TouchScreenKeyboard.current != null)
+				{
+					TouchScreenKeyboard.current.done = true;
+				}
+				break;
+			case "tilt":
+				string[] v = step[2].Split(' ');
+				Input.acceleration = new Vector3(float.Parse(v[0], CultureInfo.InvariantCulture), float.Parse(v[1], CultureInfo.InvariantCulture), float.Parse(v[2], CultureInfo.InvariantCulture));
 				break;
 		}
 	}
