@@ -207,5 +207,34 @@ namespace Tests
 			Assert.False(page.main.startScreenInstance.enabled);
 			Assert.Equal(1, hidden);
 		}
+
+		[Fact]
+		public void DragScrollsTheInventoryListWithinItsRange()
+		{
+			UIEnvironment environment = new UIEnvironment(null);
+			AS.ZR page = AS.VJ((RI)null, environment);
+			RI form = new RI(environment, RI.PI.A, null);
+			form.VJ(page);
+			form.YC();
+			GS list = page.main.inventoryPanel.inventoryItemsList.itemsBg;
+			List<BEB> items = new List<BEB>();
+			for (int i = 0; i < 50; i++)
+			{
+				items.Add(new BEB());
+			}
+			// 50 cards of 1 + 10 pixels give 550 pixels of content in 416 visible: 134 to scroll.
+			list.VJ(items);
+			Frame(form, 0f, null);
+			Func<float> first = () => environment.draws.C.Find(d => d.A == ((OI)list.itemsContainer).VJ().E(0).elementVisual).B.mg.at;
+			float start = first();
+			MI rect = list.bounds.B();
+			Vector2 press = new Vector2(rect.mg.at + 200f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
+			Frame(form, 0f, () => { Input.mousePosition = press; Input.mouseDown.Add(0); Input.mouseHeld.Add(0); });
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 100f, press.y); Input.mouseHeld.Add(0); });
+			Assert.Equal(start - 100f, first(), 3);
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 200f, press.y); Input.mouseHeld.Add(0); });
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 200f, press.y); Input.mouseUp.Add(0); });
+			Assert.Equal(start - 134f, first(), 3);
+		}
 	}
 }
