@@ -14,11 +14,17 @@ namespace A
 		/// <summary>
 		/// The XL key of the atlas the sprite belongs to; WJ looks sprite names up there.
 		/// </summary>
+		[ConvertableClass]
 		public string atlasName;
 
+		[ConvertableClass]
 		public XK sz;
 
 		private SF material;
+
+		public BL()
+		{
+		}
 
 		public BL(WI sprite, AG uv, string atlasName, XK scale)
 		{

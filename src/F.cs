@@ -6,12 +6,17 @@ namespace A {
 		/// <summary>
 		/// Координата по оси x.
 		/// </summary>
+		[ConvertableClass]
 		public float at;
 
 		/// <summary>
 		/// Координата по оси y.
 		/// </summary>
+		[ConvertableClass]
 		public float au;
+
+		public F() {
+		}
 
 		public F(float x, float y) {
 			at = x;

@@ -6,19 +6,30 @@ namespace A
 	/// </summary>
 	public sealed class IBB : AL
 	{
+		[ConvertableClass]
 		private string A;
 
+		[ConvertableClass]
 		private int B;
 
+		[ConvertableClass]
 		private int C;
 
+		[ConvertableClass]
 		private float D;
 
+		[ConvertableClass]
 		private NF E;
 
+		[ConvertableClass]
 		private NF color;
 
+		[ConvertableClass]
 		private NF outline;
+
+		public IBB()
+		{
+		}
 
 		public IBB(string text, int size, NF color, NF outline)
 		{

@@ -9,19 +9,29 @@ namespace A
 	/// </summary>
 	public sealed class ZK : AL
 	{
+		[ConvertableClass]
 		public string text;
 
+		[ConvertableClass]
 		public EK align;
 
+		[ConvertableClass]
 		public string DI;
 
+		[ConvertableClass]
 		public int XJ;
 
 		public FK outline;
 
+		[ConvertableClass]
 		public TextFormattingType EB;
 
+		[ConvertableClass]
 		public float height;
+
+		public ZK()
+		{
+		}
 
 		public ZK(string text, EK align, string font, int size, FK outline, TextFormattingType formatting)
 		{

@@ -11,8 +11,8 @@ namespace com.cosmos.mmpsys {
 	/// </summary>
 	public sealed class MessageManager : KE {
 		
-		private static Dictionary<string, MessageElementReader> messageElementReaders;
-		private static Dictionary<Type, MessageElementReader> messageElementWriters;
+		private static Dictionary<string, BD> messageElementReaders;
+		private static Dictionary<Type, BD> messageElementWriters;
 		private static Dictionary<string, Type> typeClasses;
 		private static MessageReader stdMessageReader;
 		
@@ -21,8 +21,8 @@ namespace com.cosmos.mmpsys {
 		/// throws on a duplicate key, so each tag and each type may appear only once.
 		/// </summary>
 		static MessageManager () {
-			messageElementReaders = new Dictionary<string, MessageElementReader>();
-			messageElementWriters = new Dictionary<Type, MessageElementReader>();
+			messageElementReaders = new Dictionary<string, BD>();
+			messageElementWriters = new Dictionary<Type, BD>();
 			typeClasses = new Dictionary<string, Type>();
 			
 			stdMessageReader = new MessageReader();
@@ -38,6 +38,7 @@ namespace com.cosmos.mmpsys {
 			messageElementReaders.Add(XOB.A(2945), new MessageFvbsUVRectWriter());
 			messageElementReaders.Add(XOB.A(2958), new MessageFvbsImageScaleWriter());
 			messageElementReaders.Add(XOB.A(2710), new MessageNullValueReader());
+			messageElementReaders.Add(XOB.A(2719), stdMessageReader);
 			
 			// Writers are keyed by the exact runtime type, so a subclass of a registered type does
 			// not match and falls through to the enum or reflection path.
@@ -52,10 +53,10 @@ namespace com.cosmos.mmpsys {
 			messageElementWriters.Add(MessageFvbsUVRectWriter.VALUE_TYPE, new MessageFvbsUVRectWriter());
 			messageElementWriters.Add(MessageFvbsImageScaleWriter.VALUE_TYPE, new MessageFvbsImageScaleWriter());
 			
-			typeClasses.Add(XOB.A(2979), typeof(ImageVisual));
-			typeClasses.Add(XOB.A(2996), typeof(TextVisual));
-			typeClasses.Add(XOB.A(3023), typeof(StaticLabelVisual));
-			typeClasses.Add(XOB.A(3044), typeof(Point));
+			typeClasses.Add(XOB.A(2979), typeof(BL));
+			typeClasses.Add(XOB.A(2996), typeof(ZK));
+			typeClasses.Add(XOB.A(3023), typeof(IBB));
+			typeClasses.Add(XOB.A(3044), typeof(F));
 			typeClasses.Add(XOB.A(3077), typeof(LazyTexture));
 			typeClasses.Add(XOB.A(3100), typeof(commons.ui.visual.TextFormattingType));
 		}
@@ -67,9 +68,9 @@ namespace com.cosmos.mmpsys {
 		/// </summary>
 		public object readValue (System.IO.BinaryReader reader) {
 			string valueType = reader.ReadString();
-			MessageElementReader messageElementReader;
+			BD messageElementReader;
 			if (messageElementReaders.TryGetValue(valueType, out messageElementReader)) {
-				return messageElementReader.read(reader);
+				return messageElementReader.B(reader);
 			}
 			return readObject(reader, valueType);
 		}
@@ -144,7 +145,7 @@ namespace com.cosmos.mmpsys {
 				writer.Write(XOB.A(2710));
 			} else if (value is System.Collections.IList) {
 				writer.Write(XOB.A(2719));
-				stdMessageReader.write(value, writer);
+				stdMessageReader.A(value, writer);
 			} else if (value is IImpulseMessageFactory) {
 				writer.Write(XOB.A(2728));
 				// Factories and messages are written as a one-field record carrying only the
@@ -161,18 +162,37 @@ namespace com.cosmos.mmpsys {
 				writer.Write(value.GetType().FullName);
 			} else {
 				Type valueType = value.GetType();
-				// The short type name is written as the tag, so for reflected objects it must
-				// equal a key in typeClasses for readValue to rebuild them.
-				writer.Write(valueType.Name);
-				MessageElementReader messageElementWriter;
+				// The tag is the key readValue resolves: the registered reader's or typeClasses' key.
+				writer.Write(tagOf(valueType));
+				BD messageElementWriter;
 				if (messageElementWriters.TryGetValue(valueType, out messageElementWriter)) {
-					messageElementWriter.write(value, writer);
+					messageElementWriter.A(value, writer);
 				} else if (valueType.IsEnum) {
 					writer.Write(Enum.GetName(valueType, value));
 				} else {
 					writeObject(writer, value);
 				}
 			}
+		}
+		/// <summary>
+		/// The tag under which the writer of valueType, or its typeClasses entry, is registered;
+		/// any other type goes by its short name, which readValue cannot resolve.
+		/// </summary>
+		private static string tagOf (Type valueType) {
+			BD messageElementWriter;
+			if (messageElementWriters.TryGetValue(valueType, out messageElementWriter)) {
+				foreach (KeyValuePair<string, BD> kvp in messageElementReaders) {
+					if (kvp.Value.GetType() == messageElementWriter.GetType()) {
+						return kvp.Key;
+					}
+				}
+			}
+			foreach (KeyValuePair<string, Type> kvp in typeClasses) {
+				if (kvp.Value == valueType) {
+					return kvp.Key;
+				}
+			}
+			return valueType.Name;
 		}
 		/// <summary>
 		/// Properties are collected before fields; a field with the same name as a property makes
