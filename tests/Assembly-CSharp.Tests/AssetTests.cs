@@ -26,11 +26,13 @@ namespace Tests
 			public UJB GJ() { return null; }
 		}
 
-		/// <summary>Keeps the collisions reported, by shape name, and the length of a file read.</summary>
-		private sealed class Recorder : SY, EG
+		/// <summary>Keeps the collisions reported, by shape name, the length of a file read and the parsed level.</summary>
+		private sealed class Recorder : SY, EG, EL<AAB>
 		{
 			public readonly List<string> shapes = new List<string>();
 			public long length = -1;
+			public AAB level;
+			public void C(AAB value) { level = value; }
 			public void DC(BinaryReader reader) { length = reader.BaseStream.Length; }
 			public void AE(JY source, string typeName, string shapeName) { shapes.Add(shapeName); }
 		}
@@ -61,6 +63,24 @@ namespace Tests
 			{
 				UG.B<VH>(runner);
 			}
+		}
+
+		[Fact]
+		public void ShippedLevelLoadsIntoTheWorldWithItsItems()
+		{
+			WithPipeline(DataFolder(), (resources, host, runner) =>
+			{
+				Recorder recorder = new Recorder();
+				resources.A(resources.bsm.LevelFile(XOB.A(8673)), new BAB(resources, host, recorder, NF.B, XOB.A(7932), RW.anh));
+				runner.Z();
+				HY world = recorder.level.A;
+				Assert.Equal(10, world.ars.aru);
+				Assert.Equal(60, world.ars.arv);
+				Assert.Equal(0, recorder.level.avi);
+				// The bird's lane (x = 5) from the start to the last row meets each kind of item.
+				world.A(new AY(world.ars, 5f, 0f), new AY(world.ars, 5f, 59f), 0.2f, recorder);
+				Assert.Equal(new string[] { XOB.A(24091), XOB.A(24091), "rock", XOB.A(24110), XOB.A(23938), XOB.A(24091), XOB.A(24091) }, recorder.shapes);
+			});
 		}
 
 		[Fact]
