@@ -24,7 +24,17 @@ namespace A
 			{
 				costume = catalog.A()[0];
 			}
-			return this.Create(level == null ? 1 : int.Parse(level), costume, storage);
+			HGB data = this.Create(level == null ? 1 : int.Parse(level), costume, storage);
+			string coins = storage.JC(HGB.CoinsKey);
+			string gems = storage.JC(HGB.GemsKey);
+			data.coins = coins == null ? 0 : int.Parse(coins);
+			data.gems = gems == null ? 0 : int.Parse(gems);
+			string costumes = storage.JC(HGB.CostumesKey);
+			if (!string.IsNullOrEmpty(costumes))
+			{
+				data.costumes.AddRange(costumes.Split(','));
+			}
+			return data;
 		}
 
 		private HGB Create(int level, DGB costume, ZG storage)
