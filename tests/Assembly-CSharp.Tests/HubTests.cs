@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using A;
+using rocketBird.ingame.states.hub.shop;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Jobs 18-23: the hub (main interface) as the gameplay sub-state builds it, with the real
+	/// controllers, the catalog and content services and the desktop store (unpaid).
+	/// </summary>
+	public class HubTests : IDisposable
+	{
+		private sealed class Host : K
+		{
+			public NK ui;
+			public AI A() { return null; }
+			public MG B() { return null; }
+			public J C() { return null; }
+			public ZF D() { return null; }
+			public DE E() { return null; }
+			public CE F() { return null; }
+			public XD G() { return null; }
+			public NK H() { return ui; }
+			public void I() { }
+		}
+
+		private sealed class Next : PFB
+		{
+			public int levels;
+			public void DI() { levels++; }
+		}
+
+		private readonly List<Action> cleanup = new List<Action>();
+		private readonly UIEnvironment ui = new UIEnvironment(null);
+		private readonly HGB progress = new HGB(new VBB(1, 3f, 1f), "1", null);
+		private readonly VFB costume;
+		private readonly Next next = new Next();
+		private readonly WEB storeGems = new WEB { A = "g", B = DisplayableShopItemCategory.GEMS, C = 10, G = "1001" };
+		private readonly Hub hub;
+
+		public HubTests()
+		{
+			if (XL.E == null)
+			{
+				CM.EF(XOB.A(10491));
+				XL.E = CM.INSTANCE;
+			}
+			THB catalog = new THB();
+			catalog.bpx = new List<DGB> { new DGB { A = "1" }, new DGB { A = "2" } };
+			GHB content = new GHB();
+			content.bpw = new TGB();
+			content.bpw.bpu = new List<WEB> { new WEB { A = "c", B = DisplayableShopItemCategory.COSTUME, D = "2", F = 5 }, this.storeGems };
+			content.bpw.bpv = new List<YGB>();
+			AFB afb = new AFB(catalog);
+			this.Register<AFB>(afb);
+			this.Register<OJB>(new NJB(content));
+			this.Register<AIB>(new AIB());
+			this.Register<JIB>(new HIB(new KMB()));
+			this.costume = new VFB(afb, this.progress);
+			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, JQ.VJ(this.ui, RI.PI.A), this.next);
+			this.Frames(4, null);
+		}
+
+		private void Register<T>(T service) where T : TG
+		{
+			UG.A<T>(service);
+			this.cleanup.Add(() => UG.B<T>(service));
+		}
+
+		public void Dispose()
+		{
+			this.cleanup.ForEach(undo => undo());
+			Input.ResetInputAxes();
+			Input.mouseHeld.Clear();
+		}
+
+		private YO Main()
+		{
+			return this.hub.KG().main;
+		}
+
+		/// <summary>Drives the hub for n frames of 0.1 s; the input, if any, in the first.</summary>
+		private void Frames(int n, OI tap)
+		{
+			for (int i = 0; i < n; i++)
+			{
+				Input.ResetInputAxes();
+				Input.mouseHeld.Clear();
+				if (tap != null && i == 0)
+				{
+					MI rect = tap.bounds.B();
+					Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
+					Input.mouseDown.Add(0);
+					Input.mouseHeld.Add(0);
+				}
+				this.hub.Z(0.1f);
+			}
+		}
+
+		[Fact]
+		public void PanelsOpenAndCloseWithTheirAnimationsAndHudGroups()
+		{
+			// The start panel is open with its groups: the centre shop button shows, the small one not.
+			Assert.True(Main().startScreenInstance.enabled);
+			Assert.True(Main().hubScreen.shopButton.enabled);
+			Assert.False(Main().hubScreen.shopButtonSmall.enabled);
+			Assert.True(this.hub.OG());
+			this.Frames(1, Main().hubScreen.shopButton);
+			// The start panel slides out and the shop in; the shop shows no hub group.
+			Assert.True(Main().startScreenInstance.enabled);
+			Assert.True(Main().shopPanelInstance.enabled);
+			this.Frames(4, null);
+			Assert.False(Main().startScreenInstance.enabled);
+			Assert.False(Main().hubScreen.shopButton.enabled);
+			// Exit: the title animates out, then the shop closes back to the start panel.
+			this.Frames(8, Main().shopPanelInstance.A.main.shopPanel.topRightCloseButton);
+			Assert.False(Main().shopPanelInstance.enabled);
+			Assert.True(Main().startScreenInstance.enabled);
+			Assert.True(Main().hubScreen.shopButton.enabled);
+		}
+
+		[Fact]
+		public void ShopBuyEndsInTheStoresUnpaidAnswerShown()
+		{
+			this.progress.gems = 5;
+			// The costume for 5 gems is affordable: the badge counts it.
+			Assert.Equal(1, this.hub.KG().afz.JG());
+			this.hub.KG().afz.DG();
+			this.Frames(4, null);
+			YT.XT shop = Main().shopPanelInstance.A;
+			shop.A(this.storeGems);
+			Assert.True(((OI)shop.main.buyResultPopup).enabled);
+			Assert.True(((OI)shop.main.blockingElement).enabled);
+			Dictionary<string, object> values = (Dictionary<string, object>)typeof(EJ).GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shop.nk);
+			Assert.Equal(XOB.A(41545), values[XOB.A(20921)]);
+			Assert.Equal(5, this.progress.gems);
+		}
+
+		[Fact]
+		public void InventoryEquipChangesTheCostume()
+		{
+			this.progress.costumes.Add("2");
+			this.hub.KG().afz.EG();
+			this.Frames(4, null);
+			HS cards = Main().inventoryPanelInstance.A.main.inventoryPanel.inventoryItemsList.itemsBg.itemsContainer;
+			Assert.Equal(2, ((OI)cards).VJ().D());
+			this.Frames(2, ((OI)cards).VJ().E(1));
+			Assert.Equal("2", this.costume.cft());
+			Assert.Equal("2", this.progress.costume);
+		}
+
+		[Fact]
+		public void LevelUpButtonsRunTheirCallbacks()
+		{
+			this.hub.A(XO.WO.TO.E);
+			this.Frames(4, null);
+			LW.KW energy = Main().levelUpScreenInstance.A.main.levelUpScreen.levelUpPanel.upgradeButtonBar.energyUpgradeButton.A;
+			this.Frames(4, energy.main.upgradeButton.icon);
+			Assert.False(Main().levelUpScreenInstance.enabled);
+			Assert.True(Main().startScreenInstance.enabled);
+		}
+
+		[Fact]
+		public void SuccessPanelsNextStartsTheNextLevel()
+		{
+			this.hub.A(XO.WO.TO.H);
+			this.Frames(4, null);
+			this.Frames(1, Main().successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton);
+			Assert.Equal(1, this.next.levels);
+		}
+
+		[Fact]
+		public void ResumeStartsThePlay()
+		{
+			this.Frames(4, Main().startScreenInstance.A.main.startScreen.resumeButton.image);
+			Assert.False(this.hub.OG());
+			Assert.False(Main().startScreenInstance.enabled);
+			Assert.False(Main().hubScreen.shopButton.enabled);
+		}
+	}
+}
