@@ -3,7 +3,8 @@ namespace A
 	/// <summary>
 	/// The hub of a level (RDB): it builds the main interface (XO) above the in-game HUD, hands
 	/// the panels their controllers, and runs the hub's sub-states, a panel open (the run waits)
-	/// or the run playing. It opens on the start panel; its resume button (NFB) starts the play.
+	/// or the run playing. It opens on the start panel; its resume button (NFB) starts the play
+	/// and tells the gameplay sub-state (play).
 	/// KG gives the interface's page; TG and UG switch the HUD's gauges as SQ does. The gameplay
 	/// sub-state drives it each frame after the HUD (Z), so it is drawn above it.
 	/// </summary>
@@ -23,8 +24,11 @@ namespace A
 
 		private XO.WO.TO previous;
 
-		public Hub(K host, HGB progress, VFB costume, JQ hud, PFB next)
+		private NFB play;
+
+		public Hub(K host, HGB progress, VFB costume, JQ hud, PFB next, NFB play)
 		{
+			this.play = play;
 			this.host = host;
 			this.progress = progress;
 			this.hud = hud;
@@ -105,6 +109,7 @@ namespace A
 		public void CI()
 		{
 			this.B();
+			this.play.CI();
 		}
 
 		public XO.WO KG()

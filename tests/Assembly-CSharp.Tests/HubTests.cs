@@ -28,10 +28,13 @@ namespace Tests
 			public void I() { }
 		}
 
-		private sealed class Next : PFB
+		/// <summary>Stands for the gameplay sub-state: counts next levels and plays.</summary>
+		private sealed class Next : PFB, NFB
 		{
 			public int levels;
+			public int plays;
 			public void DI() { levels++; }
+			public void CI() { plays++; }
 		}
 
 		private readonly List<Action> cleanup = new List<Action>();
@@ -61,7 +64,7 @@ namespace Tests
 			this.Register<AIB>(new AIB());
 			this.Register<JIB>(new HIB(new KMB()));
 			this.costume = new VFB(afb, this.progress);
-			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, JQ.VJ(this.ui, RI.PI.A), this.next);
+			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, JQ.VJ(this.ui, RI.PI.A), this.next, this.next);
 			this.Frames(4, null);
 		}
 
@@ -178,6 +181,7 @@ namespace Tests
 		{
 			this.Frames(4, Main().startScreenInstance.A.main.startScreen.resumeButton.image);
 			Assert.False(this.hub.OG());
+			Assert.Equal(1, this.next.plays);
 			Assert.False(Main().startScreenInstance.enabled);
 			Assert.False(Main().hubScreen.shopButton.enabled);
 		}
