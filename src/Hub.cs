@@ -26,7 +26,7 @@ namespace A
 
 		private NFB play;
 
-		public Hub(K host, HGB progress, VFB costume, JQ hud, PFB next, NFB play)
+		public Hub(K host, HGB progress, VFB costume, SBB stats, JQ hud, PFB next, NFB play)
 		{
 			this.play = play;
 			this.host = host;
@@ -38,7 +38,7 @@ namespace A
 			page.K();
 			ShopController shop = new ShopController(this, progress, costume);
 			InventoryController inventory = new InventoryController(this, progress, costume);
-			page.A(new HubController(this, shop, inventory, progress));
+			page.A(new HubController(this, shop, progress, stats));
 			page.main.shopPanelInstance.A.A(shop);
 			page.main.inventoryPanelInstance.A.A(inventory);
 			LevelUpController levelUp = new LevelUpController(this);
@@ -83,6 +83,16 @@ namespace A
 		public void B()
 		{
 			this.RC(new HubPlayState(this));
+		}
+
+		/// <summary>
+		/// The open panel has closed itself (a panel controller's onClosed): back to the one it was
+		/// opened from.
+		/// </summary>
+		public void D()
+		{
+			((HubPanelState)this.SC()).B();
+			this.C();
 		}
 
 		/// <summary>

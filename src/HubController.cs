@@ -2,8 +2,8 @@ namespace A
 {
 	/// <summary>
 	/// The controller of the main interface's hub buttons (MDB): the ranking, shop, inventory and
-	/// friend buttons fill their page and open its panel; the debug buttons refill the player's
-	/// coins (treasure); JG counts the costumes of the shop the player can pay for, which the shop
+	/// friend buttons fill their page and open its panel; the debug buttons refill the run's fuel
+	/// (energy) and health, and give the player coins and gems (treasure); JG counts the costumes of the shop the player can pay for, which the shop
 	/// buttons' badges show on each update.
 	/// </summary>
 	public sealed class HubController : MDB
@@ -17,16 +17,16 @@ namespace A
 
 		private ShopController shop;
 
-		private InventoryController inventory;
-
 		private HGB progress;
 
-		public HubController(Hub hub, ShopController shop, InventoryController inventory, HGB progress)
+		private SBB stats;
+
+		public HubController(Hub hub, ShopController shop, HGB progress, SBB stats)
 		{
 			this.hub = hub;
 			this.shop = shop;
-			this.inventory = inventory;
 			this.progress = progress;
+			this.stats = stats;
 		}
 
 		/// <summary>
@@ -64,18 +64,24 @@ namespace A
 		}
 
 		/// <summary>
-		/// Refills energy: the run's fuel is refilled with the costume's when the run starts, so
-		/// there is nothing kept to refill.
+		/// Refills energy: the run's fuel.
 		/// </summary>
 		public void GG()
 		{
+			HubController.Refill(this.stats.FF());
 		}
 
 		/// <summary>
-		/// Refills health: as energy, the run starts with full health.
+		/// Refills the run's health.
 		/// </summary>
 		public void HG()
 		{
+			HubController.Refill(this.stats.EF());
+		}
+
+		private static void Refill(WBB gauge)
+		{
+			((RunGauge)gauge).A(gauge.NF());
 		}
 
 		/// <summary>

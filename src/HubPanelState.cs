@@ -3,13 +3,15 @@ namespace A
 	/// <summary>
 	/// Hub sub-state with one panel of the main interface open: on entry the panel slides in
 	/// (showing only its HUD button groups) and the in-game gauges slide out; the run waits
-	/// meanwhile (BH). Leaving it slides the panel out.
+	/// meanwhile (BH). Leaving it slides the panel out, unless the panel has closed itself (B).
 	/// </summary>
 	public sealed class HubPanelState : PDB
 	{
 		private RDB owner;
 
 		private XO.WO.TO panel;
+
+		private bool closed;
 
 		public HubPanelState(RDB owner, XO.WO.TO panel)
 		{
@@ -22,6 +24,14 @@ namespace A
 			return this.panel;
 		}
 
+		/// <summary>
+		/// The panel has slid out by itself (its controller closed it).
+		/// </summary>
+		public void B()
+		{
+			this.closed = true;
+		}
+
 		public void O()
 		{
 			this.owner.TG(QDB.A);
@@ -30,7 +40,10 @@ namespace A
 
 		public void I()
 		{
-			this.owner.KG().B(this.panel);
+			if (!this.closed)
+			{
+				this.owner.KG().B(this.panel);
+			}
 		}
 
 		public void Z()

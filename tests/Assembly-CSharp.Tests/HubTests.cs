@@ -64,7 +64,7 @@ namespace Tests
 			this.Register<AIB>(new AIB());
 			this.Register<JIB>(new HIB(new KMB()));
 			this.costume = new VFB(afb, this.progress);
-			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, JQ.VJ(this.ui, RI.PI.A), this.next, this.next);
+			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, new RunStats(this.costume), JQ.VJ(this.ui, RI.PI.A), this.next, this.next);
 			this.Frames(4, null);
 		}
 
