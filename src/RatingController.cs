@@ -1,0 +1,61 @@
+namespace A
+{
+	/// <summary>
+	/// The rating panel (TO.D, VM's page) over the rating service QG: the panel opens only when QG
+	/// says the player should be asked for this key; rate (CH) marks the key rated and opens the
+	/// store page (QG.CH → VG.MC), later (DH) only closes, never (EH) stops the prompt for good.
+	/// </summary>
+	internal sealed class RatingController : SDB
+	{
+		private XO.WO hub;
+
+		private QG rating;
+
+		private string key;
+
+		private System.Action onClosed;
+
+		/// <summary>
+		/// Joins the panel of the hub page; key names what is rated (a new key asks again unless
+		/// the player chose never); onClosed (may be null) runs once the panel has slid out.
+		/// </summary>
+		public RatingController(XO.WO hub, QG rating, string key, System.Action onClosed)
+		{
+			this.hub = hub;
+			this.rating = rating;
+			this.key = key;
+			this.onClosed = onClosed;
+			hub.main.applicationRatingScreenInstance.A.listener = this;
+		}
+
+		/// <summary>
+		/// Opens the panel if the player should be asked; says whether it did.
+		/// </summary>
+		public bool Open()
+		{
+			if (!rating.VJ(key))
+			{
+				return false;
+			}
+			hub.A(XO.WO.TO.D);
+			return true;
+		}
+
+		public void CH()
+		{
+			rating.CH(key);
+			hub.A(XO.WO.TO.D, onClosed);
+		}
+
+		public void DH()
+		{
+			hub.A(XO.WO.TO.D, onClosed);
+		}
+
+		public void EH()
+		{
+			rating.cbn(key);
+			hub.A(XO.WO.TO.D, onClosed);
+		}
+	}
+}
