@@ -17,7 +17,10 @@ namespace GameServer
 	/// escaped by CLB. Answers: the file refresh (XOB.A(23329)) with the named server file from the
 	/// data folder, where the game's file loader finds its shipped copy; the purchase confirmation
 	/// (XOB.A(41912)) always "not confirmed"; the crash report with an empty body; the ranking
-	/// (TIB.RankingEvent) with an empty one. Anything else is 404.
+	/// (TIB.RankingEvent) with the scores sent here (TIB.ScoreEvent), best first, each under the
+	/// name last given (TIB.PlayerEvent); a friend request (FriendAddingController.FriendEvent)
+	/// with an empty body when the code is the id of another client that asked here, else 404.
+	/// Anything else is 404.
 	/// </summary>
 	public sealed class LocalGameServer : IDisposable
 	{
@@ -37,6 +40,14 @@ namespace GameServer
 
 		/// <summary>Every request received (event and decoded text), in order.</summary>
 		public readonly List<string> requests = new List<string>();
+
+		/// <summary>The scores sent, under the player name in effect when each came.</summary>
+		private readonly List<BHB> scores = new List<BHB>();
+
+		private string playerName = "";
+
+		/// <summary>The ids of the clients that sent a friend request.</summary>
+		private readonly HashSet<string> clients = new HashSet<string>();
 
 		public LocalGameServer(string dataFolder, int port)
 		{
@@ -165,10 +176,33 @@ namespace GameServer
 			{
 				return new byte[0];
 			}
-			if (eventName == TIB.RankingEvent)
+			lock (scores)
 			{
-				// No player has sent a score here: an empty ranking.
-				return Write(new XIB(new List<BHB>(), 0));
+				if (eventName == TIB.PlayerEvent && parameters.TryGetValue(TIB.ValueParameter, out value))
+				{
+					playerName = value;
+					return new byte[0];
+				}
+				if (eventName == TIB.ScoreEvent && parameters.TryGetValue(TIB.ValueParameter, out value))
+				{
+					scores.Add(new BHB(playerName, int.Parse(value)));
+					return new byte[0];
+				}
+				if (eventName == TIB.RankingEvent)
+				{
+					List<BHB> entries = new List<BHB>(scores);
+					entries.Sort((a, b) => b.score.CompareTo(a.score));
+					// The player's rank: the place of the best score under the current name, 0 without one.
+					int rank = entries.FindIndex(e => e.name == playerName) + 1;
+					return Write(new XIB(entries, rank));
+				}
+				if (eventName == FriendAddingController.FriendEvent && parameters.TryGetValue(FriendAddingController.IdParameter, out value))
+				{
+					clients.Add(value);
+					string code;
+					parameters.TryGetValue(FriendAddingController.CodeParameter, out code);
+					return code != value && clients.Contains(code) ? new byte[0] : null;
+				}
 			}
 			return null;
 		}
