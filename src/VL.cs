@@ -9,6 +9,15 @@ namespace A
 		public static readonly List<UAB> tw;
 
 		/// <summary>
+		/// A theme colour is a hidden string, which here is a token and not a colour NF.A can read,
+		/// so it gives the blank placeholder, white.
+		/// </summary>
+		private static NF Colour(string hidden)
+		{
+			return new NF();
+		}
+
+		/// <summary>
 		/// The static constructor runs once, before first use of VL. An exception thrown here
 		/// leaves the type unusable for the rest of the run.
 		/// </summary>
@@ -23,10 +32,10 @@ namespace A
 			UAB bird = new UAB();
 			bird.A = XOB.A(7932);
 			bird.B = XOB.A(7932);
-			bird.ayz = NF.A(XOB.A(7939));
-			bird.aza = NF.A(XOB.A(7939));
+			bird.ayz = Colour(XOB.A(7939));
+			bird.aza = Colour(XOB.A(7939));
 			bird.C = XOB.A(7954);
-			bird.azb = NF.A(XOB.A(7977));
+			bird.azb = Colour(XOB.A(7977));
 			// azc is 0.072 for every bird that uses the 7939/7954/7977 assets, and 0.0 for the
 			// birds that use 8288/8307.
 			bird.azc = 0.072f;
@@ -135,10 +144,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8055);
             bird.B = XOB.A(8055);
-            bird.ayz = NF.A(XOB.A(8064));
-            bird.aza = NF.A(XOB.A(8079));
+            bird.ayz = Colour(XOB.A(8064));
+            bird.aza = Colour(XOB.A(8079));
             bird.C = XOB.A(7954);
-            bird.azb = NF.A(XOB.A(7977));
+            bird.azb = Colour(XOB.A(7977));
             bird.azc = 0.22f;
 
             part = new VAB();
@@ -247,10 +256,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8232);
             bird.B = XOB.A(7932);
-            bird.ayz = NF.A(XOB.A(7939));
-            bird.aza = NF.A(XOB.A(7939));
+            bird.ayz = Colour(XOB.A(7939));
+            bird.aza = Colour(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = NF.A(XOB.A(7977));
+            bird.azb = Colour(XOB.A(7977));
             bird.azc = 0.072f;
 
             // These parts are new VAB objects with the same values as the first bird's, so
@@ -351,10 +360,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8241);
             bird.B = XOB.A(8241);
-            bird.ayz = NF.A(XOB.A(8258));
-            bird.aza = NF.A(XOB.A(8273));
+            bird.ayz = Colour(XOB.A(8258));
+            bird.aza = Colour(XOB.A(8273));
             bird.C = XOB.A(8288);
-            bird.azb = NF.A(XOB.A(8307));
+            bird.azb = Colour(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();
@@ -461,10 +470,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8415);
             bird.B = XOB.A(7932);
-            bird.ayz = NF.A(XOB.A(7939));
-            bird.aza = NF.A(XOB.A(7939));
+            bird.ayz = Colour(XOB.A(7939));
+            bird.aza = Colour(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = NF.A(XOB.A(7977));
+            bird.azb = Colour(XOB.A(7977));
             bird.azc = 0.072f;
 
             part = new VAB();
@@ -563,10 +572,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8424);
             bird.B = XOB.A(8424);
-            bird.ayz = NF.A(XOB.A(8437));
-            bird.aza = NF.A(XOB.A(8452));
+            bird.ayz = Colour(XOB.A(8437));
+            bird.aza = Colour(XOB.A(8452));
             bird.C = XOB.A(8288);
-            bird.azb = NF.A(XOB.A(8307));
+            bird.azb = Colour(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();
@@ -672,10 +681,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8548);
             bird.B = XOB.A(7932);
-            bird.ayz = NF.A(XOB.A(7939));
-            bird.aza = NF.A(XOB.A(7939));
+            bird.ayz = Colour(XOB.A(7939));
+            bird.aza = Colour(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = NF.A(XOB.A(7977));
+            bird.azb = Colour(XOB.A(7977));
             bird.azc = 0.072f;
 
             part = new VAB();
@@ -774,10 +783,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8557);
             bird.B = XOB.A(8557);
-            bird.ayz = NF.A(XOB.A(8568));
-            bird.aza = NF.A(XOB.A(8583));
+            bird.ayz = Colour(XOB.A(8568));
+            bird.aza = Colour(XOB.A(8583));
             bird.C = XOB.A(8288);
-            bird.azb = NF.A(XOB.A(8307));
+            bird.azb = Colour(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();

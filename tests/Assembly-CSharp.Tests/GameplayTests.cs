@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using A;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The game session through the state chain the program runs: CX picks level 1 (the shipped
+	/// level, 10 by 60), BX loads it through ABB, FX runs it with GDB, frame by frame on a fixed step.
+	/// </summary>
+	public sealed class GameplayTests : IDisposable
+	{
+		private sealed class Clock : AI
+		{
+			public float now;
+			public float D() { return 1f / 30f; }
+			public float E() { return now; }
+			public void C() { now += D(); }
+		}
+
+		private sealed class Resources : NI
+		{
+			public XJ A(string name) { return new XJ(name); }
+			public SF B(II source) { return null; }
+		}
+
+		private sealed class Host : TJB
+		{
+			public readonly Clock clock = new Clock();
+			private readonly MG resources = new GameResources("1", new NG(NG.UIResolution.LD, false));
+			private readonly ZF graphics = new UnityGraphics();
+			private readonly DE compass = new CompassInput();
+			private readonly XD tilt = new TiltInput();
+			private readonly CE keys = new KeyInput();
+			private readonly NK environment = new UIEnvironment(new Resources());
+			public AI A() { return clock; }
+			public MG B() { return resources; }
+			public J C() { return new PlatformInfo("1"); }
+			public ZF D() { return graphics; }
+			public DE E() { return compass; }
+			public CE F() { return keys; }
+			public XD G() { return tilt; }
+			public NK H() { return environment; }
+			public void I() { }
+			public UJB GJ() { return new UJB(resources.GC(), this, UG.A<WJB>()); }
+		}
+
+		/// <summary>
+		/// Like the loading screen: a requested change is made on the next tick.
+		/// </summary>
+		private sealed class Transition : VX
+		{
+			private TX machine;
+			private bool pending;
+			public void A(TX listener) { machine = listener; }
+			public void B(UX kind, bool text) { pending = true; }
+			public void C(BI time)
+			{
+				if (pending)
+				{
+					pending = false;
+					machine.CD();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The music track, to see what GX asks of it.
+		/// </summary>
+		private sealed class Track : IH, HH
+		{
+			public float pitch = 1f;
+			public bool playing;
+			public HH NC(string name) { return this; }
+			public float H() { return pitch; }
+			public void I(float value) { pitch = value; }
+			public void A(bool value) { }
+			public void B() { playing = true; }
+			public void C() { playing = false; }
+			public void D() { playing = false; }
+			public void E(bool value) { }
+			public bool F() { return playing; }
+			public bool G() { return false; }
+		}
+
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "gameplay-" + Guid.NewGuid().ToString("N"));
+		private readonly string oldPersistent = Application.persistentDataPath;
+		private readonly string oldData = Application.dataPath;
+		private readonly List<Action> unregister = new List<Action>();
+		private readonly Track music = new Track();
+		private readonly Dictionary<string, II> atlases = (Dictionary<string, II>)typeof(XL).GetField("ty", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		private readonly Dictionary<string, II> savedAtlases;
+		private readonly AFB catalog;
+		private readonly Host host;
+		private readonly YW machine;
+
+		private void Register<T>(T service) where T : TG
+		{
+			UG.A<T>(service);
+			unregister.Add(() => UG.B<T>(service));
+		}
+
+		private static string RepoFolder()
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
+			{
+				dir = dir.Parent;
+			}
+			return dir.FullName;
+		}
+
+		private static T ReadServerFile<T>(string id)
+		{
+			string path = Path.Combine(RepoFolder(), "data", XOB.A(3489) + "server", XOB.A(int.Parse(id)) + XOB.A(3407));
+			using (Stream stream = File.OpenRead(path))
+			{
+				return new Q().bzz().A<T>(new BinaryReader(stream));
+			}
+		}
+
+		public GameplayTests()
+		{
+			// XL.A(NG) fills the atlas registry once per process, so it is emptied here and put back.
+			savedAtlases = new Dictionary<string, II>(atlases);
+			atlases.Clear();
+			XL.A(new NG(NG.UIResolution.LD, false));
+			Directory.CreateDirectory(folder);
+			Application.persistentDataPath = folder;
+			Application.dataPath = Path.Combine(RepoFolder(), "data");
+			PlayerPrefs.Load();
+			Input.acceleration = new Vector3(0f, 0f, -1f);
+			Input.compass.magneticHeading = 0f;
+			SW.B(ReadServerFile<SW>("22919"));
+			THB items = ReadServerFile<THB>("22891");
+			catalog = new AFB(items);
+			Register<VH>(new VH());
+			Register<ZG>(new SG(new HMB()));
+			Register<WJB>(new WJB());
+			Register<AFB>(catalog);
+			Register<ZHB>(new ZHB(WL.A));
+			Register<XJB>(new XJB(music));
+			Register<AKB>(new AKB(new GH()));
+			host = new Host();
+			// Offline (QW.amt): LX reads the shipped server files and does not ask the server.
+			QW.amt = true;
+			VW context = new VW(host, new IGB());
+			machine = new YW(context, new Transition());
+			Frame();
+			machine.RC(new CX(machine, context, true));
+		}
+
+		public void Dispose()
+		{
+			unregister.Reverse();
+			foreach (Action action in unregister)
+			{
+				action();
+			}
+			QW.amo = true;
+			QW.amt = false;
+			atlases.Clear();
+			foreach (KeyValuePair<string, II> entry in savedAtlases)
+			{
+				atlases.Add(entry.Key, entry.Value);
+			}
+			Input.acceleration = new Vector3();
+			Application.persistentDataPath = oldPersistent;
+			Application.dataPath = oldData;
+			PlayerPrefs.Load();
+			Directory.Delete(folder, true);
+		}
+
+		/// <summary>
+		/// One frame as Main runs it: the states, then the queued file loads.
+		/// </summary>
+		private void Frame()
+		{
+			machine.Z();
+			UG.A<VH>().Z();
+			host.clock.C();
+		}
+
+		private void RunUntil(Func<bool> done, int frames)
+		{
+			for (int i = 0; i < frames && !done(); i++)
+			{
+				Frame();
+			}
+			Assert.True(done());
+		}
+
+		private ABB Game()
+		{
+			FX state = machine.SC() as FX;
+			return state == null ? null : (ABB)typeof(FX).GetField("game", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+		}
+
+		/// <summary>
+		/// Loads the level and runs until the countdown is over.
+		/// </summary>
+		private FY Flying()
+		{
+			RunUntil(() => Game() != null && Game().Run().SC() is EZ, 200);
+			return Game().Run();
+		}
+
+		[Fact]
+		public void ARunOnTheShippedLevelReachesTheEndAndGoesOnToTheNextLevel()
+		{
+			RunUntil(() => machine.SC() is FX, 20);
+			Assert.True(music.playing);
+			Assert.True(Game().Run().SC() is HZ);
+			FY run = Flying();
+			RunUntil(() => run.SC() is GZ, 1500);
+			Assert.False(music.playing);
+			Assert.Equal("2", UG.A<ZG>().JC(HGB.LevelKey));
+			// After the spin the state goes on through EX to the next level's pick.
+			RunUntil(() => !(machine.SC() is FX), 100);
+		}
+
+		[Fact]
+		public void TiltSteersUntilTheCompassTurnsAndTiltTakesBackWhenTheCompassStands()
+		{
+			AZ steering = new AZ();
+			steering.switchTurnAngleThreshold = 0.2f;
+			steering.VJ(new YY(new TiltInput()), 0f);
+			steering.VJ(new BZ(new CompassInput()), 1f);
+			Input.acceleration = new Vector3(0f, 0.1f, -1f);
+			float tilt = 0f;
+			for (int i = 0; i < 20; i++)
+			{
+				tilt = steering.DE();
+			}
+			Assert.Equal(-Math.Asin(0.1 / Math.Sqrt(1.01)) * 3, tilt, 3);
+			Input.compass.magneticHeading = 270f;
+			Assert.Equal(Math.PI / 2 * 0.5 * 1.25, steering.DE(), 3);
+			Input.acceleration = new Vector3(0f, -0.3f, -1f);
+			float angle = steering.DE();
+			Assert.True(angle > 0.2f && angle < Math.PI / 2 * 0.5 * 1.25);
+		}
+
+		[Fact]
+		public void SpeedStepsUpEachCooldownToTheLimitAndTheSlowDownButtonStopsAtTheMinimum()
+		{
+			QW.amo = false;
+			DGB costume = catalog.A()[0];
+			costume.E = 1;
+			FY run = Flying();
+			XX speed = run.VJ();
+			Assert.Equal(3f, speed.cdh());
+			RunUntil(() => speed.cdh() == 3.5f, 32);
+			RunUntil(() => speed.cdh() == 4f, 32);
+			for (int i = 0; i < 5 * 30; i++)
+			{
+				Frame();
+				Assert.True(speed.cdh() <= costume.G);
+			}
+			Assert.Equal(costume.G, speed.cdh());
+			LCB hud = (LCB)((FX)machine.SC()).SC();
+			hud.ZF();
+			Assert.Equal(costume.G - 0.5f, speed.cdh());
+			for (int i = 0; i < 10; i++)
+			{
+				hud.ZF();
+			}
+			Assert.Equal(3f, speed.cdh());
+		}
+
+		[Fact]
+		public void AHitCostsHealthAndSlowsTimeACoinIsTakenOnceAndFeverBoosts()
+		{
+			FY run = Flying();
+			RunStats stats = Game().Stats();
+			ZX bird = run.cdq();
+			int health = stats.EF().OF();
+			// Straight on from the start: coins at y 6 and 10, a rock at 16, the fever item at 24.
+			int coins = 0;
+			run.VJ(new CoinCounter(() => coins++));
+			RunUntil(() => run.HE() > 12f, 200);
+			Assert.Equal(2, coins);
+			RunUntil(() => stats.EF().OF() < health, 60);
+			Assert.Equal(health - catalog.A()[0].D, stats.EF().OF());
+			Assert.True(bird.A());
+			Frame();
+			Assert.True(Game().Clock().A() < 1f);
+			float before = run.VJ().cdh();
+			RunUntil(() => run.VJ().cdh() >= before + SW.INSTANCE.ans, 120);
+			Assert.Equal(1.16f, music.pitch);
+			Assert.Equal(2, coins);
+		}
+
+		private sealed class CoinCounter : DY
+		{
+			private readonly Action coin;
+			public CoinCounter(Action coin) { this.coin = coin; }
+			public void OD() { }
+			public void PD() { }
+			public void QD(string text) { coin(); }
+			public void RD(float value) { }
+			public void SD() { }
+			public void TD() { }
+			public void UD() { }
+			public void VD() { }
+			public void WD() { }
+			public void XD() { }
+			public void YD() { }
+			public void ZD() { }
+		}
+
+		[Fact]
+		public void WhenTheFuelRunsOutTheRunFailsAndTheLevelIsTriedAgain()
+		{
+			catalog.A()[0].H = 2;
+			FY run = Flying();
+			ABB first = Game();
+			RunUntil(() => run.cdy().OF() == 0, 3 * 30 + 2);
+			Assert.False(music.playing);
+			RunUntil(() => Game() != null && Game() != first, 100);
+			Assert.Null(UG.A<ZG>().JC(HGB.LevelKey));
+		}
+	}
+}
