@@ -1,9 +1,9 @@
 namespace A
 {
-	public interface BY
-	{
-		void GD();
-
-		void HD();
-	}
+    public interface BY
+    {
+        void GD();
+        
+        void HD();
+    }
 }

@@ -1,11 +1,11 @@
 namespace A
 {
-	public interface CBB : MH
-	{
-		void YB();
-
-		void ME();
-
-		void NE();
-	}
+    public interface CBB : MH
+    {
+        void YB();
+        
+        void ME();
+        
+        void NE();
+    }
 }
