@@ -4,7 +4,8 @@ namespace A
 	/// The in-game sub-state: it starts the run with the countdown (HZ) and the music, drives it
 	/// each tick (the hit slow motion LY, then FY on the game clock and the steering), pauses and
 	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and,
-	/// once the bird has spun away, goes on to it (DI). It handles the HUD's buttons (LCB).
+	/// once the bird has spun away, goes on to it (DI). It shows the run's HUD (GameHud) and handles
+	/// the HUD's buttons (LCB).
 	/// </summary>
 	public sealed class GDB : CBB, DY, LCB, PFB
 	{
@@ -27,6 +28,8 @@ namespace A
 
 		private float spinLeft;
 
+		private GameHud hud;
+
 		public GDB(FX owner, ABB game)
 		{
 			this.owner = owner;
@@ -40,6 +43,7 @@ namespace A
 			this.game.Stats().Z();
 			this.run.GE();
 			this.run.VJ(new HZ(this.run, false));
+			this.hud = new GameHud(this.game.Host().H(), this, this.run, this.game.Stats());
 			this.owner.FD<BBB>(new BBB(XOB.A(23065)));
 		}
 
@@ -52,6 +56,7 @@ namespace A
 			GameClock clock = this.game.Clock();
 			this.run.cdr().Z();
 			this.run.Z(clock, this.game.Steering());
+			this.hud.Z(clock.D());
 			if (this.completed && !this.ended)
 			{
 				this.spinLeft -= clock.D();
@@ -68,12 +73,14 @@ namespace A
 			if (this.run != null)
 			{
 				this.run.WJ((DY)this);
+				this.hud.I();
 			}
 			this.YB();
 		}
 
 		public void YB()
 		{
+			this.hud = null;
 			this.run = null;
 			this.game = null;
 			this.owner = null;

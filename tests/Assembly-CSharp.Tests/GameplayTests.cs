@@ -169,6 +169,7 @@ namespace Tests
 				atlases.Add(entry.Key, entry.Value);
 			}
 			Input.acceleration = new Vector3();
+			Input.ResetInputAxes();
 			Application.persistentDataPath = oldPersistent;
 			Application.dataPath = oldData;
 			PlayerPrefs.Load();
@@ -269,6 +270,20 @@ namespace Tests
 				hud.ZF();
 			}
 			Assert.Equal(3f, speed.cdh());
+		}
+
+		[Fact]
+		public void TheHudsSlowDownZoneLowersTheSpeedOneStep()
+		{
+			QW.amo = false;
+			catalog.A()[0].E = 1;
+			FY run = Flying();
+			RunUntil(() => run.VJ().cdh() == 3.5f, 32);
+			// A tap in the bottom-left corner (Input counts y up from the bottom), on the slow-down zone.
+			Input.touches = new Touch[] { new Touch { position = new Vector2(40f, 50f), phase = TouchPhase.Began } };
+			Frame();
+			Input.ResetInputAxes();
+			Assert.Equal(3f, run.VJ().cdh());
 		}
 
 		[Fact]
