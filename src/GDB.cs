@@ -4,10 +4,11 @@ namespace A
 	/// The in-game sub-state: it starts the run with the countdown (HZ) and the music, drives it
 	/// each tick (the hit slow motion LY, then FY on the game clock and the steering), pauses and
 	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and,
-	/// once the bird has spun away, goes on to it (DI). It shows the run's HUD (GameHud) and handles
-	/// the HUD's buttons (LCB).
+	/// once the bird has spun away, shows the level-success panel whose next button goes on to it
+	/// (DI). It shows the run's HUD (GameHud) and handles the HUD's buttons (LCB); while paused it
+	/// shows the resume panel, whose button resumes the gameplay state (CI).
 	/// </summary>
-	public sealed class GDB : CBB, DY, LCB, PFB
+	public sealed class GDB : CBB, DY, LCB, PFB, NFB
 	{
 		/// <summary>
 		/// Seconds the bird spins away after completion before the next level (OAB's period).
@@ -30,6 +31,10 @@ namespace A
 
 		private GameHud hud;
 
+		private LevelSuccessDialog success;
+
+		private ResumeDialog resume;
+
 		public GDB(FX owner, ABB game)
 		{
 			this.owner = owner;
@@ -51,6 +56,7 @@ namespace A
 		{
 			if (this.paused)
 			{
+				this.game.Host().H().D(this.resume, this.game.Host().A().D());
 				return;
 			}
 			GameClock clock = this.game.Clock();
@@ -63,8 +69,14 @@ namespace A
 				if (this.spinLeft <= 0f)
 				{
 					this.ended = true;
-					this.DI();
+					this.success = LevelSuccessDialog.Create(this.game.Host().H(), RI.PI.A);
+					this.success.main.successListener = this;
+					this.success.main.main.levelSuccessScreen.levelSuccessPanel.levelCoinsGroup.SetContent(this.hud.A().ToString());
 				}
+			}
+			if (this.success != null)
+			{
+				this.game.Host().H().D(this.success, clock.D());
 			}
 		}
 
@@ -75,12 +87,17 @@ namespace A
 				this.run.WJ((DY)this);
 				this.hud.I();
 			}
+			if (this.success != null)
+			{
+				this.game.Host().H().E(this.success);
+			}
 			this.YB();
 		}
 
 		public void YB()
 		{
 			this.hud = null;
+			this.success = null;
 			this.run = null;
 			this.game = null;
 			this.owner = null;
@@ -89,18 +106,30 @@ namespace A
 		public void NE()
 		{
 			this.paused = true;
+			this.resume = ResumeDialog.Create(this.game.Host().H(), RI.PI.A);
+			this.resume.main.SetResumeListener(this);
 			this.owner.FD<BBB>(new BBB(XOB.A(23124)));
+		}
+
+		/// <summary>
+		/// The resume panel's button.
+		/// </summary>
+		public void CI()
+		{
+			this.owner.ME();
 		}
 
 		public void ME()
 		{
 			this.paused = false;
+			this.game.Host().H().E(this.resume);
+			this.resume = null;
 			this.game.ME();
 			this.owner.FD<BBB>(new BBB(XOB.A(23086)));
 		}
 
 		/// <summary>
-		/// The next level, from the level-success panel or after the spin.
+		/// The next level, from the level-success panel's next button.
 		/// </summary>
 		public void DI()
 		{
@@ -108,13 +137,17 @@ namespace A
 		}
 
 		/// <summary>
-		/// The pause zone: the whole gameplay state pauses.
+		/// The pause zone: the whole gameplay state pauses (and the resume panel shows).
 		/// </summary>
 		public void XF()
 		{
 			this.owner.NE();
 		}
 
+		/// <summary>
+		/// The accelerometer help zone: what it opens is not in the code (the in-game help NO has
+		/// no opener), so the run goes on.
+		/// </summary>
 		public void YF()
 		{
 		}

@@ -36,9 +36,12 @@ namespace A
 			this.run.VJ((BY)this);
 		}
 
-		public JQ A()
+		/// <summary>
+		/// The coins taken in this run.
+		/// </summary>
+		public int A()
 		{
-			return this.hud;
+			return this.coins;
 		}
 
 		/// <summary>

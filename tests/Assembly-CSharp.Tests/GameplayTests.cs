@@ -146,6 +146,7 @@ namespace Tests
 			Register<XJB>(new XJB(music));
 			Register<AKB>(new AKB(new GH()));
 			host = new Host();
+			Register<PIB>(new PIB(host.B().GC(), "1"));
 			// Offline (QW.amt): LX reads the shipped server files and does not ask the server.
 			QW.amt = true;
 			VW context = new VW(host, new IGB());
@@ -220,8 +221,16 @@ namespace Tests
 			RunUntil(() => run.SC() is GZ, 1500);
 			Assert.False(music.playing);
 			Assert.Equal("2", UG.A<ZG>().JC(HGB.LevelKey));
-			// After the spin the state goes on through EX to the next level's pick.
-			RunUntil(() => !(machine.SC() is FX), 100);
+			// After the spin the level-success panel shows; its next button goes on through EX to
+			// the next level's pick.
+			FieldInfo panel = typeof(GDB).GetField("success", BindingFlags.NonPublic | BindingFlags.Instance);
+			GDB state = (GDB)((FX)machine.SC()).SC();
+			RunUntil(() => panel.GetValue(state) != null, 60);
+			Frame();
+			Assert.True(machine.SC() is FX);
+			LevelSuccessDialog dialog = (LevelSuccessDialog)panel.GetValue(state);
+			dialog.main.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.FD(new LK(XOB.A(7383), 0, 0));
+			RunUntil(() => !(machine.SC() is FX), 3);
 		}
 
 		[Fact]
@@ -284,6 +293,24 @@ namespace Tests
 			Frame();
 			Input.ResetInputAxes();
 			Assert.Equal(3f, run.VJ().cdh());
+		}
+
+		[Fact]
+		public void TheHudsPauseStopsTheRunAndTheResumePanelGoesOn()
+		{
+			FY run = Flying();
+			GDB state = (GDB)((FX)machine.SC()).SC();
+			((LCB)state).XF();
+			float at = run.HE();
+			Frame();
+			Frame();
+			Assert.Equal(at, run.HE());
+			Assert.False(music.playing);
+			ResumeDialog panel = (ResumeDialog)typeof(GDB).GetField("resume", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+			panel.main.resumeListener.CI();
+			Frame();
+			Assert.True(run.HE() > at);
+			Assert.True(music.playing);
 		}
 
 		[Fact]
