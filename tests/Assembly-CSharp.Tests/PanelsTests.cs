@@ -14,7 +14,7 @@ namespace Tests
 	/// Jobs 24-29: the hub's panels with their controllers, as the hub page (XO) holds them, driven
 	/// through the UI environment.
 	/// </summary>
-	public class PanelsTests
+	public class PanelsTests : IDisposable
 	{
 		private sealed class Memory : ZG
 		{
@@ -73,7 +73,15 @@ namespace Tests
 			return values.TryGetValue(key, out value) ? value : null;
 		}
 
-		private static void Register<T>(T service) where T : TG
+		/// <summary>What the test registered, taken out again after it.</summary>
+		private readonly List<Action> registered = new List<Action>();
+
+		public void Dispose()
+		{
+			registered.ForEach(unregister => unregister());
+		}
+
+		private void Register<T>(T service) where T : TG
 		{
 			try
 			{
@@ -83,6 +91,7 @@ namespace Tests
 			{
 			}
 			UG.A<T>(service);
+			registered.Add(() => UG.B<T>(service));
 		}
 
 		private static XO Form()
