@@ -2,8 +2,10 @@
 // Main, runs frames for the given seconds and feeds the input script, then sends OnApplicationQuit.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 
 public static class Program
@@ -40,6 +42,7 @@ public static class Program
 		GameObject host = new GameObject("Main");
 		host.AddComponent<Main>();
 		int next = 0;
+		Stopwatch clock = Stopwatch.StartNew();
 		while (Time.time < seconds && !Application.quitRequested)
 		{
 			while (next < script.Count && float.Parse(script[next][0], CultureInfo.InvariantCulture) <= Time.time)
@@ -57,6 +60,13 @@ public static class Program
 			}
 			Time.deltaTime = FrameStep;
 			Time.time += FrameStep;
+			// Frames keep pace with the wall clock, as the engine's do: server answers and the
+			// loading timeouts are measured on the wall clock.
+			int ahead = (int)(Time.time * 1000f - clock.ElapsedMilliseconds);
+			if (ahead > 0)
+			{
+				Thread.Sleep(ahead);
+			}
 		}
 		GameObject.SendToAll("OnApplicationQuit");
 		Console.WriteLine("host: stopped at " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s" + (Application.quitRequested ? " (the game quit)" : ""));
