@@ -211,10 +211,12 @@ namespace Tests
 			return "http://127.0.0.1:" + port + LocalGameServer.BasePath;
 		}
 
+		/// <summary>The loading screen's opacity, or -1 once it is hidden.</summary>
 		private float LoadingAlpha()
 		{
-			DN screen = (DN) Field(Field(Field(main, "game"), "transition"), "screen");
-			return screen.VJ().main.blankScreen.color.E;
+			object loading = Field(Field(main, "game"), "transition");
+			DN screen = (DN) Field(loading, "screen");
+			return Field(loading, "phase").ToString() == "Hidden" ? -1f : screen.VJ().main.blankScreen.color.E;
 		}
 
 		[Fact]
@@ -251,7 +253,7 @@ namespace Tests
 				float fading = LoadingAlpha();
 				Assert.True(fading > 0f && fading < 1f, "alpha " + fading);
 				Frames(10);
-				Assert.True(LoadingAlpha() <= 0f);
+				Assert.Equal(-1f, LoadingAlpha());
 				Assert.False(Application.quitRequested);
 			}
 		}
