@@ -105,6 +105,7 @@ namespace Tests
 		{
 			BNB bridge = new BNB();
 			SMB bus = new SMB(bridge.A(), bridge.B());
+			Unregister<ZMB>();
 			UG.A<ZMB>(bus);
 			GameObject host = new GameObject();
 			try
@@ -167,6 +168,9 @@ namespace Tests
 			using (LocalGameServer server = new LocalGameServer(DataFolder(), 0))
 			{
 				JJB client = new JJB(storage, new KF(new CLB(), server.BaseUrl), XOB.A(27297));
+				Unregister<ZMB>();
+				Unregister<LJB>();
+				Unregister<OJB>();
 				UG.A<ZMB>(bus);
 				UG.A<LJB>(client);
 				UG.A<OJB>(new NJB(content));
