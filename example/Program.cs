@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using com.cosmos.mmpsys;
+using commons.logging;
 using UnityEngine;
 
 public static class Program
@@ -37,6 +39,8 @@ public static class Program
 		Screen.width = 480;
 		Screen.height = 320;
 		Application.platform = RuntimePlatform.LinuxPlayer;
+		// Unity's player log: the game's log entries from INFO up go to the console.
+		ME.A(new PlayerLog());
 		GameObject host = new GameObject("Main");
 		host.AddComponent<Main>();
 		int next = 0;
@@ -108,6 +112,18 @@ public static class Program
 				string[] v = step[2].Split(' ');
 				Input.acceleration = new Vector3(float.Parse(v[0], CultureInfo.InvariantCulture), float.Parse(v[1], CultureInfo.InvariantCulture), float.Parse(v[2], CultureInfo.InvariantCulture));
 				break;
+		}
+	}
+}
+
+/// <summary>Writes log entries from INFO up to the console, as Unity's player log shows them.</summary>
+internal sealed class PlayerLog : ILogAppender
+{
+	public void append(LogEntry entry)
+	{
+		if ((int)entry.level >= (int)LogLevel.INFO)
+		{
+			Console.WriteLine(entry.ToString());
 		}
 	}
 }
