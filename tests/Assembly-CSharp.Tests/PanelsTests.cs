@@ -14,7 +14,7 @@ namespace Tests
 	/// Jobs 24-29: the hub's panels with their controllers, as the hub page (XO) holds them, driven
 	/// through the UI environment.
 	/// </summary>
-	public class PanelsTests
+	public class PanelsTests : IDisposable
 	{
 		private sealed class Memory : ZG
 		{
@@ -73,16 +73,21 @@ namespace Tests
 			return values.TryGetValue(key, out value) ? value : null;
 		}
 
-		private static void Register<T>(T service) where T : TG
+		/// <summary>The services a test registered, taken out after it.</summary>
+		private readonly List<Action> registered = new List<Action>();
+
+		private void Register<T>(T service) where T : TG
 		{
-			try
-			{
-				UG.B<T>(UG.A<T>());
-			}
-			catch (Exception)
-			{
-			}
 			UG.A<T>(service);
+			registered.Add(() => UG.B<T>(service));
+		}
+
+		public void Dispose()
+		{
+			foreach (Action unregister in registered)
+			{
+				unregister();
+			}
 		}
 
 		private static XO Form()
