@@ -182,5 +182,59 @@ namespace Tests
 			Assert.Equal(rest - Screen.width, left(), 3);
 			Assert.Equal(1, calls);
 		}
+
+		[Fact]
+		public void HubOpensAPanelWithItsButtonGroupsAndClosesItAfterItsAnimation()
+		{
+			UIEnvironment environment = new UIEnvironment(null);
+			XO hub = XO.VJ(environment, RI.PI.A);
+			XO.WO page = hub.VJ();
+			page.A((MDB)new Controller());
+			page.K();
+			Frame(hub, 0f, null);
+			page.A(XO.WO.TO.A);
+			Assert.True(page.main.startScreenInstance.enabled);
+			Assert.True(page.main.hubScreen.shopButton.enabled);
+			Assert.True(page.main.hubScreen.friendAddingButton.enabled);
+			Assert.False(page.main.hubScreen.shopButtonSmall.enabled);
+			Assert.False(page.main.hubScreen.refillEnergyButton.enabled);
+			int hidden = 0;
+			page.A(XO.WO.TO.A, () => hidden++);
+			Assert.False(page.main.startScreenInstance.C);
+			Frame(hub, 0.2f, null);
+			Assert.True(page.main.startScreenInstance.enabled);
+			Frame(hub, 0.2f, null);
+			Assert.False(page.main.startScreenInstance.enabled);
+			Assert.Equal(1, hidden);
+		}
+
+		[Fact]
+		public void DragScrollsTheInventoryListWithinItsRange()
+		{
+			UIEnvironment environment = new UIEnvironment(null);
+			AS.ZR page = AS.VJ((RI)null, environment);
+			RI form = new RI(environment, RI.PI.A, null);
+			form.VJ(page);
+			form.YC();
+			GS list = page.main.inventoryPanel.inventoryItemsList.itemsBg;
+			List<BEB> items = new List<BEB>();
+			for (int i = 0; i < 50; i++)
+			{
+				items.Add(new BEB());
+			}
+			// 50 cards of 1 + 10 pixels give 550 pixels of content in 416 visible: 134 to scroll.
+			list.VJ(items);
+			Frame(form, 0f, null);
+			Func<float> first = () => environment.draws.C.Find(d => d.A == ((OI)list.itemsContainer).VJ().E(0).elementVisual).B.mg.at;
+			float start = first();
+			MI rect = list.bounds.B();
+			Vector2 press = new Vector2(rect.mg.at + 200f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
+			Frame(form, 0f, () => { Input.mousePosition = press; Input.mouseDown.Add(0); Input.mouseHeld.Add(0); });
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 100f, press.y); Input.mouseHeld.Add(0); });
+			Assert.Equal(start - 100f, first(), 3);
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 200f, press.y); Input.mouseHeld.Add(0); });
+			Frame(form, 0f, () => { Input.mousePosition = new Vector2(press.x - 200f, press.y); Input.mouseUp.Add(0); });
+			Assert.Equal(start - 134f, first(), 3);
+		}
 	}
 }
