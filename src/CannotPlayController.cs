@@ -23,11 +23,6 @@ namespace A
 			content.SetModel(model);
 		}
 
-		public void Open()
-		{
-			hub.A(XO.WO.TO.C);
-		}
-
 		public void Q()
 		{
 			hub.A(XO.WO.TO.C, onClosed);

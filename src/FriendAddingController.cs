@@ -33,11 +33,6 @@ namespace A
 			page.main.friendAddingScreen.panel.friendCodeTextFieldInstance.A.SetCallback(code);
 		}
 
-		public void Open()
-		{
-			hub.A(XO.WO.TO.I);
-		}
-
 		/// <summary>
 		/// Sends this player's id (its own code) and the friend's code; the popup shows when the
 		/// server answers.

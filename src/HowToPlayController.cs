@@ -20,11 +20,6 @@ namespace A
 			hub.main.startPushPanelInstance.A.afr = this;
 		}
 
-		public void Open()
-		{
-			hub.A(XO.WO.TO.K);
-		}
-
 		public void LH()
 		{
 			hub.A(XO.WO.TO.K, onClosed);

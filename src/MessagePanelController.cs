@@ -19,11 +19,6 @@ namespace A
 			hub.main.messagePanelInstance.A.A(this);
 		}
 
-		public void Open()
-		{
-			hub.A(XO.WO.TO.J);
-		}
-
 		public void Q()
 		{
 			hub.A(XO.WO.TO.J, onClosed);

@@ -1,9 +1,9 @@
 namespace A
 {
 	/// <summary>
-	/// The ranking panel (TO.B, LT's page): opening it asks the ranking service (YIB.VI) for the
-	/// ranking, which fills the score list (ST.VJ); when the request fails the list is filled with
-	/// no ranking. Back (TH) closes the panel.
+	/// The ranking panel (TO.B, LT's page): as it opens, Open asks the ranking service (YIB.VI) for
+	/// the ranking, which fills the score list (ST.VJ); when the request fails the list is filled
+	/// with no ranking. Back (TH) closes the panel.
 	/// </summary>
 	public sealed class RankingController : OEB
 	{
@@ -23,7 +23,6 @@ namespace A
 
 		public void Open()
 		{
-			hub.A(XO.WO.TO.B);
 			UG.A<YIB>().VI(Fill, delegate(string message)
 			{
 				Fill(null);

@@ -1,8 +1,8 @@
 namespace A
 {
 	/// <summary>
-	/// The rating panel (TO.D, VM's page) over the rating service QG: the panel opens only when QG
-	/// says the player should be asked for this key; rate (CH) marks the key rated and opens the
+	/// The rating panel (TO.D, VM's page) over the rating service QG, opened when QG.VJ(key) says
+	/// the player should be asked: rate (CH) marks the key rated and opens the
 	/// store page (QG.CH → VG.MC), later (DH) only closes, never (EH) stops the prompt for good.
 	/// </summary>
 	internal sealed class RatingController : SDB
@@ -26,19 +26,6 @@ namespace A
 			this.key = key;
 			this.onClosed = onClosed;
 			hub.main.applicationRatingScreenInstance.A.listener = this;
-		}
-
-		/// <summary>
-		/// Opens the panel if the player should be asked; says whether it did.
-		/// </summary>
-		public bool Open()
-		{
-			if (!rating.VJ(key))
-			{
-				return false;
-			}
-			hub.A(XO.WO.TO.D);
-			return true;
 		}
 
 		public void CH()

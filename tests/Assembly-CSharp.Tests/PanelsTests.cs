@@ -176,12 +176,22 @@ namespace Tests
 			XO.WO hub = form.VJ();
 			QG rating = new QG(new Memory(), new Platform(), "store-id");
 			int closed = 0;
-			RatingController controller = new RatingController(hub, rating, "1", () => closed++);
+			new RatingController(hub, rating, "1", () => closed++);
 			ApplicationRatingPanel panel = hub.main.applicationRatingScreenInstance.A.main.applicationRatingScreen.panel;
+			// The hub asks the player when the rating service says so.
+			Func<string, bool> ask = key =>
+			{
+				if (!rating.VJ(key))
+				{
+					return false;
+				}
+				hub.A(XO.WO.TO.D);
+				Settle(form);
+				return true;
+			};
 			Settle(form);
 
-			Assert.True(controller.Open());
-			Settle(form);
+			Assert.True(ask("1"));
 			Assert.True(hub.main.applicationRatingScreenInstance.enabled);
 			panel.laterButton.VJ(null, null);
 			Settle(form);
@@ -190,21 +200,19 @@ namespace Tests
 			Assert.Empty(bus.opened);
 
 			// Later asks again; rate opens the store page and is not asked again for this key.
-			Assert.True(controller.Open());
-			Settle(form);
+			Assert.True(ask("1"));
 			panel.rateButton.VJ(null, null);
 			Settle(form);
 			Assert.Equal(new[] { "store-id" }, bus.opened);
-			Assert.False(controller.Open());
+			Assert.False(ask("1"));
 
 			// A new key asks again; never is kept, even for the next key.
-			controller = new RatingController(hub, rating, "2", null);
-			Assert.True(controller.Open());
-			Settle(form);
+			new RatingController(hub, rating, "2", null);
+			Assert.True(ask("2"));
 			panel.neverButton.VJ(null, null);
 			Settle(form);
 			Assert.False(hub.main.applicationRatingScreenInstance.enabled);
-			Assert.False(new RatingController(hub, rating, "3", null).Open());
+			Assert.False(ask("3"));
 			Assert.Equal(new[] { "store-id" }, bus.opened);
 		}
 
@@ -225,10 +233,10 @@ namespace Tests
 				XO form = Form();
 				XO.WO hub = form.VJ();
 				int closed = 0;
-				FriendAddingController controller = new FriendAddingController(hub, () => closed++);
+				new FriendAddingController(hub, () => closed++);
 				TN.SN page = hub.main.friendAddingPanelInstance.A;
 				CO panel = page.main.friendAddingScreen.panel;
-				controller.Open();
+				hub.A(XO.WO.TO.I);
 				Settle(form);
 
 				// Another player asks once, so the server knows its code.
@@ -287,8 +295,8 @@ namespace Tests
 			XO form = Form();
 			XO.WO hub = form.VJ();
 			int closed = 0;
-			HowToPlayController controller = new HowToPlayController(hub, () => closed++);
-			controller.Open();
+			new HowToPlayController(hub, () => closed++);
+			hub.A(XO.WO.TO.K);
 			Settle(form);
 			Assert.True(hub.main.startPushPanelInstance.enabled);
 			Tap(form, hub.main.startPushPanelInstance.A.main.bg.pushScreen.skipButton);
@@ -325,8 +333,8 @@ namespace Tests
 			XO form = Form();
 			XO.WO hub = form.VJ();
 			int closed = 0;
-			MessagePanelController controller = new MessagePanelController(hub, () => closed++);
-			controller.Open();
+			new MessagePanelController(hub, () => closed++);
+			hub.A(XO.WO.TO.J);
 			Settle(form);
 			Assert.True(hub.main.messagePanelInstance.enabled);
 			hub.main.messagePanelInstance.A.main.messagePanel.panel.okButton.VJ(null, null);
@@ -364,6 +372,7 @@ namespace Tests
 				int closed = 0;
 				RankingController controller = new RankingController(hub, () => closed++);
 				Settle(form);
+				hub.A(XO.WO.TO.B);
 				controller.Open();
 				UT list = hub.main.rankingScreenInstance.A.main.rankingScreen.sheet.scoreListClipper.scoreListScroller.scoreContainer;
 				TickUntil(ticks, () => list.VJ().D() == 30);
@@ -395,8 +404,8 @@ namespace Tests
 			XO.WO hub = form.VJ();
 			Hub model = new Hub();
 			int closed = 0;
-			CannotPlayController controller = new CannotPlayController(hub, model, () => closed++);
-			controller.Open();
+			new CannotPlayController(hub, model, () => closed++);
+			hub.A(XO.WO.TO.C);
 			Settle(form);
 			CannotPlayPanel panel = hub.main.cannotPlayScreenInstance.A.main.cannotPlayScreen.panel;
 			Tap(form, panel.shopButton);
