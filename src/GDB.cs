@@ -35,6 +35,8 @@ namespace A
 
 		private ResumeDialog resume;
 
+		private HelpController help;
+
 		public GDB(FX owner, ABB game)
 		{
 			this.owner = owner;
@@ -54,6 +56,11 @@ namespace A
 
 		public void Z()
 		{
+			if (this.help != null && this.help.isOpen)
+			{
+				this.help.Z(this.game.Host().A().D());
+				return;
+			}
 			if (this.paused)
 			{
 				this.game.Host().H().D(this.resume, this.game.Host().A().D());
@@ -145,11 +152,17 @@ namespace A
 		}
 
 		/// <summary>
-		/// The accelerometer help zone: what it opens is not in the code (the in-game help NO has
-		/// no opener), so the run goes on.
+		/// The accelerometer help zone: the in-game help (NO) shows over the stopped run; its exit
+		/// button goes back to the game.
 		/// </summary>
 		public void YF()
 		{
+			if (this.help == null)
+			{
+				this.help = new HelpController(this.game.Host().H(), this.game.ME);
+			}
+			this.game.NE();
+			this.help.Open();
 		}
 
 		/// <summary>

@@ -313,6 +313,28 @@ namespace Tests
 			Assert.True(music.playing);
 		}
 
+		/// <summary>
+		/// Job 26b: the HUD's help zone shows the in-game help over the stopped run; its exit button
+		/// slides it out and the run goes on.
+		/// </summary>
+		[Fact]
+		public void TheHudsHelpZoneShowsTheHelpAndItsExitGoesBackToTheGame()
+		{
+			FY run = Flying();
+			GDB state = (GDB)((FX)machine.SC()).SC();
+			((LCB)state).YF();
+			float at = run.HE();
+			Frame();
+			Frame();
+			Assert.Equal(at, run.HE());
+			HelpController help = (HelpController)typeof(GDB).GetField("help", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+			NO form = (NO)typeof(HelpController).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(help);
+			form.VJ().main.helpScreen.exitButton.VJ(null, null);
+			RunUntil(() => !help.isOpen, 60);
+			Frame();
+			Assert.True(run.HE() > at);
+		}
+
 		[Fact]
 		public void AHitCostsHealthAndSlowsTimeACoinIsTakenOnceAndFeverBoosts()
 		{

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 24-29: the hub's panels with their controllers, as the hub page (XO) holds them, driven
+	/// Jobs 24-29 (26b, the in-game help, is in GameplayTests): the hub's panels with their controllers, as the hub page (XO) holds them, driven
 	/// through the UI environment.
 	/// </summary>
 	public class PanelsTests : IDisposable
@@ -302,28 +302,6 @@ namespace Tests
 			Tap(form, hub.main.startPushPanelInstance.A.main.bg.pushScreen.skipButton);
 			Assert.False(hub.main.startPushPanelInstance.enabled);
 			Assert.Equal(1, closed);
-		}
-
-		/// <summary>Job 26b: the in-game help slides in; its exit button slides it out, closes it and resumes the game.</summary>
-		[Fact]
-		public void HelpExitClosesTheHelpAndResumesTheGame()
-		{
-			int resumed = 0;
-			HelpController help = new HelpController(new UIEnvironment(null), () => resumed++);
-			help.Open();
-			NO.MO page = ((NO) typeof(HelpController).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(help)).VJ();
-			help.Z(0.5f);
-			help.Z(0.5f);
-			MI rect = page.main.helpScreen.exitButton.bounds.B();
-			Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
-			Input.mouseDown.Add(0);
-			help.Z(0f);
-			Input.ResetInputAxes();
-			Assert.Equal(0, resumed);
-			help.Z(0.5f);
-			help.Z(0.5f);
-			Assert.Equal(1, resumed);
-			Assert.False(help.isOpen);
 		}
 
 		/// <summary>Job 27: the message panel's OK closes it.</summary>
