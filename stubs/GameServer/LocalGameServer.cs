@@ -96,11 +96,12 @@ namespace GameServer
 				if (parts.Length >= 2 && parts[0] == "GET" && parts[1].StartsWith(BasePath))
 				{
 					string text = Uri.UnescapeDataString(parts[1].Substring(BasePath.Length));
+					body = Answer(text);
+					// Kept once answered, so a request seen here has taken effect.
 					lock (requests)
 					{
 						requests.Add(text);
 					}
-					body = Answer(text);
 					if (body != null)
 					{
 						status = 200;

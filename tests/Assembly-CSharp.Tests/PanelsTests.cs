@@ -335,19 +335,25 @@ namespace Tests
 				JJB client = Client(server, ticks);
 				TIB ranking = new TIB(client);
 				Register<YIB>(ranking);
-				bool named = false;
-				ranking.UI("bird", () => named = true, null, null);
-				TickUntil(ticks, () => named);
+				Register<FE>(new WKB(new XKB()));
+				UIEnvironment ui = new UIEnvironment(null);
+				XO form = Form(ui);
+				XO.WO hub = form.VJ();
+				int closed = 0;
+
+				// The player names themself in the hub's name field, then sends scores.
+				new PlayerNameController(hub);
+				hub.main.hubScreen.playerNameAndRanking.playerNameTextFieldInstance.A.main.textFieldBG.OnClick(null, null);
+				TouchScreenKeyboard.current.text = "bird";
+				TouchScreenKeyboard.current.done = true;
+				ticks.Z();
+				TickUntil(ticks, () => server.requests.Count == 1);
 				for (int score = 1; score <= 30; score++)
 				{
 					ranking.WI(score * 10);
 				}
 				TickUntil(ticks, () => server.requests.Count == 31);
 
-				UIEnvironment ui = new UIEnvironment(null);
-				XO form = Form(ui);
-				XO.WO hub = form.VJ();
-				int closed = 0;
 				RankingController controller = new RankingController(hub, () => closed++);
 				Settle(form);
 				hub.A(XO.WO.TO.B);
