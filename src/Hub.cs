@@ -2,7 +2,7 @@ namespace A
 {
 	/// <summary>
 	/// The hub of a level (RDB): it builds the main interface (XO) above the in-game HUD, hands
-	/// the panels their controllers, and runs the hub's sub-states, a panel open (the run waits)
+	/// the panels their controllers (a panel that closes itself goes back through D), and runs the hub's sub-states, a panel open (the run waits)
 	/// or the run playing. It opens on the start panel; its resume button (NFB) starts the play
 	/// and tells the gameplay sub-state (play).
 	/// KG gives the interface's page; TG and UG switch the HUD's gauges as SQ does. The gameplay
@@ -38,7 +38,13 @@ namespace A
 			page.K();
 			ShopController shop = new ShopController(this, progress, costume);
 			InventoryController inventory = new InventoryController(this, progress, costume);
-			page.A(new HubController(this, shop, progress, stats));
+			RankingController ranking = new RankingController(page, this.D);
+			HubController controller = new HubController(this, shop, ranking, progress, stats);
+			page.A(controller);
+			new CannotPlayController(page, controller, this.D);
+			new FriendAddingController(page, this.D);
+			new HowToPlayController(page, this.D);
+			new MessagePanelController(page, this.D);
 			page.main.shopPanelInstance.A.A(shop);
 			page.main.inventoryPanelInstance.A.A(inventory);
 			LevelUpController levelUp = new LevelUpController(this);

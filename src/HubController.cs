@@ -17,24 +17,28 @@ namespace A
 
 		private ShopController shop;
 
+		private RankingController ranking;
+
 		private HGB progress;
 
 		private SBB stats;
 
-		public HubController(Hub hub, ShopController shop, HGB progress, SBB stats)
+		public HubController(Hub hub, ShopController shop, RankingController ranking, HGB progress, SBB stats)
 		{
 			this.hub = hub;
 			this.shop = shop;
+			this.ranking = ranking;
 			this.progress = progress;
 			this.stats = stats;
 		}
 
 		/// <summary>
-		/// The ranking panel.
+		/// The ranking panel, filled from the ranking service.
 		/// </summary>
 		public void CG()
 		{
 			this.hub.A(XO.WO.TO.B);
+			this.ranking.Open();
 		}
 
 		/// <summary>
