@@ -127,7 +127,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ShopBuyEndsInTheStoresUnpaidAnswerShown()
+		public void ShopSellsACostumeForGemsAndAStoreBuyEndsInTheUnpaidAnswerShown()
 		{
 			this.progress.gems = 5;
 			// The costume for 5 gems is affordable: the badge counts it.
@@ -135,12 +135,19 @@ namespace Tests
 			this.hub.KG().afz.DG();
 			this.Frames(4, null);
 			YT.XT shop = Main().shopPanelInstance.A;
-			shop.A(this.storeGems);
+			FJ cards = ((OI)shop.main.shopPanel.shopItemsList.itemsBg.itemsContainer).VJ();
+			// The costume is paid in gems, kept and worn.
+			this.Frames(1, cards.E(0));
+			Assert.Equal(0, this.progress.gems);
+			Assert.Equal("2", this.costume.cft());
+			Assert.Equal(0, this.hub.KG().afz.JG());
+			// The gems sold in the store: the store answers unpaid, and its answer shows.
+			this.Frames(1, cards.E(1));
 			Assert.True(((OI)shop.main.buyResultPopup).enabled);
 			Assert.True(((OI)shop.main.blockingElement).enabled);
 			Dictionary<string, object> values = (Dictionary<string, object>)typeof(EJ).GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shop.nk);
 			Assert.Equal(XOB.A(41545), values[XOB.A(20921)]);
-			Assert.Equal(5, this.progress.gems);
+			Assert.Equal(0, this.progress.gems);
 		}
 
 		[Fact]
