@@ -2,10 +2,10 @@ namespace A
 {
 	/// <summary>
 	/// The hub of a level (RDB): it builds the main interface (XO) above the in-game HUD, hands
-	/// the panels their controllers (a panel that closes itself goes back through D), and runs the hub's sub-states, a panel open (the run waits)
-	/// or the run playing. It opens on the start panel; its resume button (NFB) starts the play
-	/// and tells the gameplay sub-state (play).
-	/// KG gives the interface's page; TG and UG switch the HUD's gauges as SQ does. The gameplay
+	/// the panels their controllers (a panel that closes itself goes back through D), and runs the
+	/// hub's sub-states: a panel open (the run waits) or the run playing. It opens on the start
+	/// panel; its resume button (NFB) starts the play and tells the gameplay sub-state (play). KG
+	/// gives the interface's page; TG and UG switch the HUD's gauges as SQ does. The gameplay
 	/// sub-state drives it each frame after the HUD (Z), so it is drawn above it.
 	/// </summary>
 	public sealed class Hub : LH<PDB>, RDB, NFB
@@ -28,8 +28,8 @@ namespace A
 
 		public Hub(K host, HGB progress, VFB costume, SBB stats, JQ hud, PFB next, NFB play)
 		{
-			this.play = play;
 			this.host = host;
+			this.play = play;
 			this.progress = progress;
 			this.hud = hud;
 			this.screen = host.H();
@@ -55,11 +55,6 @@ namespace A
 			page.main.startScreenInstance.A.SetResumeListener(this);
 			page.main.successPanelInstance.A.successListener = next;
 			this.RC(new HubPanelState(this, XO.WO.TO.A));
-		}
-
-		public XO A()
-		{
-			return this.form;
 		}
 
 		/// <summary>
