@@ -34,6 +34,8 @@ namespace A
 
 		private RunStats stats;
 
+		private VFB costume;
+
 		private AZ steering;
 
 		private FY run;
@@ -83,6 +85,7 @@ namespace A
 			TJB host = this.context.aof;
 			this.clock = new GameClock(this.context.aog);
 			VFB costume = new VFB(UG.A<AFB>(), this.progress);
+			this.costume = costume;
 			this.stats = new RunStats(costume);
 			this.steering = new AZ();
 			this.steering.switchTurnAngleThreshold = ABB.SwitchTurnAngleThreshold;
@@ -177,6 +180,11 @@ namespace A
 		public RunStats Stats()
 		{
 			return this.stats;
+		}
+
+		public VFB Costume()
+		{
+			return this.costume;
 		}
 
 		public HGB Progress()

@@ -5,8 +5,10 @@ namespace A
 	/// each tick (the hit slow motion LY, then FY on the game clock and the steering), pauses and
 	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and,
 	/// once the bird has spun away, shows the level-success panel whose next button goes on to it
-	/// (DI). It shows the run's HUD (GameHud) and handles the HUD's buttons (LCB); while paused it
-	/// shows the resume panel, whose button resumes the gameplay state (CI).
+	/// (DI). It shows the run's HUD (GameHud) and handles the HUD's buttons (LCB). Above the HUD
+	/// the hub (main interface) opens on the start panel and holds the run while a panel is open;
+	/// while paused it shows the start panel again, whose resume button resumes the gameplay state
+	/// (CI).
 	/// </summary>
 	public sealed class GDB : CBB, DY, LCB, PFB, NFB
 	{
@@ -31,9 +33,7 @@ namespace A
 
 		private GameHud hud;
 
-		private LevelSuccessDialog success;
-
-		private ResumeDialog resume;
+		private Hub hub;
 
 		private HelpController help;
 
@@ -51,6 +51,7 @@ namespace A
 			this.run.GE();
 			this.run.VJ(new HZ(this.run, false));
 			this.hud = new GameHud(this.game.Host().H(), this, this.run, this.game.Stats());
+			this.hub = new Hub(this.game.Host(), this.game.Progress(), this.game.Costume(), this.game.Stats(), this.hud.B(), this, this);
 			this.owner.FD<BBB>(new BBB(XOB.A(23065)));
 		}
 
@@ -61,9 +62,11 @@ namespace A
 				this.help.Z(this.game.Host().A().D());
 				return;
 			}
-			if (this.paused)
+			if (this.paused || this.hub.OG())
 			{
-				this.game.Host().H().D(this.resume, this.game.Host().A().D());
+				float time = this.game.Host().A().D();
+				this.hud.Z(time);
+				this.hub.Z(time);
 				return;
 			}
 			GameClock clock = this.game.Clock();
@@ -76,15 +79,11 @@ namespace A
 				if (this.spinLeft <= 0f)
 				{
 					this.ended = true;
-					this.success = LevelSuccessDialog.Create(this.game.Host().H(), RI.PI.A);
-					this.success.main.successListener = this;
-					this.success.main.main.levelSuccessScreen.levelSuccessPanel.levelCoinsGroup.SetContent(this.hud.A().ToString());
+					this.hub.KG().main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.levelCoinsGroup.SetContent(this.hud.A().ToString());
+					this.hub.A(XO.WO.TO.H);
 				}
 			}
-			if (this.success != null)
-			{
-				this.game.Host().H().D(this.success, clock.D());
-			}
+			this.hub.Z(clock.D());
 		}
 
 		public void I()
@@ -94,17 +93,13 @@ namespace A
 				this.run.WJ((DY)this);
 				this.hud.I();
 			}
-			if (this.success != null)
-			{
-				this.game.Host().H().E(this.success);
-			}
+			this.hub.I();
 			this.YB();
 		}
 
 		public void YB()
 		{
 			this.hud = null;
-			this.success = null;
 			this.run = null;
 			this.game = null;
 			this.owner = null;
@@ -113,8 +108,7 @@ namespace A
 		public void NE()
 		{
 			this.paused = true;
-			this.resume = ResumeDialog.Create(this.game.Host().H(), RI.PI.A);
-			this.resume.main.SetResumeListener(this);
+			this.hub.A(XO.WO.TO.A);
 			this.owner.FD<BBB>(new BBB(XOB.A(23124)));
 		}
 
@@ -129,8 +123,6 @@ namespace A
 		public void ME()
 		{
 			this.paused = false;
-			this.game.Host().H().E(this.resume);
-			this.resume = null;
 			this.game.ME();
 			this.owner.FD<BBB>(new BBB(XOB.A(23086)));
 		}

@@ -37,6 +37,14 @@ namespace A
 		}
 
 		/// <summary>
+		/// The HUD form, whose gauges the hub switches (RDB.TG/UG).
+		/// </summary>
+		public JQ B()
+		{
+			return this.hud;
+		}
+
+		/// <summary>
 		/// The coins taken in this run.
 		/// </summary>
 		public int A()

@@ -142,6 +142,9 @@ namespace Tests
 			Register<ZG>(new SG(new HMB()));
 			Register<WJB>(new WJB());
 			Register<AFB>(catalog);
+			Register<OJB>(new NJB(ReadServerFile<GHB>("22977")));
+			Register<AIB>(new AIB());
+			Register<JIB>(new HIB(new KMB()));
 			Register<ZHB>(new ZHB(WL.A));
 			Register<XJB>(new XJB(music));
 			Register<AKB>(new AKB(new GH()));
@@ -205,8 +208,15 @@ namespace Tests
 		/// <summary>
 		/// Loads the level and runs until the countdown is over.
 		/// </summary>
+		private Hub Hub()
+		{
+			return (Hub)typeof(GDB).GetField("hub", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(((FX)machine.SC()).SC());
+		}
+
 		private FY Flying()
 		{
+			RunUntil(() => machine.SC() is FX, 200);
+			Hub().KG().main.startScreenInstance.A.main.startScreen.resumeButton.image.FD(new LK(XOB.A(7383), 0, 0));
 			RunUntil(() => Game() != null && Game().Run().SC() is EZ, 200);
 			return Game().Run();
 		}
@@ -223,13 +233,10 @@ namespace Tests
 			Assert.Equal("2", UG.A<ZG>().JC(HGB.LevelKey));
 			// After the spin the level-success panel shows; its next button goes on through EX to
 			// the next level's pick.
-			FieldInfo panel = typeof(GDB).GetField("success", BindingFlags.NonPublic | BindingFlags.Instance);
-			GDB state = (GDB)((FX)machine.SC()).SC();
-			RunUntil(() => panel.GetValue(state) != null, 60);
+			RunUntil(() => Hub().KG().main.successPanelInstance.enabled, 60);
 			Frame();
 			Assert.True(machine.SC() is FX);
-			LevelSuccessDialog dialog = (LevelSuccessDialog)panel.GetValue(state);
-			dialog.main.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.FD(new LK(XOB.A(7383), 0, 0));
+			Hub().KG().main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.FD(new LK(XOB.A(7383), 0, 0));
 			RunUntil(() => !(machine.SC() is FX), 3);
 		}
 
@@ -306,8 +313,7 @@ namespace Tests
 			Frame();
 			Assert.Equal(at, run.HE());
 			Assert.False(music.playing);
-			ResumeDialog panel = (ResumeDialog)typeof(GDB).GetField("resume", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
-			panel.main.resumeListener.CI();
+			Hub().KG().main.startScreenInstance.A.main.startScreen.resumeButton.image.FD(new LK(XOB.A(7383), 0, 0));
 			Frame();
 			Assert.True(run.HE() > at);
 			Assert.True(music.playing);
