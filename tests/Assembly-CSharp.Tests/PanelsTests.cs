@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 24-29: the hub's panels with their controllers, as the hub page (XO) holds them, driven
+	/// Jobs 24-29 (26b, the in-game help, is in GameplayTests): the hub's panels with their controllers, as the hub page (XO) holds them, driven
 	/// through the UI environment.
 	/// </summary>
 	public class PanelsTests : IDisposable
@@ -73,25 +73,21 @@ namespace Tests
 			return values.TryGetValue(key, out value) ? value : null;
 		}
 
-		/// <summary>What the test registered, taken out again after it.</summary>
+		/// <summary>The services a test registered, taken out after it.</summary>
 		private readonly List<Action> registered = new List<Action>();
-
-		public void Dispose()
-		{
-			registered.ForEach(unregister => unregister());
-		}
 
 		private void Register<T>(T service) where T : TG
 		{
-			try
-			{
-				UG.B<T>(UG.A<T>());
-			}
-			catch (Exception)
-			{
-			}
 			UG.A<T>(service);
 			registered.Add(() => UG.B<T>(service));
+		}
+
+		public void Dispose()
+		{
+			foreach (Action unregister in registered)
+			{
+				unregister();
+			}
 		}
 
 		private static XO Form()
@@ -180,12 +176,22 @@ namespace Tests
 			XO.WO hub = form.VJ();
 			QG rating = new QG(new Memory(), new Platform(), "store-id");
 			int closed = 0;
-			RatingController controller = new RatingController(hub, rating, "1", () => closed++);
+			new RatingController(hub, rating, "1", () => closed++);
 			ApplicationRatingPanel panel = hub.main.applicationRatingScreenInstance.A.main.applicationRatingScreen.panel;
+			// The hub asks the player when the rating service says so.
+			Func<string, bool> ask = key =>
+			{
+				if (!rating.VJ(key))
+				{
+					return false;
+				}
+				hub.A(XO.WO.TO.D);
+				Settle(form);
+				return true;
+			};
 			Settle(form);
 
-			Assert.True(controller.Open());
-			Settle(form);
+			Assert.True(ask("1"));
 			Assert.True(hub.main.applicationRatingScreenInstance.enabled);
 			panel.laterButton.VJ(null, null);
 			Settle(form);
@@ -194,21 +200,19 @@ namespace Tests
 			Assert.Empty(bus.opened);
 
 			// Later asks again; rate opens the store page and is not asked again for this key.
-			Assert.True(controller.Open());
-			Settle(form);
+			Assert.True(ask("1"));
 			panel.rateButton.VJ(null, null);
 			Settle(form);
 			Assert.Equal(new[] { "store-id" }, bus.opened);
-			Assert.False(controller.Open());
+			Assert.False(ask("1"));
 
 			// A new key asks again; never is kept, even for the next key.
-			controller = new RatingController(hub, rating, "2", null);
-			Assert.True(controller.Open());
-			Settle(form);
+			new RatingController(hub, rating, "2", null);
+			Assert.True(ask("2"));
 			panel.neverButton.VJ(null, null);
 			Settle(form);
 			Assert.False(hub.main.applicationRatingScreenInstance.enabled);
-			Assert.False(new RatingController(hub, rating, "3", null).Open());
+			Assert.False(ask("3"));
 			Assert.Equal(new[] { "store-id" }, bus.opened);
 		}
 
@@ -229,10 +233,10 @@ namespace Tests
 				XO form = Form();
 				XO.WO hub = form.VJ();
 				int closed = 0;
-				FriendAddingController controller = new FriendAddingController(hub, () => closed++);
+				new FriendAddingController(hub, () => closed++);
 				TN.SN page = hub.main.friendAddingPanelInstance.A;
 				CO panel = page.main.friendAddingScreen.panel;
-				controller.Open();
+				hub.A(XO.WO.TO.I);
 				Settle(form);
 
 				// Another player asks once, so the server knows its code.
@@ -291,35 +295,13 @@ namespace Tests
 			XO form = Form();
 			XO.WO hub = form.VJ();
 			int closed = 0;
-			HowToPlayController controller = new HowToPlayController(hub, () => closed++);
-			controller.Open();
+			new HowToPlayController(hub, () => closed++);
+			hub.A(XO.WO.TO.K);
 			Settle(form);
 			Assert.True(hub.main.startPushPanelInstance.enabled);
 			Tap(form, hub.main.startPushPanelInstance.A.main.bg.pushScreen.skipButton);
 			Assert.False(hub.main.startPushPanelInstance.enabled);
 			Assert.Equal(1, closed);
-		}
-
-		/// <summary>Job 26b: the in-game help slides in; its exit button slides it out, closes it and resumes the game.</summary>
-		[Fact]
-		public void HelpExitClosesTheHelpAndResumesTheGame()
-		{
-			int resumed = 0;
-			HelpController help = new HelpController(new UIEnvironment(null), () => resumed++);
-			help.Open();
-			NO.MO page = ((NO) typeof(HelpController).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(help)).VJ();
-			help.Z(0.5f);
-			help.Z(0.5f);
-			MI rect = page.main.helpScreen.exitButton.bounds.B();
-			Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
-			Input.mouseDown.Add(0);
-			help.Z(0f);
-			Input.ResetInputAxes();
-			Assert.Equal(0, resumed);
-			help.Z(0.5f);
-			help.Z(0.5f);
-			Assert.Equal(1, resumed);
-			Assert.False(help.isOpen);
 		}
 
 		/// <summary>Job 27: the message panel's OK closes it.</summary>
@@ -329,8 +311,8 @@ namespace Tests
 			XO form = Form();
 			XO.WO hub = form.VJ();
 			int closed = 0;
-			MessagePanelController controller = new MessagePanelController(hub, () => closed++);
-			controller.Open();
+			new MessagePanelController(hub, () => closed++);
+			hub.A(XO.WO.TO.J);
 			Settle(form);
 			Assert.True(hub.main.messagePanelInstance.enabled);
 			hub.main.messagePanelInstance.A.main.messagePanel.panel.okButton.VJ(null, null);
@@ -353,21 +335,28 @@ namespace Tests
 				JJB client = Client(server, ticks);
 				TIB ranking = new TIB(client);
 				Register<YIB>(ranking);
-				bool named = false;
-				ranking.UI("bird", () => named = true, null, null);
-				TickUntil(ticks, () => named);
+				Register<FE>(new WKB(new XKB()));
+				UIEnvironment ui = new UIEnvironment(null);
+				XO form = Form(ui);
+				XO.WO hub = form.VJ();
+				int closed = 0;
+
+				// The player names themself in the hub's name field, then sends scores.
+				new PlayerNameController(hub);
+				hub.main.hubScreen.playerNameAndRanking.playerNameTextFieldInstance.A.main.textFieldBG.OnClick(null, null);
+				TouchScreenKeyboard.current.text = "bird";
+				TouchScreenKeyboard.current.done = true;
+				ticks.Z();
+				TickUntil(ticks, () => server.requests.Count == 1);
 				for (int score = 1; score <= 30; score++)
 				{
 					ranking.WI(score * 10);
 				}
 				TickUntil(ticks, () => server.requests.Count == 31);
 
-				UIEnvironment ui = new UIEnvironment(null);
-				XO form = Form(ui);
-				XO.WO hub = form.VJ();
-				int closed = 0;
 				RankingController controller = new RankingController(hub, () => closed++);
 				Settle(form);
+				hub.A(XO.WO.TO.B);
 				controller.Open();
 				UT list = hub.main.rankingScreenInstance.A.main.rankingScreen.sheet.scoreListClipper.scoreListScroller.scoreContainer;
 				TickUntil(ticks, () => list.VJ().D() == 30);
@@ -399,8 +388,8 @@ namespace Tests
 			XO.WO hub = form.VJ();
 			Hub model = new Hub();
 			int closed = 0;
-			CannotPlayController controller = new CannotPlayController(hub, model, () => closed++);
-			controller.Open();
+			new CannotPlayController(hub, model, () => closed++);
+			hub.A(XO.WO.TO.C);
 			Settle(form);
 			CannotPlayPanel panel = hub.main.cannotPlayScreenInstance.A.main.cannotPlayScreen.panel;
 			Tap(form, panel.shopButton);
