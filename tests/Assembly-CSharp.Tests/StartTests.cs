@@ -34,6 +34,7 @@ namespace Tests
 		private readonly string data;
 		private readonly string settings;
 		private readonly string oldUrl = QW.C;
+		private readonly SW oldSettings = SW.INSTANCE;
 		private readonly List<ILogAppender> appenders = (List<ILogAppender>) Static(typeof(ME), "appenders");
 		private readonly int oldAppenders;
 		private readonly Recorder log = new Recorder();
@@ -60,6 +61,7 @@ namespace Tests
 			appenders.RemoveRange(oldAppenders, appenders.Count - oldAppenders);
 			Environment.SetEnvironmentVariable(XOB.A(22217), null);
 			QW.C = oldUrl;
+			SW.B(oldSettings);
 			Application.dataPath = "data";
 			Application.persistentDataPath = ".";
 			Application.isEditor = false;
@@ -225,7 +227,7 @@ namespace Tests
 			// The server has newer settings than the bundled ones.
 			string served = Path.Combine(folder, "served");
 			Copy(data, served);
-			SW newer = new Q().bzz().A<SW>(new BinaryReader(File.OpenRead(DataFile("server", XOB.A(22919)))));
+			SW newer = new Q().bzz().A<SW>(new BinaryReader(new MemoryStream(File.ReadAllBytes(DataFile("server", XOB.A(22919))))));
 			newer.anp = 77f;
 			using (FileStream stream = File.Create(Path.Combine(served, XOB.A(3489) + "server", XOB.A(22919) + XOB.A(3407))))
 			{
