@@ -3,9 +3,10 @@ namespace A
 	/// <summary>
 	/// The in-game sub-state: it starts the run with the countdown (HZ) and the music, drives it
 	/// each tick (the hit slow motion LY, then FY on the game clock and the steering), pauses and
-	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and,
-	/// once the bird has spun away, shows the level-success panel whose next button goes on to it
-	/// (DI). It shows the run's HUD (GameHud) and handles the HUD's buttons (LCB). Above the HUD
+	/// resumes it, and ends it: a failed run is retried, a completed one saves the next level and
+	/// the coins taken and, once the bird has spun away, shows the level-success panel whose next
+	/// button goes on to it (DI), the rating asked over it. It shows the run's HUD (GameHud) and
+	/// handles the HUD's buttons (LCB). Above the HUD
 	/// the hub (main interface) opens on the start panel and holds the run while a panel is open;
 	/// while paused it shows the start panel again, whose resume button resumes the gameplay state
 	/// (CI).
@@ -81,6 +82,7 @@ namespace A
 					this.ended = true;
 					this.hub.KG().main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.levelCoinsGroup.SetContent(this.hud.A().ToString());
 					this.hub.A(XO.WO.TO.H);
+					this.hub.E();
 				}
 			}
 			this.hub.Z(clock.D());
@@ -225,12 +227,14 @@ namespace A
 		}
 
 		/// <summary>
-		/// The level is complete: the next level is saved and the bird spins away.
+		/// The level is complete: the next level and the coins taken are saved and the bird spins
+		/// away.
 		/// </summary>
 		public void ZD()
 		{
 			HGB progress = this.game.Progress();
 			progress.bmy.Level(progress.bmy.Level() + 1);
+			progress.coins += this.hud.A();
 			progress.A();
 			this.owner.FD<BBB>(new BBB(XOB.A(23103)));
 			this.completed = true;

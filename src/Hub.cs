@@ -45,6 +45,7 @@ namespace A
 			new FriendAddingController(page, this.D);
 			new HowToPlayController(page, this.D);
 			new MessagePanelController(page, this.D);
+			new PlayerNameController(page);
 			page.main.shopPanelInstance.A.A(shop);
 			page.main.inventoryPanelInstance.A.A(inventory);
 			LevelUpController levelUp = new LevelUpController(this);
@@ -94,6 +95,21 @@ namespace A
 		{
 			((HubPanelState)this.SC()).B();
 			this.C();
+		}
+
+		/// <summary>
+		/// Asks the player to rate the game (the rating panel, over the open one) when the rating
+		/// service says so for this version of the game.
+		/// </summary>
+		public void E()
+		{
+			QG rating = global::A.UG.A<QG>();
+			string version = this.host.C().D();
+			if (rating.VJ(version))
+			{
+				new RatingController(this.KG(), rating, version, this.D);
+				this.A(XO.WO.TO.D);
+			}
 		}
 
 		/// <summary>

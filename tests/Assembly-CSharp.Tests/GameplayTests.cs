@@ -149,6 +149,7 @@ namespace Tests
 			Register<XJB>(new XJB(music));
 			Register<AKB>(new AKB(new GH()));
 			host = new Host();
+			Register<QG>(new QG(UG.A<ZG>(), host.C(), "store"));
 			Register<PIB>(new PIB(host.B().GC(), "1"));
 			// Offline (QW.amt): LX reads the shipped server files and does not ask the server.
 			QW.amt = true;
@@ -235,6 +236,9 @@ namespace Tests
 			// the next level's pick.
 			RunUntil(() => Hub().KG().main.successPanelInstance.enabled, 60);
 			Frame();
+			// The coins taken are kept; the rating is asked over the success panel.
+			Assert.NotEqual("0", UG.A<ZG>().JC(HGB.CoinsKey));
+			Assert.True(Hub().KG().main.applicationRatingScreenInstance.C);
 			Assert.True(machine.SC() is FX);
 			Hub().KG().main.successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton.FD(new LK(XOB.A(7383), 0, 0));
 			RunUntil(() => !(machine.SC() is FX), 3);

@@ -37,6 +37,17 @@ namespace Tests
 			public void CI() { plays++; }
 		}
 
+		/// <summary>The ranking service: keeps the name the player is given.</summary>
+		private sealed class Names : YIB
+		{
+			public string name;
+			public void UI(string id, LOB onSuccess, JOB onError, KOB onFailure) { name = id; }
+			public void VI(NOB onRanking, MOB onError) { }
+			public VIB hourlyRankingsInfo { get { return null; } }
+			public void XI() { }
+			public void WI(int value) { }
+		}
+
 		private readonly List<Action> cleanup = new List<Action>();
 		private readonly UIEnvironment ui = new UIEnvironment(null);
 		private readonly HGB progress = new HGB(new VBB(1, 3f, 1f), "1", null);
@@ -191,6 +202,21 @@ namespace Tests
 			Assert.Equal(1, this.next.plays);
 			Assert.False(Main().startScreenInstance.enabled);
 			Assert.False(Main().hubScreen.shopButton.enabled);
+		}
+
+		[Fact]
+		public void NameFieldNamesThePlayerInTheRanking()
+		{
+			YG ticks = new YG();
+			this.Register<YG>(ticks);
+			this.Register<FE>(new WKB(new XKB()));
+			Names names = new Names();
+			this.Register<YIB>(names);
+			Main().hubScreen.playerNameAndRanking.playerNameTextFieldInstance.A.main.textFieldBG.OnClick(null, null);
+			TouchScreenKeyboard.current.text = "Ola";
+			TouchScreenKeyboard.current.done = true;
+			ticks.Z();
+			Assert.Equal("Ola", names.name);
 		}
 	}
 }
