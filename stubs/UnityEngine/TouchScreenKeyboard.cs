@@ -28,7 +28,8 @@ namespace UnityEngine
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder)
 		{
 			current = new TouchScreenKeyboard();
-			current.text = text;
+			// As the native keyboard, it opens on an empty text when given none.
+			current.text = text ?? "";
 			current.type = type;
 			current.placeholder = textPlaceholder;
 			current.active = true;
