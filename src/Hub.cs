@@ -1,8 +1,9 @@
 namespace A
 {
 	/// <summary>
-	/// The hub of a level (RDB): it builds the main interface (XO) above the in-game HUD, hands
-	/// the panels their controllers (a panel that closes itself goes back through D), and runs the
+	/// The hub of a level (RDB): it builds the main interface (XO) in the overlay layer, above the
+	/// world background and the in-game HUD (so the back key goes to it), hands the panels their
+	/// controllers (a panel that closes itself goes back through D), and runs the
 	/// hub's sub-states: a panel open (the run waits) or the run playing. It opens on the start
 	/// panel; its resume button (NFB) starts the play and tells the gameplay sub-state (play). KG
 	/// gives the interface's page; TG and UG switch the HUD's gauges as SQ does. The gameplay
@@ -33,7 +34,7 @@ namespace A
 			this.progress = progress;
 			this.hud = hud;
 			this.screen = host.H();
-			this.form = XO.VJ(this.screen, RI.PI.A);
+			this.form = XO.VJ(this.screen, RI.PI.B);
 			XO.WO page = this.form.VJ();
 			page.K();
 			ShopController shop = new ShopController(this, progress, costume);

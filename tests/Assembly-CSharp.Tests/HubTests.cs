@@ -205,6 +205,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void BackKeyClosesTheOpenPanelOverTheWorldBackground()
+		{
+			// The session draws its world background (layer A) after the HUD and the hub each frame.
+			RI world = ShopDialog.Create(this.ui, RI.PI.A);
+			this.hub.A(XO.WO.TO.I);
+			for (int i = 0; i < 12; i++)
+			{
+				Input.ResetInputAxes();
+				if (i == 5)
+				{
+					Input.keysDown.Add(KeyCode.Escape);
+				}
+				this.hub.Z(0.1f);
+				world.VC(0.1f);
+			}
+			Assert.False(Main().friendAddingPanelInstance.enabled);
+			Assert.True(Main().startScreenInstance.enabled);
+		}
+
+		[Fact]
 		public void NameFieldNamesThePlayerInTheRanking()
 		{
 			YG ticks = new YG();
