@@ -5,7 +5,7 @@ namespace A
 	/// The store where no billing exists (desktop players): it is never available, every start
 	/// reports it unavailable and every purchase fails. Nothing is ever granted.
 	/// </summary>
-	public class KMB : MMB
+	public class KMB : KE, MMB
 	{
 		private List<NMB> listeners = new List<NMB>();
 
@@ -23,6 +23,7 @@ namespace A
 
 		public void NJ(string productId)
 		{
+			gq.C("Purchase of " + productId + " refused: the store is unavailable");
 			foreach (NMB listener in new List<NMB>(this.listeners))
 			{
 				listener.ZH(productId, XOB.A(41545));
