@@ -99,9 +99,9 @@ namespace Tests
 				TNB bridge = new TNB(YB.A());
 				YB.A(XOB.A(43010), bridge.C());
 				SMB bus = new SMB(bridge.A(), bridge.B());
-#pragma warning disable CS0618
+#pragma warning disable CS0612
 				bus.OJ("channel", receiver);
-#pragma warning restore CS0618
+#pragma warning restore CS0612
 				SC connection = YB.A();
 				Assert.True(YB.DEBUG_MODE_ACTIVE);
 				server.Server.ReceiveTimeout = 5000;
