@@ -5,6 +5,7 @@ using A;
 using com.cosmos.mmpsys;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -35,16 +36,6 @@ namespace Tests
 			public void C(AAB value) { level = value; }
 			public void DC(BinaryReader reader) { length = reader.BaseStream.Length; }
 			public void AE(JY source, string typeName, string shapeName) { shapes.Add(shapeName); }
-		}
-
-		private static string DataFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return Path.Combine(dir.FullName, "data");
 		}
 
 		/// <summary>Runs the body over the real pipeline (GameResources' BG) reading the given folder.</summary>

@@ -4,6 +4,7 @@ using System.IO;
 using A;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -154,16 +155,6 @@ namespace Tests
 				Application.persistentDataPath = old;
 				PlayerPrefs.Load();
 			}
-		}
-
-		private static string DataFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return Path.Combine(dir.FullName, "data");
 		}
 
 		private static T Load<T>(JX file)

@@ -5,6 +5,7 @@ using System.Reflection;
 using A;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -102,16 +103,6 @@ namespace Tests
 		{
 			UG.A<T>(service);
 			unregister.Add(() => UG.B<T>(service));
-		}
-
-		private static string RepoFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return dir.FullName;
 		}
 
 		private static T ReadServerFile<T>(string id)

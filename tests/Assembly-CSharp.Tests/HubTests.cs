@@ -5,6 +5,7 @@ using A;
 using rocketBird.ingame.states.hub.shop;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -106,10 +107,7 @@ namespace Tests
 				Input.mouseHeld.Clear();
 				if (tap != null && i == 0)
 				{
-					MI rect = tap.bounds.B();
-					Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
-					Input.mouseDown.Add(0);
-					Input.mouseHeld.Add(0);
+					PressAt(tap);
 				}
 				this.hub.Z(0.1f);
 			}

@@ -8,6 +8,7 @@ using A;
 using GameServer;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -66,16 +67,6 @@ namespace Tests
 			Assert.Equal(XOB.A(42363), call[1]);
 			byte[] bytes = Convert.FromBase64String((string) ((object[]) call[2])[0]);
 			return new Q().bzz().A<QNB>(new BinaryReader(new MemoryStream(bytes))).byb;
-		}
-
-		private static string DataFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return Path.Combine(dir.FullName, "data");
 		}
 
 		/// <summary>Runs the main-thread tick until the listener has an answer (at most 10 s).</summary>

@@ -7,6 +7,7 @@ using A;
 using GameServer;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -102,20 +103,6 @@ namespace Tests
 			return form;
 		}
 
-		/// <summary>Drives one frame with the given input, then clears it.</summary>
-		private static void Frame(RI form, float time, Action input)
-		{
-			Input.ResetInputAxes();
-			Input.mouseHeld.Clear();
-			if (input != null)
-			{
-				input();
-			}
-			form.VC(time);
-			Input.ResetInputAxes();
-			Input.mouseHeld.Clear();
-		}
-
 		/// <summary>Lets animations end (frames of 0.5 s).</summary>
 		private static void Settle(RI form)
 		{
@@ -126,24 +113,8 @@ namespace Tests
 		/// <summary>Taps the element's centre, then lets the animations it starts end.</summary>
 		private static void Tap(RI form, OI element)
 		{
-			MI rect = element.bounds.B();
-			Frame(form, 0f, () =>
-			{
-				Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
-				Input.mouseDown.Add(0);
-				Input.mouseHeld.Add(0);
-			});
+			Frame(form, 0f, () => PressAt(element));
 			Settle(form);
-		}
-
-		private static string DataFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return Path.Combine(dir.FullName, "data");
 		}
 
 		/// <summary>Runs the frame ticks (YG: server replies, keyboard) until done (at most 10 s).</summary>

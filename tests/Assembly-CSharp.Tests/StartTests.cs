@@ -11,6 +11,7 @@ using com.cosmos.mmpsys;
 using GameServer;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -78,16 +79,6 @@ namespace Tests
 		private static object Field(object owner, string name)
 		{
 			return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static string RepoFolder()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-			while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj")))
-			{
-				dir = dir.Parent;
-			}
-			return dir.FullName;
 		}
 
 		private static void Copy(string from, string to)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using A;
 using UnityEngine;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -23,30 +24,10 @@ namespace Tests
 			public int JG() { return 0; }
 		}
 
-		/// <summary>Drives one frame of the form with the given input, then clears the input.</summary>
-		private static void Frame(RI form, float time, Action input)
-		{
-			Input.ResetInputAxes();
-			Input.mouseHeld.Clear();
-			if (input != null)
-			{
-				input();
-			}
-			form.VC(time);
-			Input.ResetInputAxes();
-			Input.mouseHeld.Clear();
-		}
-
 		/// <summary>A press at the centre of the element's laid-out rect (UI pixels, y down).</summary>
 		private static Action Tap(OI element)
 		{
-			MI rect = element.bounds.B();
-			return () =>
-			{
-				Input.mousePosition = new Vector2(rect.mg.at + rect.mh.A / 2f, Screen.height - (rect.mg.au + rect.mh.B / 2f));
-				Input.mouseDown.Add(0);
-				Input.mouseHeld.Add(0);
-			};
+			return () => PressAt(element);
 		}
 
 		private static NetworkStatePanel CannotPlay(UIEnvironment environment, Controller controller)
