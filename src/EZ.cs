@@ -89,12 +89,12 @@ namespace A
 			// A copy is kept, so later changes to the live position cannot move the stored start
 			// of the sweep.
 			this.previousPosition = @do.cdo ();
+			this.UpdateTick (w);
 			bool flag5 = bg == 1f && this.GetRatio (@as) < 1f;
 			if (flag5) 
 			{
 				this.controller.ZJ ();
 			}
-			this.UpdateTick (w);
 			// Reaching the last row counts as completion and is checked before the failure
 			// conditions, so finishing wins over failing on the same frame.
 			bool flag6 = @do.B () >= z.ars.arv - 1;

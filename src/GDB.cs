@@ -51,7 +51,7 @@ namespace A
 			this.game.Stats().Z();
 			this.run.GE();
 			this.run.VJ(new HZ(this.run, false));
-			this.hud = new GameHud(this.game.Host().H(), this, this.run, this.game.Stats());
+			this.hud = new GameHud(this.game.Host().H(), this, this.run, this.game.Stats(), this.game.Progress());
 			this.hub = new Hub(this.game.Host(), this.game.Progress(), this.game.Costume(), this.game.Stats(), this.hud.B(), this, this);
 			this.owner.FD<BBB>(new BBB(XOB.A(23065)));
 		}
@@ -63,7 +63,10 @@ namespace A
 				this.help.Z(this.game.Host().A().D());
 				return;
 			}
-			if (this.paused || this.hub.OG())
+			bool held = this.paused || this.hub.OG();
+			// While the hub holds the run, the HUD shows under its panels but takes no input.
+			this.hud.B().VJ().main.C = !held;
+			if (held)
 			{
 				float time = this.game.Host().A().D();
 				this.hud.Z(time);
@@ -115,10 +118,15 @@ namespace A
 		}
 
 		/// <summary>
-		/// The resume panel's button.
+		/// The resume panel's button. Before the flight, the gauges are filled again for the
+		/// costume chosen on the panel.
 		/// </summary>
 		public void CI()
 		{
+			if (this.run.SC() is HZ)
+			{
+				this.game.Stats().Z();
+			}
 			this.owner.ME();
 		}
 

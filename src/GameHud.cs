@@ -2,8 +2,9 @@ namespace A
 {
 	/// <summary>
 	/// The in-game HUD (JQ) of a run: its buttons go to the in-game state (LCB, set before the HUD
-	/// is first shown), and each tick it shows the run's fuel, health, speed and coins, the
-	/// countdown (3, 2, 1 over HZ's 1.5 seconds, then GO) and the fever arrows.
+	/// is first shown), and each tick it shows the run's fuel, health, speed, coins and the
+	/// player's gems, the countdown (3, 2, 1 over HZ's 1.5 seconds, then GO), the pause and mute
+	/// buttons for the flight and the fever arrows.
 	/// </summary>
 	public sealed class GameHud : DY, BY
 	{
@@ -20,15 +21,18 @@ namespace A
 
 		private SBB stats;
 
+		private HGB progress;
+
 		private int coins;
 
 		private float goLeft;
 
-		public GameHud(NK screen, LCB controller, FY run, SBB stats)
+		public GameHud(NK screen, LCB controller, FY run, SBB stats, HGB progress)
 		{
 			this.screen = screen;
 			this.run = run;
 			this.stats = stats;
+			this.progress = progress;
 			this.hud = JQ.VJ(screen, RI.PI.A);
 			this.hud.VJ().ahr = controller;
 			this.hud.VJ().main.gaugeGroup.groupLeft.speedGroup.VJ();
@@ -64,6 +68,7 @@ namespace A
 			GameHud.Show(left.healthGaugeInstance.A, this.run.cdu().OF(), this.run.cdu().NF());
 			GameHud.Show(left.speedGroup.speedGaugeInstance.A, this.run.VJ().cdh(), this.stats.GF());
 			GameHud.Show(main.gaugeGroup.groupMiddleLeft.coinGaugeInstance.A, this.coins, this.coins);
+			GameHud.Show(main.gaugeGroup.groupMiddleRight.gemGaugeInstance.A, this.progress.gems, this.progress.gems);
 			HZ countdown = this.run.SC() as HZ;
 			float elapsed = countdown == null ? 0f : countdown.VJ();
 			main.countDown.enabled = countdown != null || this.goLeft > 0f;
@@ -91,11 +96,14 @@ namespace A
 		}
 
 		/// <summary>
-		/// The countdown is over: GO shows for a moment.
+		/// The countdown is over: GO shows for a moment, and the pause and mute buttons for the
+		/// flight.
 		/// </summary>
 		public void OD()
 		{
 			this.goLeft = GameHud.GoTime;
+			this.hud.VJ().main.pauseButton.enabled = true;
+			this.hud.VJ().main.muteButton.enabled = true;
 		}
 
 		public void PD()

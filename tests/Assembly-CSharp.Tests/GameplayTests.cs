@@ -76,6 +76,7 @@ namespace Tests
 		{
 			public float pitch = 1f;
 			public bool playing;
+			public bool muted;
 			public HH NC(string name) { return this; }
 			public float H() { return pitch; }
 			public void I(float value) { pitch = value; }
@@ -83,7 +84,7 @@ namespace Tests
 			public void B() { playing = true; }
 			public void C() { playing = false; }
 			public void D() { playing = false; }
-			public void E(bool value) { }
+			public void E(bool value) { muted = value; }
 			public bool F() { return playing; }
 			public bool G() { return false; }
 		}
@@ -180,6 +181,17 @@ namespace Tests
 			machine.Z();
 			UG.A<VH>().Z();
 			host.clock.C();
+		}
+
+		/// <summary>
+		/// A frame with the given press, released after it.
+		/// </summary>
+		private void FrameWith(Action press)
+		{
+			press();
+			Frame();
+			Input.ResetInputAxes();
+			Input.mouseHeld.Clear();
 		}
 
 		private void RunUntil(Func<bool> done, int frames)
@@ -297,17 +309,26 @@ namespace Tests
 			Assert.Equal(3f, run.VJ().cdh());
 		}
 
+		/// <summary>
+		/// The HUD's pause and mute buttons show for the flight; a press on the start panel that
+		/// the pause opens goes to no element of the HUD below it.
+		/// </summary>
 		[Fact]
 		public void TheHudsPauseStopsTheRunAndTheResumePanelGoesOn()
 		{
 			FY run = Flying();
 			GDB state = (GDB)((FX)machine.SC()).SC();
-			((LCB)state).XF();
+			KQ hud = ((GameHud)typeof(GDB).GetField("hud", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state)).B().VJ().main;
+			FrameWith(() => PressAt(hud.muteButton));
+			Assert.True(music.muted);
+			FrameWith(() => PressAt(hud.pauseButton));
 			float at = run.HE();
 			Frame();
 			Frame();
 			Assert.Equal(at, run.HE());
 			Assert.False(music.playing);
+			FrameWith(() => { Input.mousePosition = new Vector2(100f, 170f); Input.mouseDown.Add(0); });
+			Assert.Null(typeof(GDB).GetField("help", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state));
 			Hub().KG().main.startScreenInstance.A.main.startScreen.resumeButton.image.FD(new LK(XOB.A(7383), 0, 0));
 			Frame();
 			Assert.True(run.HE() > at);
@@ -345,7 +366,7 @@ namespace Tests
 			int health = stats.EF().OF();
 			// Straight on from the start: coins at y 6 and 10, a rock at 16, the fever item at 24.
 			int coins = 0;
-			run.VJ(new CoinCounter(() => coins++));
+			run.VJ(new RunListener(() => coins++, () => { }));
 			RunUntil(() => run.HE() > 12f, 200);
 			Assert.Equal(2, coins);
 			RunUntil(() => stats.EF().OF() < health, 60);
@@ -359,15 +380,16 @@ namespace Tests
 			Assert.Equal(2, coins);
 		}
 
-		private sealed class CoinCounter : DY
+		private sealed class RunListener : DY
 		{
 			private readonly Action coin;
-			public CoinCounter(Action coin) { this.coin = coin; }
+			private readonly Action lowFuel;
+			public RunListener(Action coin, Action lowFuel) { this.coin = coin; this.lowFuel = lowFuel; }
 			public void OD() { }
 			public void PD() { }
 			public void QD(string text) { coin(); }
 			public void RD(float value) { }
-			public void SD() { }
+			public void SD() { lowFuel(); }
 			public void TD() { }
 			public void UD() { }
 			public void VD() { }
@@ -377,13 +399,21 @@ namespace Tests
 			public void ZD() { }
 		}
 
+		/// <summary>
+		/// With no delay between fuel ticks (one every other frame), the low-fuel warning comes once,
+		/// as the fuel falls below 5% of its maximum (40).
+		/// </summary>
 		[Fact]
 		public void WhenTheFuelRunsOutTheRunFailsAndTheLevelIsTriedAgain()
 		{
-			catalog.A()[0].H = 2;
+			catalog.A()[0].H = 40;
+			catalog.A()[0].C = 0;
 			FY run = Flying();
 			ABB first = Game();
-			RunUntil(() => run.cdy().OF() == 0, 3 * 30 + 2);
+			List<int> lowFuel = new List<int>();
+			run.VJ(new RunListener(() => { }, () => lowFuel.Add(run.cdy().OF())));
+			RunUntil(() => run.cdy().OF() == 0, 2 * 40 + 2);
+			Assert.Equal(new[] { 1 }, lowFuel);
 			Assert.False(music.playing);
 			RunUntil(() => Game() != null && Game() != first, 100);
 			Assert.Null(UG.A<ZG>().JC(HGB.LevelKey));
