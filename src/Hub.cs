@@ -37,7 +37,7 @@ namespace A
 			this.form = XO.VJ(this.screen, RI.PI.B);
 			XO.WO page = this.form.VJ();
 			page.K();
-			ShopController shop = new ShopController(this, progress, costume);
+			ShopController shop = new ShopController(this, progress, costume, stats);
 			InventoryController inventory = new InventoryController(this, progress, costume);
 			RankingController ranking = new RankingController(page, this.D);
 			HubController controller = new HubController(this, shop, ranking, progress, stats);

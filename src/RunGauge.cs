@@ -22,6 +22,14 @@ namespace A
 			this.current = Math.Max(0, this.current - value);
 		}
 
+		/// <summary>
+		/// Adds to what is left, up to the maximum.
+		/// </summary>
+		public void C(int value)
+		{
+			this.current = Math.Min(this.maximum, this.current + value);
+		}
+
 		public int NF()
 		{
 			return this.maximum;

@@ -8,7 +8,8 @@ namespace A
 	/// and the purchases. An offer sold in the store goes to the store (JIB.LI) behind the
 	/// blocking overlay; the store's answer ends it: a failure is shown in the buy-result pop-up,
 	/// a purchase the server confirmed (YH) gives the gems. An offer priced in coins and gems is
-	/// paid from the player's and gives coins, gems or the costume (kept, and worn at once). Leaving the
+	/// paid from the player's and gives coins, gems, the run's fuel (energy) or health, up to its
+	/// maximum, or the costume (kept beside the one worn before, and worn at once). Leaving the
 	/// shop goes back to the panel it was opened from.
 	/// </summary>
 	public sealed class ShopController : YEB, KIB
@@ -19,13 +20,16 @@ namespace A
 
 		private VFB costume;
 
+		private SBB stats;
+
 		private WEB pending;
 
-		public ShopController(Hub hub, HGB progress, VFB costume)
+		public ShopController(Hub hub, HGB progress, VFB costume, SBB stats)
 		{
 			this.hub = hub;
 			this.progress = progress;
 			this.costume = costume;
+			this.stats = stats;
 			UG.A<JIB>().JI(this);
 		}
 
@@ -68,7 +72,7 @@ namespace A
 				UG.A<JIB>().LI(item.G);
 				return;
 			}
-			if (item.E > this.progress.coins || item.F > this.progress.gems || item.B == DisplayableShopItemCategory.ENERGY || item.B == DisplayableShopItemCategory.HEALTH)
+			if (item.E > this.progress.coins || item.F > this.progress.gems)
 			{
 				return;
 			}
@@ -90,8 +94,20 @@ namespace A
 			{
 				this.progress.gems += item.C;
 			}
+			else if (item.B == DisplayableShopItemCategory.ENERGY)
+			{
+				((RunGauge)this.stats.FF()).C(item.C);
+			}
+			else if (item.B == DisplayableShopItemCategory.HEALTH)
+			{
+				((RunGauge)this.stats.EF()).C(item.C);
+			}
 			else if (item.B == DisplayableShopItemCategory.COSTUME)
 			{
+				if (!this.progress.costumes.Contains(this.progress.costume))
+				{
+					this.progress.costumes.Add(this.progress.costume);
+				}
 				this.progress.costumes.Add(item.D);
 				this.costume.A(UG.A<AFB>().A(item.D));
 			}

@@ -53,6 +53,7 @@ namespace Tests
 		private readonly UIEnvironment ui = new UIEnvironment(null);
 		private readonly HGB progress = new HGB(new VBB(1, 3f, 1f), "1", null);
 		private readonly VFB costume;
+		private readonly RunStats stats;
 		private readonly Next next = new Next();
 		private readonly WEB storeGems = new WEB { A = "g", B = DisplayableShopItemCategory.GEMS, C = 10, G = "1001" };
 		private readonly Hub hub;
@@ -65,10 +66,10 @@ namespace Tests
 				XL.E = CM.INSTANCE;
 			}
 			THB catalog = new THB();
-			catalog.bpx = new List<DGB> { new DGB { A = "1" }, new DGB { A = "2" } };
+			catalog.bpx = new List<DGB> { new DGB { A = "1", H = 60, I = 3 }, new DGB { A = "2" } };
 			GHB content = new GHB();
 			content.bpw = new TGB();
-			content.bpw.bpu = new List<WEB> { new WEB { A = "c", B = DisplayableShopItemCategory.COSTUME, D = "2", F = 5 }, this.storeGems };
+			content.bpw.bpu = new List<WEB> { new WEB { A = "c", B = DisplayableShopItemCategory.COSTUME, D = "2", F = 5 }, this.storeGems, new WEB { A = "e", B = DisplayableShopItemCategory.ENERGY, C = 10, E = 3 }, new WEB { A = "h", B = DisplayableShopItemCategory.HEALTH, C = 5, E = 4 } };
 			content.bpw.bpv = new List<YGB>();
 			AFB afb = new AFB(catalog);
 			this.Register<AFB>(afb);
@@ -76,7 +77,9 @@ namespace Tests
 			this.Register<AIB>(new AIB());
 			this.Register<JIB>(new HIB(new KMB()));
 			this.costume = new VFB(afb, this.progress);
-			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, new RunStats(this.costume), JQ.VJ(this.ui, RI.PI.A), this.next, this.next);
+			this.stats = new RunStats(this.costume);
+			this.stats.Z();
+			this.hub = new Hub(new Host { ui = this.ui }, this.progress, this.costume, this.stats, JQ.VJ(this.ui, RI.PI.A), this.next, this.next);
 			this.Frames(4, null);
 		}
 
@@ -159,17 +162,46 @@ namespace Tests
 			Assert.Equal(0, this.progress.gems);
 		}
 
+		/// <summary>
+		/// The costume worn before stays the player's when another is bought in the shop: the
+		/// inventory shows both, and a tap on the other card wears it.
+		/// </summary>
 		[Fact]
 		public void InventoryEquipChangesTheCostume()
 		{
-			this.progress.costumes.Add("2");
+			this.progress.gems = 5;
+			this.hub.KG().afz.DG();
+			this.Frames(4, null);
+			this.Frames(1, ((OI)Main().shopPanelInstance.A.main.shopPanel.shopItemsList.itemsBg.itemsContainer).VJ().E(0));
+			Assert.Equal("2", this.costume.cft());
 			this.hub.KG().afz.EG();
 			this.Frames(4, null);
 			HS cards = Main().inventoryPanelInstance.A.main.inventoryPanel.inventoryItemsList.itemsBg.itemsContainer;
 			Assert.Equal(2, ((OI)cards).VJ().D());
-			this.Frames(2, ((OI)cards).VJ().E(1));
-			Assert.Equal("2", this.costume.cft());
-			Assert.Equal("2", this.progress.costume);
+			this.Frames(2, ((OI)cards).VJ().E(0));
+			Assert.Equal("1", this.costume.cft());
+			Assert.Equal("1", this.progress.costume);
+		}
+
+		/// <summary>
+		/// Energy and health offers, paid in coins, add their amount to the run's fuel and health,
+		/// up to the maximum.
+		/// </summary>
+		[Fact]
+		public void EnergyAndHealthOffersFillTheRunsGaugesUpToTheMaximum()
+		{
+			this.progress.coins = 10;
+			this.stats.CF(15);
+			this.stats.DF(1);
+			this.hub.KG().afz.DG();
+			this.Frames(4, null);
+			FJ cards = ((OI)Main().shopPanelInstance.A.main.shopPanel.shopItemsList.itemsBg.itemsContainer).VJ();
+			this.Frames(1, cards.E(2));
+			Assert.Equal(55, this.stats.FF().OF());
+			Assert.Equal(7, this.progress.coins);
+			this.Frames(1, cards.E(3));
+			Assert.Equal(3, this.stats.EF().OF());
+			Assert.Equal(3, this.progress.coins);
 		}
 
 		[Fact]
