@@ -864,7 +864,7 @@ namespace A
     
     public sealed class UNB : KE, QC, XMB, YMB
     {
-        public static readonly string A = XOB.A(43010);
+        public const string A = "systemCom";
 
         public UNB(SC connection)
         {

@@ -6,9 +6,9 @@ namespace A
 {
     public sealed class WX : QC
     {
-        private static readonly string GameChannel = XOB.A(23503);
+        private const string GameChannel = "RB_game";
 
-        private static readonly string BirdPositionMessage = XOB.A(23518);
+        private const string BirdPositionMessage = "birdPosition";
         
         public WX()
         {

@@ -145,7 +145,7 @@ namespace com.cosmos.mmpsys {
 	/// event.
 	/// </summary>
 	internal sealed class FileLoadMethod : UD, VD, QH {
-		private static readonly string FILE_LOADER = XOB.A(3973);
+		private const string FILE_LOADER = "fileLoader";
 		
 		private string url;
 		private string shortFileName;
@@ -311,7 +311,7 @@ namespace com.cosmos.mmpsys {
 	}
 
 	internal sealed class MessageNetworkFileLoader : UD, VD, QH {
-		private static readonly string FILE_LOADER = XOB.A(3973);
+		private const string FILE_LOADER = "fileLoader";
 		
 		private SC sessionSantaBeard;
 		private string id;

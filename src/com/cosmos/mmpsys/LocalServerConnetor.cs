@@ -14,7 +14,7 @@ namespace com.cosmos.mmpsys {
 	/// </summary>
 	public sealed class SessionSanta : KE {
 		private const int keepAliveTime = 60000;
-		private static readonly string keepAliveMsgId = XOB.A(3137);
+		private const string keepAliveMsgId = "keepAlive";
 
 		private int lastActiveTime;
 

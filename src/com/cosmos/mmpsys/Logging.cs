@@ -155,7 +155,7 @@ namespace com.cosmos.mmpsys {
 	}
 
 	public sealed class NetworkLogAppender : ILogAppender {
-		private static readonly string LOG_MESSAGE_ID = XOB.A(4389);
+		private const string LOG_MESSAGE_ID = "log";
 
 		private SC sessionSantaBeard;
 

@@ -8,7 +8,7 @@ namespace com.cosmos.mmpsys {
 	/// elements; labels are written as Int32 but held as floats.
 	/// </summary>
 	public sealed class MessageFieldValueStaticPositionReader : BD {
-		public static readonly string TYPE_NAME = XOB.A(2897);
+		public const string TYPE_NAME = "StaticPosition";
 		
 		public static System.Type VALUE_TYPE = typeof(SK);
 		
@@ -74,7 +74,7 @@ namespace com.cosmos.mmpsys {
 	}
 
 	public sealed class MessageFvbsStringWriter : BD {
-		public static readonly string TYPE_NAME = XOB.A(2772);
+		public const string TYPE_NAME = "String";
 		
 		public static System.Type VALUE_TYPE = typeof(string);
 		
@@ -92,7 +92,7 @@ namespace com.cosmos.mmpsys {
 	/// written.
 	/// </summary>
 	public sealed class MessageFvbsEnumWriter : BD {
-		public static readonly string TYPE_NAME = XOB.A(2926);
+		public const string TYPE_NAME = "TextAlign";
 		
 		public static System.Type VALUE_TYPE = typeof(EK);
 		
@@ -110,7 +110,7 @@ namespace com.cosmos.mmpsys {
 	}
 
 	public sealed class MessageFvbsImageScaleWriter : BD {
-		public static readonly string TYPE_NAME = XOB.A(2958);
+		public const string TYPE_NAME = "ImageScale";
 		
 		public static System.Type VALUE_TYPE = typeof(XK);
 		
@@ -131,7 +131,7 @@ namespace com.cosmos.mmpsys {
 	/// Order is position x, position y, size x, size y, and read must keep that same order.
 	/// </summary>
 	public sealed class MessageFvbsUVRectWriter : BD {
-		public static readonly string TYPE_NAME = XOB.A(2945);
+		public const string TYPE_NAME = "UVRect";
 		
 		public static System.Type VALUE_TYPE = typeof(UVRect);
 		
