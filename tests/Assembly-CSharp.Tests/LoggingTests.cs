@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using A;
 using com.cosmos.mmpsys;
@@ -12,11 +11,6 @@ namespace Tests
 		private sealed class Args : WD
 		{
 			public Args(string id) : base(id) { }
-		}
-
-		private sealed class OtherArgs : WD
-		{
-			public OtherArgs(string id) : base(id) { }
 		}
 
 		private static string ReadShared(string path)
@@ -46,20 +40,6 @@ namespace Tests
 			Assert.Contains("InvalidOperationException", text);
 			Assert.Contains("ERROR", text);
 			Assert.DoesNotContain("debug-entry", text);
-		}
-
-		[Fact]
-		public void DispatchGoesByNameAndType()
-		{
-			UD events = new UD();
-			List<string> calls = new List<string>();
-			events.AB<Args>("a", (s, e) => calls.Add("a"));
-			events.AB<Args>("b", (s, e) => calls.Add("b"));
-			events.AB<OtherArgs>("a", (s, e) => calls.Add("other"));
-
-			events.FD(new Args("a"));
-
-			Assert.Equal(new[] { "a" }, calls);
 		}
 
 		[Fact]

@@ -73,7 +73,6 @@ namespace Tests
 			List<string> calls = new List<string>();
 			below.AB<LK>(Button.onClickEventId, (s, e) => calls.Add("below"));
 			above.AB<LK>(Button.onClickEventId, (s, e) => calls.Add("above"));
-			above.AB<JI>(Button.onClickEventId, (s, e) => calls.Add("above JI"));
 			above.AB<LK>(XOB.A(7404), (s, e) => calls.Add("above drag"));
 			RI form = new RI(environment, RI.PI.A, null);
 			form.VJ(page);

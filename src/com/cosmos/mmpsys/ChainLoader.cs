@@ -46,12 +46,8 @@ namespace com.cosmos.mmpsys {
 		private void dispatchEvent<MessageArgsType>(object obj, MessageArgsType messageArgsType) where MessageArgsType : WD {
 			List<object> listeners = this.messageChainListeners.getValues(messageArgsType.getId());
 			// An exception in one handler is logged and does not stop the remaining handlers.
-			// A handler for another event type under the same id is skipped.
 			foreach (object item in listeners) {
-				EventHandler<MessageArgsType> eventHandler = item as EventHandler<MessageArgsType>;
-				if (eventHandler == null) {
-					continue;
-				}
+				EventHandler<MessageArgsType> eventHandler = (EventHandler<MessageArgsType>) item;
 				
 				try {
 					eventHandler.Invoke(obj, messageArgsType);
