@@ -2,19 +2,17 @@ using System;
 namespace A
 {
 	/// <summary>
-	/// A message from the game server to the player: its id and its text.
+	/// A message from the game server to the player: its id.
 	/// </summary>
 	[V(2847012119u)]
 	public sealed class WGB : T
 	{
 		[R(1)]
 		public string id;
-		[R(2)]
-		public string text;
 
 		public Type[][] A()
 		{
-			return new Type[3][];
+			return new Type[2][];
 		}
 	}
 }
