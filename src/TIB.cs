@@ -9,8 +9,6 @@ namespace A
 	{
 		public const string RankingEvent = "ranking";
 
-		public const string HourlyRankingEvent = "hourlyRanking";
-
 		public const string ScoreEvent = "score";
 
 		public const string PlayerEvent = "player";
@@ -18,8 +16,6 @@ namespace A
 		public const string ValueParameter = "value";
 
 		private LJB client;
-
-		private VIB hourly;
 
 		public TIB(LJB client)
 		{
@@ -60,23 +56,17 @@ namespace A
 			}));
 		}
 
-		/// <summary>
-		/// The hourly ranking of the last XI that got one; null before.
-		/// </summary>
+		// This member and XI have no caller in the code, which gives them no meaning.
 		public VIB hourlyRankingsInfo
 		{
 			get
 			{
-				return this.hourly;
+				return null;
 			}
 		}
 
 		public void XI()
 		{
-			this.client.ZI(new FF(HourlyRankingEvent), new TIB.Reply(delegate(FJB result)
-			{
-				this.hourly = result.A<VIB>();
-			}, null, null));
 		}
 
 		/// <summary>

@@ -7,12 +7,9 @@ namespace A
 	[V(2847012118u)]
 	public sealed class VIB : T
 	{
-		[R(1)]
-		public XIB ranking;
-
 		public Type[][] A()
 		{
-			return new Type[2][];
+			return new Type[1][];
 		}
 	}
 }
