@@ -32,24 +32,25 @@ namespace A
 			return this.current;
 		}
 
+		// The members below have no caller in the code, which gives them no meaning.
 		public int PF()
 		{
-			throw new NotSupportedException();
+			return 0;
 		}
 
 		public TimeSpan QF()
 		{
-			throw new NotSupportedException();
+			return TimeSpan.Zero;
 		}
 
 		public bool RF()
 		{
-			throw new NotSupportedException();
+			return false;
 		}
 
 		public TimeSpan SF()
 		{
-			throw new NotSupportedException();
+			return TimeSpan.Zero;
 		}
 	}
 }

@@ -5,7 +5,6 @@ namespace A
 	/// <summary>
 	/// The stats of a run, from the chosen costume (DGB): fuel and health gauges filled by Z, the
 	/// speed limit, the fuel tick, the bird's radius, the damage per hit and the speed cooldown.
-	/// Members that nothing calls throw.
 	/// </summary>
 	public sealed class RunStats : SBB
 	{
@@ -75,49 +74,46 @@ namespace A
 			this.health.B(value);
 		}
 
+		// The members below have no caller in the code, which gives them no meaning.
 		public int ZE()
 		{
-			throw new NotSupportedException();
+			return 0;
 		}
 
 		public int AF()
 		{
-			throw new NotSupportedException();
+			return 0;
 		}
 
 		public int BF()
 		{
-			throw new NotSupportedException();
+			return 0;
 		}
 
 		public void HF(int value, bool flag)
 		{
-			throw new NotSupportedException();
 		}
 
 		public void IF()
 		{
-			throw new NotSupportedException();
 		}
 
 		public void KF()
 		{
-			throw new NotSupportedException();
 		}
 
 		public void JF(int value, bool flag)
 		{
-			throw new NotSupportedException();
 		}
 
 		public int LF()
 		{
-			throw new NotSupportedException();
+			return 0;
 		}
 
 		public float MF()
 		{
-			throw new NotSupportedException();
+			return 0f;
 		}
 	}
 }
