@@ -94,7 +94,7 @@ namespace A
 				for (int m = 0; m < num * 3; m++) {
 					array5 [m] = (int)w.ReadInt16 ();
 				}
-				NF textureFilter = NF.A (w.ReadUInt32 ());
+				NF textureFilter = DL.A (w.ReadUInt32 ());
 				// The extra mesh has no UVs and uses front-face culling.
 				WF extraMesh = this.meshFactory.B (array4, null, array5, this.CreateMaterial (textureFilter), id + XOB.A (24379));
 				// Added before the main mesh, so it comes first in the animation list.
@@ -121,7 +121,7 @@ namespace A
 			SF result;
 			if (flag) {
 				VF vF = new VF (XOB.A (24396));
-				vF.A (NF.A (4294902015u));
+				vF.A (DL.A (4294902015u));
 				result = this.resources.A (vF);
 			} else {
 				result = x [index];
@@ -163,7 +163,7 @@ namespace A
 					}
 					item = this.resources.A (vF);
 				} else {
-					vF.A (NF.A (4294902015u));
+					vF.A (DL.A (4294902015u));
 					item = this.resources.A (vF);
 				}
 				list.Add (item);

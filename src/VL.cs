@@ -9,15 +9,6 @@ namespace A
 		public static readonly List<UAB> tw;
 
 		/// <summary>
-		/// A theme colour is a hidden string, which here is a token and not a colour NF.A can read,
-		/// so it gives the blank placeholder, white.
-		/// </summary>
-		private static NF Colour(string hidden)
-		{
-			return new NF();
-		}
-
-		/// <summary>
 		/// The static constructor runs once, before first use of VL. An exception thrown here
 		/// leaves the type unusable for the rest of the run.
 		/// </summary>
@@ -32,10 +23,10 @@ namespace A
 			UAB bird = new UAB();
 			bird.A = XOB.A(7932);
 			bird.B = XOB.A(7932);
-			bird.ayz = Colour(XOB.A(7939));
-			bird.aza = Colour(XOB.A(7939));
+			bird.ayz = DL.A(XOB.A(7939));
+			bird.aza = DL.A(XOB.A(7939));
 			bird.C = XOB.A(7954);
-			bird.azb = Colour(XOB.A(7977));
+			bird.azb = DL.A(XOB.A(7977));
 			// azc is 0.072 for every bird that uses the 7939/7954/7977 assets, and 0.0 for the
 			// birds that use 8288/8307.
 			bird.azc = 0.072f;
@@ -144,10 +135,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8055);
             bird.B = XOB.A(8055);
-            bird.ayz = Colour(XOB.A(8064));
-            bird.aza = Colour(XOB.A(8079));
+            bird.ayz = DL.A(XOB.A(8064));
+            bird.aza = DL.A(XOB.A(8079));
             bird.C = XOB.A(7954);
-            bird.azb = Colour(XOB.A(7977));
+            bird.azb = DL.A(XOB.A(7977));
             bird.azc = 0.22f;
 
             part = new VAB();
@@ -256,10 +247,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8232);
             bird.B = XOB.A(7932);
-            bird.ayz = Colour(XOB.A(7939));
-            bird.aza = Colour(XOB.A(7939));
+            bird.ayz = DL.A(XOB.A(7939));
+            bird.aza = DL.A(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = Colour(XOB.A(7977));
+            bird.azb = DL.A(XOB.A(7977));
             bird.azc = 0.072f;
 
             // These parts are new VAB objects with the same values as the first bird's, so
@@ -360,10 +351,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8241);
             bird.B = XOB.A(8241);
-            bird.ayz = Colour(XOB.A(8258));
-            bird.aza = Colour(XOB.A(8273));
+            bird.ayz = DL.A(XOB.A(8258));
+            bird.aza = DL.A(XOB.A(8273));
             bird.C = XOB.A(8288);
-            bird.azb = Colour(XOB.A(8307));
+            bird.azb = DL.A(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();
@@ -470,10 +461,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8415);
             bird.B = XOB.A(7932);
-            bird.ayz = Colour(XOB.A(7939));
-            bird.aza = Colour(XOB.A(7939));
+            bird.ayz = DL.A(XOB.A(7939));
+            bird.aza = DL.A(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = Colour(XOB.A(7977));
+            bird.azb = DL.A(XOB.A(7977));
             bird.azc = 0.072f;
 
             part = new VAB();
@@ -572,10 +563,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8424);
             bird.B = XOB.A(8424);
-            bird.ayz = Colour(XOB.A(8437));
-            bird.aza = Colour(XOB.A(8452));
+            bird.ayz = DL.A(XOB.A(8437));
+            bird.aza = DL.A(XOB.A(8452));
             bird.C = XOB.A(8288);
-            bird.azb = Colour(XOB.A(8307));
+            bird.azb = DL.A(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();
@@ -681,10 +672,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8548);
             bird.B = XOB.A(7932);
-            bird.ayz = Colour(XOB.A(7939));
-            bird.aza = Colour(XOB.A(7939));
+            bird.ayz = DL.A(XOB.A(7939));
+            bird.aza = DL.A(XOB.A(7939));
             bird.C = XOB.A(7954);
-            bird.azb = Colour(XOB.A(7977));
+            bird.azb = DL.A(XOB.A(7977));
             bird.azc = 0.072f;
 
             part = new VAB();
@@ -783,10 +774,10 @@ namespace A
             bird = new UAB();
             bird.A = XOB.A(8557);
             bird.B = XOB.A(8557);
-            bird.ayz = Colour(XOB.A(8568));
-            bird.aza = Colour(XOB.A(8583));
+            bird.ayz = DL.A(XOB.A(8568));
+            bird.aza = DL.A(XOB.A(8583));
             bird.C = XOB.A(8288);
-            bird.azb = Colour(XOB.A(8307));
+            bird.azb = DL.A(XOB.A(8307));
             bird.azc = 0.0f;
 
             part = new VAB();
