@@ -85,7 +85,7 @@ namespace A {
 			this.caracLevel = new CQ(this.interfacePageContent);
 			this.caracLevel.UC(layout);
 			base.VJ().A(this.caracLevel);
-			// Dispatches a "click" event once the tree is built; the SQ group subscribes to this
+			// Dispatches a JI event once the tree is built; the SQ group subscribes to this
 			// same event name.
 			this.FD(new JI(XOB.A(13358)));
 			return this;

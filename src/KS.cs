@@ -8,7 +8,7 @@ using commons.ui.visual;
 namespace A
 {
     /// <summary>
-    /// Stat label at a 28-unit offset and inset 30 units. Unlike the other stat labels, its VJ flag
+    /// Stat label at a 28-unit offset and inset 30 units. Unlike the other stat labels, its enabled flag
     /// is set to false.
     /// </summary>
     public sealed class KS : OI

@@ -55,7 +55,7 @@ namespace A {
 			this.nextLevelText.UC(screenSize);
 			this.VJ().A(this.nextLevelText);
 
-			// A click is forwarded to the scene's nextLevelButton, not handled here.
+			// A click is forwarded to the scene's successListener, not handled here.
 			this.AB<LK>(XOB.A(7383), this.OnClick);
             
 			this.FD(new JI(XOB.A(13358)));
