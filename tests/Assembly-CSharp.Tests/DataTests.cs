@@ -56,9 +56,6 @@ namespace Tests
 			}
 		}
 
-		// DX.aow's three files (settings, catalog, content); DX itself is not in the build yet.
-		private static readonly JX[] files = new JX[] { new JX(XOB.A(22910), XOB.A(22919), typeof(SW)), new JX(XOB.A(22882), XOB.A(22891), typeof(THB)), new JX(XOB.A(22962), XOB.A(22977), typeof(GHB)) };
-
 		private static byte[] Write(object value)
 		{
 			MemoryStream stream = new MemoryStream();
@@ -126,7 +123,7 @@ namespace Tests
 				{
 					bytes[i] = (byte) i;
 				}
-				JX file = files[0];
+				JX file = DX.aow[0];
 				ZG storage = new SG(new HMB());
 				Assert.Null(file.cdd(storage));
 				Assert.True(new OX(storage).A() < DateTime.Now);
@@ -166,10 +163,10 @@ namespace Tests
 		[Fact]
 		public void TheShippedServerFilesLoadThroughQ()
 		{
-			SW settings = Load<SW>(files[0]);
+			SW settings = Load<SW>(DX.aow[0]);
 			Assert.True(settings.anp > 0f && settings.anv > 0f && settings.anw > 0f && settings.anr > 0f && settings.anu > 0f);
 
-			THB catalog = Load<THB>(files[1]);
+			THB catalog = Load<THB>(DX.aow[1]);
 			catalog.B(4);
 			AFB items = new AFB(catalog);
 			Assert.NotEmpty(items.A());
@@ -179,7 +176,7 @@ namespace Tests
 				Assert.True(item.A.IndexOfAny("0123456789".ToCharArray()) >= 0);
 			}
 
-			TGB content = new NJB(Load<GHB>(files[2])).BJ();
+			TGB content = new NJB(Load<GHB>(DX.aow[2])).BJ();
 			Assert.Equal(5, content.bpu.Count);
 			foreach (WEB offer in content.bpu)
 			{
