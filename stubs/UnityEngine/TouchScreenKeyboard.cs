@@ -36,8 +36,4 @@ namespace UnityEngine
 			return current;
 		}
 	}
-
-	public class Camera : Behaviour
-	{
-	}
 }
