@@ -5,14 +5,9 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		OSXPlayer = 1,
-		WindowsPlayer = 2,
-		WindowsEditor = 7,
 		IPhonePlayer = 8,
 		Android = 11,
-		LinuxPlayer = 13,
-		LinuxEditor = 16
+		LinuxPlayer = 13
 	}
 
 	public static class Application
@@ -26,17 +21,15 @@ namespace UnityEngine
 		public static string dataPath = "data";
 		/// <summary>Set by Quit; the host ends its frame loop when it sees it.</summary>
 		public static bool quitRequested;
-		public static string lastOpenedURL;
 
 		public static void Quit()
 		{
 			quitRequested = true;
 		}
 
-		/// <summary>There is no browser here: the address is only logged and kept.</summary>
+		/// <summary>There is no browser here: the address is only logged.</summary>
 		public static void OpenURL(string url)
 		{
-			lastOpenedURL = url;
 			Console.WriteLine("OpenURL " + url);
 		}
 	}
@@ -54,11 +47,6 @@ namespace UnityEngine
 
 	public enum ScreenOrientation
 	{
-		Unknown = 0,
-		Portrait = 1,
-		PortraitUpsideDown = 2,
-		LandscapeLeft = 3,
-		LandscapeRight = 4,
 		AutoRotation = 5
 	}
 

@@ -7,7 +7,6 @@ namespace UnityEngine
 		public bool loop;
 		public bool mute;
 		public float pitch = 1f;
-		public float volume = 1f;
 		private bool playing;
 		private bool paused;
 

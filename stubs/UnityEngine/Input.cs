@@ -7,21 +7,18 @@ namespace UnityEngine
 	{
 		Began = 0,
 		Moved = 1,
-		Stationary = 2,
 		Ended = 3,
 		Canceled = 4
 	}
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public TouchPhase phase;
 	}
 
 	public enum KeyCode
 	{
-		None = 0,
 		Escape = 27,
 		Space = 32,
 		Keypad0 = 256,

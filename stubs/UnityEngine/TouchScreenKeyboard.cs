@@ -22,16 +22,12 @@ namespace UnityEngine
 		public string text;
 		public bool active;
 		public bool done;
-		public string placeholder;
-		public TouchScreenKeyboardType type;
 
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder)
 		{
 			current = new TouchScreenKeyboard();
 			// As the native keyboard, it opens on an empty text when given none.
 			current.text = text ?? "";
-			current.type = type;
-			current.placeholder = textPlaceholder;
 			current.active = true;
 			return current;
 		}
