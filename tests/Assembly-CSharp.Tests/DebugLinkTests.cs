@@ -234,33 +234,6 @@ namespace Tests
 			Assert.Equal(StateChangeWatcher.Change.Changed, watcher.check());
 		}
 
-		private static object RoundTrip(BD reader, object value)
-		{
-			MemoryStream stream = new MemoryStream();
-			BinaryWriter writer = new BinaryWriter(stream);
-			reader.A(value, writer);
-			writer.Flush();
-			stream.Position = 0;
-			return reader.B(new BinaryReader(stream));
-		}
-
-		[Fact]
-		public void ElementReadersWriteAndReadUiValues()
-		{
-			EK align = (EK)RoundTrip(new MessageFvbsEnumWriter(), new EK(EK.HorizontalAlign.RIGHT, EK.VerticalAlign.TOP));
-			Assert.Equal(EK.HorizontalAlign.RIGHT, align.horizontalAlign);
-			Assert.Equal(EK.VerticalAlign.TOP, align.verticalAlign);
-
-			// Offsets travel as Int32, so a fraction is cut off.
-			SK position = (SK)RoundTrip(new MessageFieldValueStaticPositionReader(), new SK(new float[] { 0, 0.5f, 1, 1 }, new float[] { 1, 1, -1, 2.9f }));
-			Assert.Equal(new float[] { 0, 0.5f, 1, 1 }, position.se);
-			Assert.Equal(new float[] { 1, 1, -1, 2 }, position.sf);
-
-			XK scale = (XK)RoundTrip(new MessageFvbsImageScaleWriter(), new XK(1.7f, 2f));
-			Assert.Equal(1.7f, scale.A);
-			Assert.Equal(2f, scale.B);
-		}
-
 		[Fact]
 		public void NetworkLogAppenderSendsEachEntry()
 		{

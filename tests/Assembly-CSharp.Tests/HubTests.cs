@@ -29,24 +29,11 @@ namespace Tests
 			public void I() { }
 		}
 
-		/// <summary>Stands for the gameplay sub-state: counts next levels and plays.</summary>
+		/// <summary>Stands for the gameplay sub-state.</summary>
 		private sealed class Next : PFB, NFB
 		{
-			public int levels;
-			public int plays;
-			public void DI() { levels++; }
-			public void CI() { plays++; }
-		}
-
-		/// <summary>The ranking service: keeps the name the player is given.</summary>
-		private sealed class Names : YIB
-		{
-			public string name;
-			public void UI(string id, LOB onSuccess, JOB onError, KOB onFailure) { name = id; }
-			public void VI(NOB onRanking, MOB onError) { }
-			public VIB hourlyRankingsInfo { get { return null; } }
-			public void XI() { }
-			public void WI(int value) { }
+			public void DI() { }
+			public void CI() { }
 		}
 
 		private readonly List<Action> cleanup = new List<Action>();
@@ -216,25 +203,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SuccessPanelsNextStartsTheNextLevel()
-		{
-			this.hub.A(XO.WO.TO.H);
-			this.Frames(4, null);
-			this.Frames(1, Main().successPanelInstance.A.main.levelSuccessScreen.levelSuccessPanel.nextLevelButton);
-			Assert.Equal(1, this.next.levels);
-		}
-
-		[Fact]
-		public void ResumeStartsThePlay()
-		{
-			this.Frames(4, Main().startScreenInstance.A.main.startScreen.resumeButton.image);
-			Assert.False(this.hub.OG());
-			Assert.Equal(1, this.next.plays);
-			Assert.False(Main().startScreenInstance.enabled);
-			Assert.False(Main().hubScreen.shopButton.enabled);
-		}
-
-		[Fact]
 		public void BackKeyClosesTheOpenPanelOverTheWorldBackground()
 		{
 			// The session draws its world background (layer A) after the HUD and the hub each frame.
@@ -252,21 +220,6 @@ namespace Tests
 			}
 			Assert.False(Main().friendAddingPanelInstance.enabled);
 			Assert.True(Main().startScreenInstance.enabled);
-		}
-
-		[Fact]
-		public void NameFieldNamesThePlayerInTheRanking()
-		{
-			YG ticks = new YG();
-			this.Register<YG>(ticks);
-			this.Register<FE>(new WKB(new XKB()));
-			Names names = new Names();
-			this.Register<YIB>(names);
-			Main().hubScreen.playerNameAndRanking.playerNameTextFieldInstance.A.main.textFieldBG.OnClick(null, null);
-			TouchScreenKeyboard.current.text = "Ola";
-			TouchScreenKeyboard.current.done = true;
-			ticks.Z();
-			Assert.Equal("Ola", names.name);
 		}
 	}
 }

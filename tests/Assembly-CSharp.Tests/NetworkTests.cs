@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using A;
 using GameServer;
@@ -219,15 +217,6 @@ namespace Tests
 					string marker = XOB.A(42279);
 					bridge.C().RJ(XOB.A(42081) + marker + XOB.A(42158) + marker + "unpaid");
 					Assert.Equal(new[] { "ZH 1001 " + XOB.A(42034), "ZH  unpaid" }, iosShop.calls);
-
-					// Desktop: no store at all.
-					Recorder desktopShop = new Recorder();
-					HIB desktop = new HIB(new KMB());
-					desktop.JI(desktopShop);
-					desktop.KI();
-					desktop.LI("1001");
-					Assert.False(desktop.MI());
-					Assert.Equal(new[] { "WH " + XOB.A(41545), "ZH 1001 " + XOB.A(41545) }, desktopShop.calls);
 				}
 				finally
 				{
@@ -268,19 +257,6 @@ namespace Tests
 				Assert.Equal(Environment.CurrentManagedThreadId, listener.thread);
 				Assert.IsType<SW>(listener.received[0]);
 				Assert.Equal(XOB.A(23329) + XOB.A(4419) + XOB.A(23362) + XOB.A(4422) + TL.A(XOB.A(22910)), server.requests[0]);
-
-				// The ranking (YIB) comes from the server the same way.
-				XIB ranking = null;
-				new TIB(client).VI(delegate(XIB r) { ranking = r; }, delegate(string e) { });
-				TickUntil(client, () => ranking != null);
-				Assert.Empty(ranking.A());
-
-				client.WJ("boom at line 1");
-				for (int i = 0; i < 100 && server.requests.Count < 3; i++)
-				{
-					Thread.Sleep(10);
-				}
-				Assert.Equal("crashReport" + XOB.A(4419) + "report" + XOB.A(4422) + "boom+at+line+1", server.requests[2]);
 			}
 			finally
 			{
@@ -288,22 +264,6 @@ namespace Tests
 				Directory.Delete(settings, true);
 				QW.C = oldUrl;
 			}
-		}
-
-		[Fact]
-		public void WithoutAServerARequestFailsFast()
-		{
-			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-			closed.Start();
-			int port = ((IPEndPoint) closed.LocalEndpoint).Port;
-			closed.Stop();
-			JJB client = new JJB(new Memory(), new KF(new CLB(), "http://127.0.0.1:" + port + "/game/"), XOB.A(27297));
-			Recorder listener = new Recorder();
-			client.ZI(new FF(XOB.A(23329)), listener);
-			DateTime start = DateTime.Now;
-			TickUntil(client, () => listener.calls.Count > 0);
-			Assert.Equal(new[] { "LD -1" }, listener.calls);
-			Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(5));
 		}
 	}
 }

@@ -351,7 +351,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Job 29: the cannot-play panel's shop button opens the shop (the hub's controller), its close zone closes it.</summary>
+		/// <summary>Job 29: the cannot-play panel's shop button opens the shop (the hub's controller), but not while disabled; its close zone closes it.</summary>
 		[Fact]
 		public void CannotPlayOpensTheShopAndCloses()
 		{
@@ -363,6 +363,10 @@ namespace Tests
 			hub.A(XO.WO.TO.C);
 			Settle(form);
 			CannotPlayPanel panel = hub.main.cannotPlayScreenInstance.A.main.cannotPlayScreen.panel;
+			Tap(form, panel.shopButton);
+			Assert.Equal(new[] { "DG" }, model.calls);
+			// A disabled button takes no tap.
+			panel.shopButton.enabled = false;
 			Tap(form, panel.shopButton);
 			Assert.Equal(new[] { "DG" }, model.calls);
 			Tap(form, panel.closeButton.closeButtonZone);

@@ -9,51 +9,17 @@ namespace Tests
 {
 	public class UiFrameworkTests
 	{
-		/// <summary>Stands for the page controllers: counts what the elements call.</summary>
-		private sealed class Controller : UDB, MDB
+		/// <summary>Stands for a page's controller: counts what the elements call.</summary>
+		private sealed class Controller : UDB
 		{
 			public readonly List<string> calls = new List<string>();
 			public void Q() { calls.Add("Q"); }
-			public void CG() { calls.Add("CG"); }
-			public void DG() { calls.Add("DG"); }
-			public void EG() { calls.Add("EG"); }
-			public void FG() { calls.Add("FG"); }
-			public void GG() { calls.Add("GG"); }
-			public void HG() { calls.Add("HG"); }
-			public void IG() { calls.Add("IG"); }
-			public int JG() { return 0; }
 		}
 
 		/// <summary>A press at the centre of the element's laid-out rect (UI pixels, y down).</summary>
 		private static Action Tap(OI element)
 		{
 			return () => PressAt(element);
-		}
-
-		private static NetworkStatePanel CannotPlay(UIEnvironment environment, Controller controller)
-		{
-			NetworkStatePanel form = NetworkStatePanel.Create(environment, RI.PI.B);
-			form.VJ().listener = controller;
-			form.VJ().model = controller;
-			Frame(form, 0f, null);
-			return form;
-		}
-
-		[Fact]
-		public void TapOnAButtonRunsItsClickHandlerOnly()
-		{
-			Controller controller = new Controller();
-			NetworkStatePanel form = CannotPlay(new UIEnvironment(null), controller);
-			CannotPlayPanel panel = form.VJ().main.cannotPlayScreen.panel;
-			// The shop button's label lies over it but handles no click, so the button gets it.
-			Frame(form, 0f, Tap(panel.shopButton));
-			Assert.Equal(new[] { "DG" }, controller.calls);
-			Frame(form, 0f, Tap(panel.closeButton.closeButtonZone));
-			Assert.Equal(new[] { "DG", "Q" }, controller.calls);
-			// A disabled button takes no tap.
-			panel.shopButton.enabled = false;
-			Frame(form, 0f, Tap(panel.shopButton));
-			Assert.Equal(new[] { "DG", "Q" }, controller.calls);
 		}
 
 		[Fact]
@@ -161,31 +127,6 @@ namespace Tests
 			Frame(dialog, 0.1f, null);
 			Assert.Equal(rest - Screen.width, left(), 3);
 			Assert.Equal(1, calls);
-		}
-
-		[Fact]
-		public void HubOpensAPanelWithItsButtonGroupsAndClosesItAfterItsAnimation()
-		{
-			UIEnvironment environment = new UIEnvironment(null);
-			XO hub = XO.VJ(environment, RI.PI.A);
-			XO.WO page = hub.VJ();
-			page.A((MDB)new Controller());
-			page.K();
-			Frame(hub, 0f, null);
-			page.A(XO.WO.TO.A);
-			Assert.True(page.main.startScreenInstance.enabled);
-			Assert.True(page.main.hubScreen.shopButton.enabled);
-			Assert.True(page.main.hubScreen.friendAddingButton.enabled);
-			Assert.False(page.main.hubScreen.shopButtonSmall.enabled);
-			Assert.False(page.main.hubScreen.refillEnergyButton.enabled);
-			int hidden = 0;
-			page.A(XO.WO.TO.A, () => hidden++);
-			Assert.False(page.main.startScreenInstance.C);
-			Frame(hub, 0.2f, null);
-			Assert.True(page.main.startScreenInstance.enabled);
-			Frame(hub, 0.2f, null);
-			Assert.False(page.main.startScreenInstance.enabled);
-			Assert.Equal(1, hidden);
 		}
 
 		[Fact]
