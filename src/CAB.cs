@@ -102,9 +102,8 @@ namespace A
 			}
 			WF mesh = this.meshFactory.B (array, array2, array3, material, id);
 			this.AddMesh (x, mesh, transformation, animation);
-			// Child nodes are read to keep the stream aligned but are attached to no model; a null
-			// model would throw if a child held a mesh.
-			this.ReadNodes (w, null, y);
+			// Child nodes add their meshes to the same model.
+			this.ReadNodes (w, x, y);
 		}
 		private void AddMesh (PZ w, WF x, B y, KZ z)
 		{

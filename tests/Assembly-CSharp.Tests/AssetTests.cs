@@ -102,7 +102,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void WrongMagicOrVersionFailsTheLoad()
+		public void WrongMagicOrVersionFailsTheLoadAndChildNodesLoadWithTheirModel()
 		{
 			MemoryStream wrongMagic = new MemoryStream(new byte[] { 1, 2, 3, 4, 0, 0, 1, 0 });
 			Assert.Throws<InvalidDataException>(() => new EAB(null).VJ("pack", new BinaryReader(wrongMagic)));
@@ -112,6 +112,14 @@ namespace Tests
 			Directory.CreateDirectory(Path.Combine(folder, "#3489model"));
 			byte[] model = File.ReadAllBytes(Path.Combine(DataFolder(), "#3489model", XOB.A(24370) + "#3407"));
 			File.WriteAllBytes(Path.Combine(folder, "#3489model", "good#3407"), model);
+			// The coin's node (bytes 0x40 to 0x71, ending in its child count) once more as its child.
+			byte[] nested = new byte[model.Length + 0x31];
+			Array.Copy(model, nested, 0x71);
+			Array.Copy(model, 0x40, nested, 0x71, 0x31);
+			Array.Copy(model, 0x71, nested, 0xa2, model.Length - 0x71);
+			nested[0x6d] = 1;
+			nested[0x10] += 0x31;
+			File.WriteAllBytes(Path.Combine(folder, "#3489model", "nested#3407"), nested);
 			model[6] = 3;
 			File.WriteAllBytes(Path.Combine(folder, "#3489model", "bad#3407"), model);
 			WithPipeline(folder, (resources, host, runner) =>
@@ -122,8 +130,12 @@ namespace Tests
 				loads.AB<FileLoadMethodEvent>(XOB.A(3523), (sender, e) => heard.Add(e.getId()));
 				resources.A("good", NF.B);
 				resources.A("bad", NF.B);
+				VJB nestedModel = resources.A("nested", NF.B);
 				runner.Z();
-				Assert.Equal(new string[] { XOB.A(3544), XOB.A(3523) }, heard);
+				Assert.Equal(new string[] { XOB.A(3544), XOB.A(3523), XOB.A(3544) }, heard);
+				int drawn = Graphics.drawCount;
+				nestedModel.bsn.E(host.D(), global::A.B.A());
+				Assert.Equal(drawn + 2, Graphics.drawCount);
 			});
 			Directory.Delete(folder, true);
 		}
