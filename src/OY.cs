@@ -57,11 +57,11 @@ namespace A
         public float F(float maxSpeed, float cooldown)
         {
             this.SetCooldown(cooldown);
-            this.remaining = this.cooldown;
             if (this.IsPastHalf(cooldown))
             {
                 this.ClampSpeed(this.speed - SW.INSTANCE.anw, maxSpeed);
             }
+            this.remaining = this.cooldown;
             return this.speed;
         }
 

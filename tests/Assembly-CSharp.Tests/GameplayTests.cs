@@ -285,9 +285,14 @@ namespace Tests
 				Assert.True(speed.cdh() <= costume.G);
 			}
 			Assert.Equal(costume.G, speed.cdh());
+			// A hit slows down only when less than half of the cooldown has run.
+			speed.cdj();
+			Assert.Equal(costume.G, speed.cdh());
 			LCB hud = (LCB)((FX)machine.SC()).SC();
 			hud.ZF();
 			Assert.Equal(costume.G - 0.5f, speed.cdh());
+			speed.cdj();
+			Assert.Equal(costume.G - 1f, speed.cdh());
 			for (int i = 0; i < 10; i++)
 			{
 				hud.ZF();
