@@ -20,7 +20,7 @@ namespace A
 		public string A(string key, params object[] args)
 		{
 			string text = A(key);
-			while (text.IndexOf('{') != -1)
+			while (text != null && text.IndexOf('{') != -1)
 			{
 				text = ReplaceFirstVariable(text, args);
 			}
@@ -51,7 +51,7 @@ namespace A
 				line = reader.ReadLine();
 				if (line != null && line.Contains("="))
 				{
-					string[] parts = line.Split(new char[] { '=' });
+					string[] parts = line.Split(new char[] { '=' }, 2);
 					string value = parts[1].Trim();
 					value = value.Replace("\\n", "\n");
 					result[parts[0].Trim()] = value;

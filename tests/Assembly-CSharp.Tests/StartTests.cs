@@ -373,6 +373,7 @@ namespace Tests
 			Assert.Equal("2 of 1\n", texts.A("a", 1, 2));
 			Assert.Equal("x", texts.A("b"));
 			Assert.Null(texts.A("c"));
+			Assert.Null(texts.A("c", 1));
 		}
 	}
 }
