@@ -19,8 +19,9 @@ namespace A
 			List<SZ> list = new List<SZ> ();
 			// Cells are laid out row by row from the top of the texture, each w wide and tall in
 			// texture units. For example, 0.25 by 0.5 gives 4 times 2 frames.
-			float num = 1f - w.at;
-			float num2 = 1f - w.au;
+			// A small margin keeps the last column and row where the sums below round above them.
+			float num = 1f - w.at + 0.0001f;
+			float num2 = 1f - w.au + 0.0001f;
 			float num3 = 0f;
 			while (num3 <= num2) {
 				float num4 = 0f;

@@ -25,5 +25,12 @@ namespace Tests
 			Assert.False(WE.A(new CF(new G(0f, 500f, 0f), 10f), planet, eye));
 			Assert.True(WE.A(new CF(new G(0f, 1438f, -367f), 10f), planet, eye));
 		}
+
+		[Fact]
+		public void SmokeFramesOfAThirdOfTheTextureKeepTheLastColumn()
+		{
+			// A third of the texture wide and half of it tall: three columns and two rows of frames.
+			Assert.Equal(6, SZ.A(new F(1f / 3f, 0.5f), 0.04f).Count);
+		}
 	}
 }
