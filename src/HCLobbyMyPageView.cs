@@ -1226,6 +1226,8 @@ namespace A
 	public sealed class
 		TT: OI
 	{
+		private float _movedBy;
+
 		public
 		TT
 		(SI pageContent): base(pageContent)
@@ -1254,8 +1256,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// Moves the text down by offset. The bottom offset is added to, not replaced, so calling
-		/// this twice accumulates on sf[3] while sf[1] is overwritten.
+		/// Moves the text down by offset: the top offset is set to it, and the bottom offset is its
+		/// starting value plus it, whatever offset an earlier call gave.
 		/// </summary>
 		public void
 			VJ(float offset)
@@ -1263,7 +1265,8 @@ namespace A
 			SK layout = (SK)((OI)this).bounds;
 
 			layout.sf[1] = offset;
-			layout.sf[3] = layout.sf[3] + offset;
+			layout.sf[3] = layout.sf[3] - this._movedBy + offset;
+			this._movedBy = offset;
 
 			return;
 		}
@@ -1273,6 +1276,8 @@ namespace A
 		UT: OI
 	{
 		private VT _rankingScoreLine;
+
+		private float _movedBy;
 
 		public
 		UT
@@ -1325,8 +1330,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// Same rule as the text block: the top offset is set, and the bottom offset grows by
-		/// offset on every call.
+		/// Same rule as the text block: the top offset is set, and the bottom offset is its starting
+		/// value plus offset.
 		/// </summary>
 		public void
 			VJ(float offset)
@@ -1334,7 +1339,8 @@ namespace A
 			SK layout = (SK)((OI)this).bounds;
 
 			layout.sf[1] = offset;
-			layout.sf[3] = layout.sf[3] + offset;
+			layout.sf[3] = layout.sf[3] - this._movedBy + offset;
+			this._movedBy = offset;
 
 			return;
 		}

@@ -345,6 +345,16 @@ namespace Tests
 				Tap(form, sheet.topArrow);
 				Assert.Equal(top, list.bounds.B().mg.au, 3);
 
+				// Filled again with a list that fits (centred), text and list keep their size.
+				ST scroller = sheet.scoreListClipper.scoreListScroller;
+				scroller.VJ(string.Empty, null);
+				Settle(form);
+				float text = scroller.playerInfoText.bounds.B().mh.B, scores = list.bounds.B().mh.B;
+				scroller.VJ(string.Empty, null);
+				Settle(form);
+				Assert.Equal(text, scroller.playerInfoText.bounds.B().mh.B);
+				Assert.Equal(scores, list.bounds.B().mh.B);
+
 				Tap(form, hub.main.rankingScreenInstance.A.main.rankingScreen.backButton);
 				Assert.False(hub.main.rankingScreenInstance.enabled);
 				Assert.Equal(1, closed);
