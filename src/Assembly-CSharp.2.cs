@@ -287,7 +287,11 @@ public sealed class Main : MonoBehaviour
         // further Update work.
         if (!Application.isEditor)
         {
-            this.serverClient.WJ(error.Message + XOB.A(272) + error.StackTrace);
+            // Before RegisterServices there is no server client to report to.
+            if (this.serverClient != null)
+            {
+                this.serverClient.WJ(error.Message + XOB.A(272) + error.StackTrace);
+            }
             Application.Quit();
         }
         this.halted = true;
@@ -295,8 +299,8 @@ public sealed class Main : MonoBehaviour
     
     private void OnApplicationPause(bool pause)
     {
-        // Does nothing before InitLogging has run in Start.
-        if (this.log != null)
+        // Does nothing before InitGame has set up the lifecycle in Start.
+        if (this.appLifecycle != null)
         {
             if (pause)
             {

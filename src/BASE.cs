@@ -689,11 +689,13 @@ namespace A {
           }
 
           // An element without an animation of the given name gets no WJ call. A shown element is
-          // still made visible beforehand, but a hidden one is not touched.
+          // still made visible beforehand, and a hidden one is hidden at once.
           UK animation = element.cbx(animationName);
 
           if (animation != null) {
             element.WJ(animation, onFinished);
+          } else if (!visible) {
+            Hide();
           }
         }
 

@@ -123,6 +123,7 @@ namespace A {
 			string[] lines = reader.ReadToEnd().Split(new char[] {
 				'\n'
 			});
+			reader.Dispose();
 			foreach (string rawLine in lines) {
 				string line = rawLine.Trim();
 				// Lines starting with any of these prefixes are skipped as comments.

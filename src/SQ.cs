@@ -117,7 +117,6 @@ namespace A {
 			this.fullHudElements.Add(groupRight.hourlyRankingGroup);
 			this.defaultHudElements.Add(groupMiddleLeft.coinGaugeInstance);
 			this.defaultHudElements.Add(groupLeft.speedGroup);
-			this.defaultHudElements.Add(groupRight.hourlyRankingGroup);
 			this.defaultHudElements.Add(groupRight.xpGaugeInstance);
 			this.defaultHudElements.Add(groupMiddleRight.gemGaugeInstance);
 			this.defaultHudElements.Add(groupRight.zoneGaugeInstance);
