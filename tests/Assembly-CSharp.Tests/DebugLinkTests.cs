@@ -185,6 +185,17 @@ namespace Tests
 			Assert.Equal(new byte[] { 1, 2, 3 }, good.data);
 			Assert.Equal(new[] { "loaded" }, goodEvents);
 			Assert.Equal(new[] { "failed" }, badEvents);
+
+			// A file that failed is asked for again when it is requested again.
+			Loadable retried = new Loadable();
+			QH retryFile = register.R("bad", retried);
+			List<string> retryEvents = Events((UD)retryFile);
+			retryFile.W();
+			Assert.Equal("bad" + XOB.A(3407), wire.sent[2].copyReader().ReadString());
+			register.K(new MessageBytes(FileLoadRegister.FILE_LOADER_ANSWER, Payload(w => { w.Write("bad" + XOB.A(3407)); w.Write(true); w.Write(1); w.Write(new byte[] { 4 }); })), wire);
+			register.Z();
+			Assert.Equal(new byte[] { 4 }, retried.data);
+			Assert.Equal(new[] { "loaded" }, retryEvents);
 		}
 
 		[Fact]

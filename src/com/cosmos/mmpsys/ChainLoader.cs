@@ -270,21 +270,22 @@ namespace com.cosmos.mmpsys {
 			string failedDescription;
 			if (!isOkay) {
 				failedDescription = receiveReader.ReadString();
+				// The loader leaves loadersMap first, so the same file can be requested again.
+				loadersMap.Remove(loaderId);
 				fileLoader.whenFailure(failedDescription);
-				// After a failure the loader stays in loadersMap, so a later request with the same
-				// id gets the no-op loader.
 				return;
 			}
 			int bufferLength = receiveReader.ReadInt32();
 			System.IO.Stream receiveStream = receiveReader.BaseStream;
 			if (bufferLength < 0 || (receiveStream.CanSeek && bufferLength > receiveStream.Length - receiveStream.Position)) {
+				loadersMap.Remove(loaderId);
 				fileLoader.whenFailure("Invalid data length: " + bufferLength);
 				return;
 			}
 			byte[] buffer = receiveReader.ReadBytes(bufferLength);
 			fileLoader.whenSuccess(buffer);
 			
-			// Removal happens only after success, so the same file can then be requested again.
+			// Removal happens after success too, so the same file can then be requested again.
 			loadersMap.Remove(loaderId);
 		}
 
