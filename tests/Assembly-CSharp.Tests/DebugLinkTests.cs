@@ -151,6 +151,42 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ConnectorReachesAnIPv6HostAndEndsItsLoopOnACutFrame()
+		{
+			TcpListener server = new TcpListener(IPAddress.IPv6Loopback, 0);
+			server.Start();
+			LocalServerMessageConnector connector = new LocalServerMessageConnector("::1", ((IPEndPoint)server.LocalEndpoint).Port, new MessageListenerController());
+			try
+			{
+				// The host's only address is IPv6: the connector connects and sends its keep-alive.
+				connector.start();
+				Assert.True(server.Server.Poll(5000000, SelectMode.SelectRead));
+				using (Socket peer = server.AcceptSocket())
+				{
+					peer.ReceiveTimeout = 5000;
+					Assert.Equal("SMSG", Encoding.ASCII.GetString(new BinaryReader(new NetworkStream(peer)).ReadBytes(4)));
+				}
+
+				// The peer closes after part of a frame: the loop ends instead of throwing.
+				Socket socket = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp);
+				socket.Connect(server.LocalEndpoint);
+				using (Socket peer = server.AcceptSocket())
+				{
+					peer.Send(Frame("id", new byte[0]), 0, 6, SocketFlags.None);
+				}
+				Assert.True(socket.Poll(5000000, SelectMode.SelectRead));
+				NetworkStream stream = new NetworkStream(socket);
+				new DataSendThread(new LocalServerMessageConnector("127.0.0.1", 0, null), socket, stream, new BinaryReader(stream)).loop();
+				Assert.False(socket.Connected);
+			}
+			finally
+			{
+				connector.stopConnection();
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void BirdPositionWithoutAGameIsAnsweredOnTheLink()
 		{
 			Wire wire = new Wire();

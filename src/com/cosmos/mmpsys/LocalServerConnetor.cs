@@ -74,7 +74,11 @@ namespace com.cosmos.mmpsys {
 		public void loop() {
 			while (socket.Connected) {
 				if (networkStream.DataAvailable) {
-					readMessage();
+					try {
+						readMessage();
+					} catch (Exception) { // closed in mid-frame: disconnect as a failed send does
+						stopConnection();
+					}
 				} else if (messageConnectorImpl.sendQueue.Count > 0) {
 					sendMessage();
 				} else {
@@ -192,7 +196,7 @@ namespace com.cosmos.mmpsys {
 			
 			IPAddress[] ipArray = System.Net.Dns.GetHostAddresses(targetConnector.host);
 			this.ipEndPoint = new IPEndPoint(ipArray[0], targetConnector.port);
-			this.socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.IP);
+			this.socket = new Socket(this.ipEndPoint.AddressFamily, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.IP);
 		}
 
 		public void activate() {
