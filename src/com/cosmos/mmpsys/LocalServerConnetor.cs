@@ -169,6 +169,7 @@ namespace com.cosmos.mmpsys {
 				socket.Send(memoryStream.GetBuffer(), (int) memoryStream.Length, System.Net.Sockets.SocketFlags.None);
 				socket.Send(sendMessageBytes.getBytes());
 			} catch (Exception) { // switch to connecting mode
+				socket.Close();
 				messageConnectorImpl.switchNetStatus(new ConnectingNetStatus(messageConnectorImpl));
 			}
 		}
@@ -219,6 +220,7 @@ namespace com.cosmos.mmpsys {
 			try {
 				socket.Connect(this.ipEndPoint);
 			} catch (Exception) {
+				socket.Close();
 				targetConnector.switchNetStatus(new ConnectingNetStatus(targetConnector));
 				return;
 			}
