@@ -201,7 +201,7 @@ namespace com.cosmos.mmpsys {
 		public void writeObject (System.IO.BinaryWriter writer, object obj) {
 			Dictionary<string, object> fieldValues = new Dictionary<string, object>();
 
-			System.Reflection.PropertyInfo[] propertyArray = obj.GetType().GetProperties();
+			System.Reflection.PropertyInfo[] propertyArray = obj.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 			List<System.Reflection.PropertyInfo> propertyList = new List<System.Reflection.PropertyInfo>(propertyArray);
 			// RemoveAll keeps only members that carry ConvertableClass, because isConvertable
 			// returns true for members without it.
@@ -211,9 +211,8 @@ namespace com.cosmos.mmpsys {
 				fieldValues.Add(property.Name, value);
 			}
 
-			// Static fields are included here, although readFieldValues looks up instance members
-			// only.
-			System.Reflection.FieldInfo[] fieldInfoArray = obj.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
+			// Instance fields only, as readFieldValues looks up instance members only.
+			System.Reflection.FieldInfo[] fieldInfoArray = obj.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 			List<System.Reflection.FieldInfo> fieldInfoList = new List<System.Reflection.FieldInfo>(fieldInfoArray);
 			fieldInfoList.RemoveAll(isConvertable);
 			foreach (System.Reflection.FieldInfo fieldInfo in fieldInfoList) {
