@@ -151,6 +151,42 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ConnectorReachesAnIPv6HostAndEndsItsLoopOnACutFrame()
+		{
+			TcpListener server = new TcpListener(IPAddress.IPv6Loopback, 0);
+			server.Start();
+			LocalServerMessageConnector connector = new LocalServerMessageConnector("::1", ((IPEndPoint)server.LocalEndpoint).Port, new MessageListenerController());
+			try
+			{
+				// The host's only address is IPv6: the connector connects and sends its keep-alive.
+				connector.start();
+				Assert.True(server.Server.Poll(5000000, SelectMode.SelectRead));
+				using (Socket peer = server.AcceptSocket())
+				{
+					peer.ReceiveTimeout = 5000;
+					Assert.Equal("SMSG", Encoding.ASCII.GetString(new BinaryReader(new NetworkStream(peer)).ReadBytes(4)));
+				}
+
+				// The peer closes after part of a frame: the loop ends instead of throwing.
+				Socket socket = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp);
+				socket.Connect(server.LocalEndpoint);
+				using (Socket peer = server.AcceptSocket())
+				{
+					peer.Send(Frame("id", new byte[0]), 0, 6, SocketFlags.None);
+				}
+				Assert.True(socket.Poll(5000000, SelectMode.SelectRead));
+				NetworkStream stream = new NetworkStream(socket);
+				new DataSendThread(new LocalServerMessageConnector("127.0.0.1", 0, null), socket, stream, new BinaryReader(stream)).loop();
+				Assert.False(socket.Connected);
+			}
+			finally
+			{
+				connector.stopConnection();
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void BirdPositionWithoutAGameIsAnsweredOnTheLink()
 		{
 			Wire wire = new Wire();
@@ -185,6 +221,17 @@ namespace Tests
 			Assert.Equal(new byte[] { 1, 2, 3 }, good.data);
 			Assert.Equal(new[] { "loaded" }, goodEvents);
 			Assert.Equal(new[] { "failed" }, badEvents);
+
+			// A file that failed is asked for again when it is requested again.
+			Loadable retried = new Loadable();
+			QH retryFile = register.R("bad", retried);
+			List<string> retryEvents = Events((UD)retryFile);
+			retryFile.W();
+			Assert.Equal("bad" + XOB.A(3407), wire.sent[2].copyReader().ReadString());
+			register.K(new MessageBytes(FileLoadRegister.FILE_LOADER_ANSWER, Payload(w => { w.Write("bad" + XOB.A(3407)); w.Write(true); w.Write(1); w.Write(new byte[] { 4 }); })), wire);
+			register.Z();
+			Assert.Equal(new byte[] { 4 }, retried.data);
+			Assert.Equal(new[] { "loaded" }, retryEvents);
 		}
 
 		[Fact]

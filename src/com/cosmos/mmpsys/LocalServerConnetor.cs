@@ -74,7 +74,11 @@ namespace com.cosmos.mmpsys {
 		public void loop() {
 			while (socket.Connected) {
 				if (networkStream.DataAvailable) {
-					readMessage();
+					try {
+						readMessage();
+					} catch (Exception) { // closed in mid-frame: disconnect as a failed send does
+						stopConnection();
+					}
 				} else if (messageConnectorImpl.sendQueue.Count > 0) {
 					sendMessage();
 				} else {
@@ -165,6 +169,7 @@ namespace com.cosmos.mmpsys {
 				socket.Send(memoryStream.GetBuffer(), (int) memoryStream.Length, System.Net.Sockets.SocketFlags.None);
 				socket.Send(sendMessageBytes.getBytes());
 			} catch (Exception) { // switch to connecting mode
+				socket.Close();
 				messageConnectorImpl.switchNetStatus(new ConnectingNetStatus(messageConnectorImpl));
 			}
 		}
@@ -192,7 +197,7 @@ namespace com.cosmos.mmpsys {
 			
 			IPAddress[] ipArray = System.Net.Dns.GetHostAddresses(targetConnector.host);
 			this.ipEndPoint = new IPEndPoint(ipArray[0], targetConnector.port);
-			this.socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.IP);
+			this.socket = new Socket(this.ipEndPoint.AddressFamily, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.IP);
 		}
 
 		public void activate() {
@@ -215,6 +220,7 @@ namespace com.cosmos.mmpsys {
 			try {
 				socket.Connect(this.ipEndPoint);
 			} catch (Exception) {
+				socket.Close();
 				targetConnector.switchNetStatus(new ConnectingNetStatus(targetConnector));
 				return;
 			}
