@@ -151,14 +151,37 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ConnectorReachesAnIPv6HostAndEndsItsLoopOnACutFrame()
+		public void ConnectorEndsItsLoopOnACutFrameAndReachesAnIPv6Host()
 		{
-			TcpListener server = new TcpListener(IPAddress.IPv6Loopback, 0);
+			// The peer closes after part of a frame: the loop ends instead of throwing.
+			TcpListener server = new TcpListener(IPAddress.Loopback, 0);
 			server.Start();
+			Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			socket.Connect(server.LocalEndpoint);
+			using (Socket peer = server.AcceptSocket())
+			{
+				peer.Send(Frame("id", new byte[0]), 0, 6, SocketFlags.None);
+			}
+			server.Stop();
+			Assert.True(socket.Poll(5000000, SelectMode.SelectRead));
+			NetworkStream stream = new NetworkStream(socket);
+			new DataSendThread(new LocalServerMessageConnector("127.0.0.1", 0, null), socket, stream, new BinaryReader(stream)).loop();
+			Assert.False(socket.Connected);
+
+			// A host whose only address is IPv6 (this machine's, where it has one): the connector
+			// connects and sends its keep-alive.
+			server = new TcpListener(IPAddress.IPv6Loopback, 0);
+			try
+			{
+				server.Start();
+			}
+			catch (SocketException)
+			{
+				return;
+			}
 			LocalServerMessageConnector connector = new LocalServerMessageConnector("::1", ((IPEndPoint)server.LocalEndpoint).Port, new MessageListenerController());
 			try
 			{
-				// The host's only address is IPv6: the connector connects and sends its keep-alive.
 				connector.start();
 				Assert.True(server.Server.Poll(5000000, SelectMode.SelectRead));
 				using (Socket peer = server.AcceptSocket())
@@ -166,18 +189,6 @@ namespace Tests
 					peer.ReceiveTimeout = 5000;
 					Assert.Equal("SMSG", Encoding.ASCII.GetString(new BinaryReader(new NetworkStream(peer)).ReadBytes(4)));
 				}
-
-				// The peer closes after part of a frame: the loop ends instead of throwing.
-				Socket socket = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp);
-				socket.Connect(server.LocalEndpoint);
-				using (Socket peer = server.AcceptSocket())
-				{
-					peer.Send(Frame("id", new byte[0]), 0, 6, SocketFlags.None);
-				}
-				Assert.True(socket.Poll(5000000, SelectMode.SelectRead));
-				NetworkStream stream = new NetworkStream(socket);
-				new DataSendThread(new LocalServerMessageConnector("127.0.0.1", 0, null), socket, stream, new BinaryReader(stream)).loop();
-				Assert.False(socket.Connected);
 			}
 			finally
 			{
