@@ -94,7 +94,7 @@ namespace com.cosmos.mmpsys {
 				object value = readValue(reader);
 				try {
 					// A field of that name takes precedence; a property is tried only when no
-					// instance field matches.
+					// field matches.
 					if (!setField(obj, fieldName, value) && !setProperty(obj, fieldName, value)) {
 						gq.C(XOB.A(2632) + fieldName);
 					}
@@ -104,7 +104,7 @@ namespace com.cosmos.mmpsys {
 			}
 		}
 		private bool setField (object obj, string fieldName, object value) {
-			System.Reflection.FieldInfo field = obj.GetType().GetField(fieldName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			System.Reflection.FieldInfo field = obj.GetType().GetField(fieldName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
 			if (field == null) {
 				return false;
 			}
@@ -112,7 +112,7 @@ namespace com.cosmos.mmpsys {
 			return true;
 		}
 		private bool setProperty (object obj, string fieldName, object value) {
-			System.Reflection.PropertyInfo property = obj.GetType().GetProperty(fieldName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			System.Reflection.PropertyInfo property = obj.GetType().GetProperty(fieldName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
 			if (property == null) {
 				return false;
 			}
@@ -201,7 +201,7 @@ namespace com.cosmos.mmpsys {
 		public void writeObject (System.IO.BinaryWriter writer, object obj) {
 			Dictionary<string, object> fieldValues = new Dictionary<string, object>();
 
-			System.Reflection.PropertyInfo[] propertyArray = obj.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			System.Reflection.PropertyInfo[] propertyArray = obj.GetType().GetProperties();
 			List<System.Reflection.PropertyInfo> propertyList = new List<System.Reflection.PropertyInfo>(propertyArray);
 			// RemoveAll keeps only members that carry ConvertableClass, because isConvertable
 			// returns true for members without it.
@@ -211,8 +211,8 @@ namespace com.cosmos.mmpsys {
 				fieldValues.Add(property.Name, value);
 			}
 
-			// Instance fields only, as readFieldValues looks up instance members only.
-			System.Reflection.FieldInfo[] fieldInfoArray = obj.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			// Static fields are included here, and readFieldValues restores them too.
+			System.Reflection.FieldInfo[] fieldInfoArray = obj.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
 			List<System.Reflection.FieldInfo> fieldInfoList = new List<System.Reflection.FieldInfo>(fieldInfoArray);
 			fieldInfoList.RemoveAll(isConvertable);
 			foreach (System.Reflection.FieldInfo fieldInfo in fieldInfoList) {
