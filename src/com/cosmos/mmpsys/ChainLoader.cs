@@ -266,27 +266,23 @@ namespace com.cosmos.mmpsys {
 				gq.D(XOB.A(3892) + loaderId);
 				return;
 			}
+			// Every reply ends its loader, so the same file can then be requested again.
+			loadersMap.Remove(loaderId);
 
 			string failedDescription;
 			if (!isOkay) {
 				failedDescription = receiveReader.ReadString();
-				// The loader leaves loadersMap first, so the same file can be requested again.
-				loadersMap.Remove(loaderId);
 				fileLoader.whenFailure(failedDescription);
 				return;
 			}
 			int bufferLength = receiveReader.ReadInt32();
 			System.IO.Stream receiveStream = receiveReader.BaseStream;
 			if (bufferLength < 0 || (receiveStream.CanSeek && bufferLength > receiveStream.Length - receiveStream.Position)) {
-				loadersMap.Remove(loaderId);
 				fileLoader.whenFailure("Invalid data length: " + bufferLength);
 				return;
 			}
 			byte[] buffer = receiveReader.ReadBytes(bufferLength);
 			fileLoader.whenSuccess(buffer);
-			
-			// Removal happens after success too, so the same file can then be requested again.
-			loadersMap.Remove(loaderId);
 		}
 
 		private sealed class FakeFileLoader : UD, VD, QH {
